@@ -1,0 +1,159 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+/// <summary>
+/// Lane trap that fires a single shot when a standing enemy is ahead in its lane, up to x 10.5, at
+/// most every 2.5 seconds.
+/// </summary>
+[Serializable]
+public class Bolas_Shooting : MonoBehaviour
+{
+	public GameObject Shoot;
+
+	public GameObject Entity;
+
+	public int time_to_check;
+
+	public float conta_time;
+
+	public int CanShoot;
+
+	public int morto;
+
+	public GameObject MainScene;
+
+	public Bolas_Shooting()
+	{
+		time_to_check = 5;
+		CanShoot = 1;
+	}
+
+	public virtual void Start()
+	{
+		// EntityPassou is sent through MainScene, so an object tagged Main_Scene must exist or the
+		// first trigger throws.
+		MainScene = GameObject.FindWithTag(((string)"Main_Scene"));
+	}
+
+	public virtual void StopShooting()
+	{
+		CanShoot = 0;
+	}
+
+	public virtual void ResumeShooting()
+	{
+		CanShoot = 1;
+	}
+
+	public virtual void Dead_noShoot()
+	{
+		morto = 1;
+	}
+
+	public virtual void Update()
+	{
+		if (CanShoot == 1 && morto == 0)
+		{
+			// Cleared every frame, so a shot is spawned only in a frame where a target was found.
+			int triggered = 0;
+			// Grows by 2 per second against a threshold of 5, giving 2.5 seconds. With no target
+			// it keeps growing and fires on the first frame one qualifies.
+			conta_time += 2f * Time.deltaTime;
+			if (!(conta_time < time_to_check))
+			{
+				foreach (GameObject ent in GameObject.FindGameObjectsWithTag(((string)"Entity")))
+				{
+					int gamemove;
+					if (!(ent.transform.position.z != transform.position.z))
+					{
+						if (!(ent.transform.position.x <= transform.position.x))
+						{
+							if (!(ent.transform.position.x > 10.5f))
+							{
+								gamemove = 0;
+								object obj = ent.GetComponent(typeof(moveArmorOrc));
+								if (RuntimeServices.ToBool(obj))
+								{
+									gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveArmorOrc)), "returnGameMove", new object[0], typeof(MonoBehaviour)));
+								}
+								if (!RuntimeServices.ToBool(obj))
+								{
+									obj = ent.GetComponent(typeof(moveDragon));
+									if (RuntimeServices.ToBool(obj))
+									{
+										gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveDragon)), "returnGameMove", new object[0], typeof(MonoBehaviour)));
+									}
+								}
+								if (!RuntimeServices.ToBool(obj))
+								{
+									obj = ent.GetComponent(typeof(moveShieldOrc));
+									if (RuntimeServices.ToBool(obj))
+									{
+										gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveShieldOrc)), "returnGameMove", new object[0], typeof(MonoBehaviour)));
+									}
+								}
+								if (!RuntimeServices.ToBool(obj))
+								{
+									obj = ent.GetComponent(typeof(moveOgre));
+									if (RuntimeServices.ToBool(obj))
+									{
+										gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveOgre)), "returnGameMove", new object[0], typeof(MonoBehaviour)));
+									}
+								}
+								if (!RuntimeServices.ToBool(obj))
+								{
+									obj = ent.GetComponent(typeof(moveArcher));
+									if (RuntimeServices.ToBool(obj))
+									{
+										gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveArcher)), "returnGameMove", new object[0], typeof(MonoBehaviour)));
+									}
+								}
+								if (!RuntimeServices.ToBool(obj))
+								{
+									obj = ent.GetComponent(typeof(moveOrcSoldier));
+									if (RuntimeServices.ToBool(obj))
+									{
+										gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveOrcSoldier)), "returnGameMove", new object[0], typeof(MonoBehaviour)));
+									}
+								}
+								// Moving enemies are skipped. An entity with none of the listed
+								// movement scripts counts as standing.
+								if (gamemove == 0)
+								{
+									((Component)this).gameObject.SendMessage("Shooting_On");
+									triggered = 1;
+									// Sent once per standing enemy, so two in range give two
+									// EntityPassou messages but still a single shot.
+									MainScene.SendMessage("EntityPassou");
+								}
+							}
+						}
+					}
+				}
+			}
+			if (triggered == 1)
+			{
+				conta_time = 0f;
+				// The shot starts at this unit's position raised one in z. A unit at (2, 0, 3)
+				// gives (2, 0, 4).
+				object obj2 = UnityEngine.Object.Instantiate(Shoot, new Vector3(0f, 0f, 0f), Quaternion.identity);
+				Vector3 position = transform.position;
+				object o = UnityRuntimeServices.GetProperty(obj2, "transform");
+				RuntimeServices.SetProperty(o, "position", position);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(obj2, "transform", o) });
+				object o2 = UnityRuntimeServices.GetProperty(obj2, "transform");
+				object o3 = RuntimeServices.InvokeBinaryOperator("+", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(o2, "position"), "z"), 1);
+				object o4 = UnityRuntimeServices.GetProperty(obj2, "transform");
+				object o5 = UnityRuntimeServices.GetProperty(o4, "position");
+				RuntimeServices.SetProperty(o5, "z", o3);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(o4, "position", o5), new UnityRuntimeServices.MemberValueTypeChange(obj2, "transform", o4) });
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

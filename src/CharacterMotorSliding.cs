@@ -1,0 +1,13 @@
+using System;
+
+/// <summary>
+/// Serializable so Unity saves these sliding settings with the owning component.
+/// </summary>
+[Serializable]
+public class CharacterMotorSliding
+{
+	public bool enabled = true;
+	public float slidingSpeed = 15;
+	public float sidewaysControl = 1.0f;
+	public float speedControl = 0.4f;
+}

@@ -1,0 +1,202 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+/// <summary>
+/// Lane archer. Every few seconds it damages each OrcEntity in its row that lies ahead within
+/// range, then spawns an arrow.
+/// </summary>
+[Serializable]
+public class arqueiro_Shooting : MonoBehaviour
+{
+	public GameObject Shoot;
+
+	public GameObject Entity;
+
+	public int time_to_check = 5;
+
+	public float conta_time;
+
+	public GameObject MainScene;
+
+	/// <summary>
+	/// 1 allows shooting and 0 pauses it. It is toggled by StopShooting and ResumeShooting, which
+	/// can be called by message.
+	/// </summary>
+	public int CanShoot = 1;
+
+	/// <summary>
+	/// Once set to 1, nothing shown clears it, so the archer stops permanently.
+	/// </summary>
+	public int morto;
+
+	public virtual void Start()
+	{
+		MainScene = GameObject.FindWithTag("MainCamera");
+	}
+
+	public virtual void StopShooting()
+	{
+		CanShoot = 0;
+	}
+
+	public virtual void ResumeShooting()
+	{
+		CanShoot = 1;
+	}
+
+	public virtual void Dead_noShoot()
+	{
+		morto = 1;
+	}
+
+	public virtual void Update()
+	{
+		GameObject[] enemies;
+		object arrow;
+		int hitResult;
+		object mover;
+		int index;
+		GameObject[] enemyList;
+		int count;
+		Vector3 spawn;
+		object arrowTransform;
+		object loweredDepth;
+		object depthTransform;
+		object depthPosition;
+		object raisedHeight;
+		object heightTransform;
+		object heightPosition;
+		object shiftedOffset;
+		object offsetTransform;
+		object offsetPosition;
+		if (CanShoot != 1 || morto != 0)
+		{
+			return;
+		}
+		int fired = 0;
+		// The timer runs at twice real time, so with time_to_check 5 a check happens about every
+		// 2.5 seconds.
+		conta_time += 2f * Time.deltaTime;
+		// While the timer is below the threshold, fired stays 0 and the method returns before
+		// spawning an arrow.
+		if (!(conta_time < (float)time_to_check))
+		{
+			enemies = null;
+			enemies = GameObject.FindGameObjectsWithTag("OrcEntity");
+			index = 0;
+			enemyList = enemies;
+			for (count = ((Array)enemyList).Length; index < count; index++)
+			{
+				// Targets must share this archer's z exactly (same lane), lie strictly right of
+				// it, and have x no greater than 10.5.
+				if (!(enemyList[index].transform.position.z != ((Component)this).transform.position.z) && !(enemyList[index].transform.position.x <= ((Component)this).transform.position.x) && !(enemyList[index].transform.position.x > 10.5f))
+				{
+					hitResult = 0;
+					mover = enemyList[index].GetComponent(typeof(moveArmorOrc));
+					// Components are tried in a fixed order, and only the first type found takes
+					// damage. Each later check runs only while mover is still null.
+					if (RuntimeServices.ToBool(mover))
+					{
+						hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveArmorOrc)), "takeDamage", new object[0], typeof(MonoBehaviour)));
+					}
+					if (!RuntimeServices.ToBool(mover))
+					{
+						mover = enemyList[index].GetComponent(typeof(moveDragon));
+						if (RuntimeServices.ToBool(mover))
+						{
+							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveDragon)), "takeDamage", new object[0], typeof(MonoBehaviour)));
+						}
+					}
+					if (!RuntimeServices.ToBool(mover))
+					{
+						mover = enemyList[index].GetComponent(typeof(moveShieldOrc));
+						if (RuntimeServices.ToBool(mover))
+						{
+							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveShieldOrc)), "takeDamage", new object[0], typeof(MonoBehaviour)));
+						}
+					}
+					if (!RuntimeServices.ToBool(mover))
+					{
+						mover = enemyList[index].GetComponent(typeof(moveOgre));
+						if (RuntimeServices.ToBool(mover))
+						{
+							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveOgre)), "takeDamage", new object[0], typeof(MonoBehaviour)));
+						}
+					}
+					if (!RuntimeServices.ToBool(mover))
+					{
+						mover = enemyList[index].GetComponent(typeof(moveArcher));
+						if (RuntimeServices.ToBool(mover))
+						{
+							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveArcher)), "takeDamage", new object[0], typeof(MonoBehaviour)));
+						}
+					}
+					if (!RuntimeServices.ToBool(mover))
+					{
+						mover = enemyList[index].GetComponent(typeof(moveOrcSoldier));
+						if (RuntimeServices.ToBool(mover))
+						{
+							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveOrcSoldier)), "takeDamage", new object[0], typeof(MonoBehaviour)));
+						}
+					}
+					// fired is set only when takeDamage returns 0, or when the enemy has none of
+					// the listed components, because hitResult stays 0 then. Otherwise the timer
+					// is not reset and the check repeats next frame.
+					if (hitResult == 0)
+					{
+						((Component)this).gameObject.SendMessage("ResumeShooting_shooting");
+						fired = 1;
+						MainScene.SendMessage("arqueiromortetoVila2");
+					}
+				}
+			}
+		}
+		if (fired != 1)
+		{
+			return;
+		}
+		// Resetting here, and not at the check, means a round with no qualifying enemy keeps
+		// checking every frame until one appears.
+		conta_time = 0f;
+		arrow = UnityEngine.Object.Instantiate(Shoot, new Vector3(0f, 0f, 0f), Quaternion.identity);
+		spawn = ((Component)this).transform.position;
+		arrowTransform = UnityRuntimeServices.GetProperty(arrow, "transform");
+		RuntimeServices.SetProperty(arrowTransform, "position", spawn);
+		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1] { new UnityRuntimeServices.MemberValueTypeChange(arrow, "transform", arrowTransform) });
+		// The net z offset is -1 + 0.3 = -0.7 from the archer, and y is raised by 0.7. For
+		// example, an archer at (2, 0, 5) spawns the arrow at (2, 0.7, 4.3).
+		loweredDepth = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("Subtraction", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(arrow, "transform"), "position"), "z"), 1);
+		depthTransform = UnityRuntimeServices.GetProperty(arrow, "transform");
+		depthPosition = UnityRuntimeServices.GetProperty(depthTransform, "position");
+		RuntimeServices.SetProperty(depthPosition, "z", loweredDepth);
+		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[2]
+		{
+			new UnityRuntimeServices.MemberValueTypeChange(depthTransform, "position", depthPosition),
+			new UnityRuntimeServices.MemberValueTypeChange(arrow, "transform", depthTransform)
+		});
+		raisedHeight = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("Addition", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(arrow, "transform"), "position"), "y"), 0.7f);
+		heightTransform = UnityRuntimeServices.GetProperty(arrow, "transform");
+		heightPosition = UnityRuntimeServices.GetProperty(heightTransform, "position");
+		RuntimeServices.SetProperty(heightPosition, "y", raisedHeight);
+		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[2]
+		{
+			new UnityRuntimeServices.MemberValueTypeChange(heightTransform, "position", heightPosition),
+			new UnityRuntimeServices.MemberValueTypeChange(arrow, "transform", heightTransform)
+		});
+		shiftedOffset = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("Addition", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(arrow, "transform"), "position"), "z"), 0.3f);
+		offsetTransform = UnityRuntimeServices.GetProperty(arrow, "transform");
+		offsetPosition = UnityRuntimeServices.GetProperty(offsetTransform, "position");
+		RuntimeServices.SetProperty(offsetPosition, "z", shiftedOffset);
+		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[2]
+		{
+			new UnityRuntimeServices.MemberValueTypeChange(offsetTransform, "position", offsetPosition),
+			new UnityRuntimeServices.MemberValueTypeChange(arrow, "transform", offsetTransform)
+		});
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,304 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UE = UnityEngine;
+using UnityScript.Lang;
+
+public partial class ingame_buttons : MonoBehaviour {
+    
+    /// <summary>
+    /// Coroutine that does nothing unless minigame_started is 1. After a two-second wait it
+    /// destroys everything tagged orc_monster, Shield, toadie and barrel. Only then does it raise
+    /// miniGame_really_over and info_minigame_done_pg, so code that polls those flags sees the
+    /// sweeps already issued. Destroy itself completes at the end of the frame.
+    /// </summary>
+    public virtual System.Collections.IEnumerator minigameOver() {
+        // minigame_started is not reset here, so a second call runs the whole cleanup again.
+        if (minigame_started == 1) {
+            yield return new WaitForSeconds(2);
+            GameObject[] OrcsS = default(GameObject[]);
+            // FindGameObjectsWithTag returns only active objects, so inactive tagged objects
+            // survive the sweep. An empty result skips the loop.
+            OrcsS = GameObject.FindGameObjectsWithTag("orc_monster");
+            int orc = 0;
+            GameObject[] tmp_array = OrcsS;
+            int tmp_size = tmp_array.Length;
+            while (orc < tmp_size) {
+                UnityEngine.Object.Destroy(tmp_array[orc]);
+                orc = (orc + 1);
+            }
+            GameObject[] OrcsS3 = default(GameObject[]);
+            OrcsS3 = GameObject.FindGameObjectsWithTag("Shield");
+            int shield1 = 0;
+            GameObject[] tmp_array3 = OrcsS3;
+            int tmp_size3 = tmp_array3.Length;
+            while (shield1 < tmp_size3) {
+                UnityEngine.Object.Destroy(tmp_array3[shield1]);
+                shield1 = (shield1 + 1);
+            }
+            OrcsS = GameObject.FindGameObjectsWithTag("toadie");
+            int toadie = 0;
+            GameObject[] tmp_array4 = OrcsS;
+            int tmp_size4 = tmp_array4.Length;
+            while (toadie < tmp_size4) {
+                UnityEngine.Object.Destroy(tmp_array4[toadie]);
+                toadie = (toadie + 1);
+            }
+            OrcsS = GameObject.FindGameObjectsWithTag("barrel");
+            int barrels = 0;
+            GameObject[] tmp_array5 = OrcsS;
+            int tmp_size5 = tmp_array5.Length;
+            while (barrels < tmp_size5) {
+                UnityEngine.Object.Destroy(tmp_array5[barrels]);
+                barrels = (barrels + 1);
+            }
+            miniGame_really_over = 1;
+            info_minigame_done_pg = 1;
+        }
+    }
+    
+    /// <summary>
+    /// Overwrites the stored total instead of adding to it.
+    /// </summary>
+    public virtual void LevelCash(int theCash) {
+        TotalCash = theCash;
+    }
+    
+    /// <summary>
+    /// Overwrites OldCash, and TotalCash is left untouched.
+    /// </summary>
+    public virtual void LevelOldCash(int theCash) {
+        OldCash = theCash;
+    }
+    
+    /// <summary>
+    /// Resets the minigame flags, then plays minigame_music on a loop from this object's
+    /// AudioSource. A mini other than 0, 1 or 2 matches no branch. In that case the music and flags
+    /// still change, but no scenery moves and nothing is hidden.
+    /// </summary>
+    public virtual void LetsBegin_MiniGame(int mini) {
+        miniGame = 0;
+        current_fly_orcs = 0;
+        // SendMessage runs killitNow synchronously, so anything it reads sees miniGame still at 0.
+        // miniGame becomes 1 only further down.
+        audio2.SendMessage("killitNow");
+        miniGame_really_over = 0;
+        info_mini_window = 0;
+        info_window_pg = 1;
+        BXA = 0;
+        BXY = 0;
+        info_clicked = 0;
+        miniGame_really_over = 0;
+        miniGame = 1;
+        miniGame_really_over = 0;
+        mini_Game_Type = mini;
+        GetComponent<AudioSource>().clip = minigame_music;
+        GetComponent<AudioSource>().loop = true;
+        GetComponent<AudioSource>().Play();
+        // Types 1 and 0 mirror each other. Type 1 parks minigame1 at z 1000 and brings the five
+        // anvils to z 23.954. Type 0 brings minigame1 to z 110 and parks the anvils at z 1000.
+        // Only z changes, and x and y keep their current values.
+        if (mini_Game_Type == 1) {
+            minigameTime = 21f;
+            int farAway = 1000;
+            // Vector3 is a struct, so transform.position hands back a copy. The copy is edited and
+            // written back because assigning transform.position.z directly does not compile. Every
+            // tmpVec block below follows this pattern.
+            Vector3 tmpVec = minigame1.transform.position;
+            tmpVec.z = (farAway);
+            minigame1.transform.position = (tmpVec);
+            float farAway2 = 23.954f;
+            Vector3 tmpVec2 = anvil1.transform.position;
+            tmpVec2.z = (farAway2);
+            anvil1.transform.position = (tmpVec2);
+            float farAway3 = 23.954f;
+            Vector3 tmpVec3 = anvil2.transform.position;
+            tmpVec3.z = (farAway3);
+            anvil2.transform.position = (tmpVec3);
+            float farAway4 = 23.954f;
+            Vector3 tmpVec4 = anvil3.transform.position;
+            tmpVec4.z = (farAway4);
+            anvil3.transform.position = (tmpVec4);
+            float farAway5 = 23.954f;
+            Vector3 tmpVec5 = anvil4.transform.position;
+            tmpVec5.z = (farAway5);
+            anvil4.transform.position = (tmpVec5);
+            float farAway6 = 23.954f;
+            Vector3 tmpVec6 = anvil5.transform.position;
+            tmpVec6.z = (farAway6);
+            anvil5.transform.position = (tmpVec6);
+            // Turning off the renderer stops drawing only, and the objects, colliders and scripts
+            // stay in place. All three branches hide the same shields, holders, dragons and score
+            // board.
+            shield1.GetComponent<Renderer>().enabled = false;
+            shield2.GetComponent<Renderer>().enabled = false;
+            shield3.GetComponent<Renderer>().enabled = false;
+            shield4.GetComponent<Renderer>().enabled = false;
+            shield5.GetComponent<Renderer>().enabled = false;
+            shield6.GetComponent<Renderer>().enabled = false;
+            shield1_hi.GetComponent<Renderer>().enabled = false;
+            shield2_hi.GetComponent<Renderer>().enabled = false;
+            shield3_hi.GetComponent<Renderer>().enabled = false;
+            shield4_hi.GetComponent<Renderer>().enabled = false;
+            shield5_hi.GetComponent<Renderer>().enabled = false;
+            shield6_hi.GetComponent<Renderer>().enabled = false;
+            holder1.GetComponent<Renderer>().enabled = false;
+            holder2.GetComponent<Renderer>().enabled = false;
+            holder3.GetComponent<Renderer>().enabled = false;
+            holder4.GetComponent<Renderer>().enabled = false;
+            holder5.GetComponent<Renderer>().enabled = false;
+            holder6.GetComponent<Renderer>().enabled = false;
+            rshield1.GetComponent<Renderer>().enabled = false;
+            rshield2.GetComponent<Renderer>().enabled = false;
+            rshield3.GetComponent<Renderer>().enabled = false;
+            rshield4.GetComponent<Renderer>().enabled = false;
+            rshield5.GetComponent<Renderer>().enabled = false;
+            rshield6.GetComponent<Renderer>().enabled = false;
+            dragon_left.GetComponent<Renderer>().enabled = false;
+            dragon_right.GetComponent<Renderer>().enabled = false;
+            ScoreTable.GetComponent<Renderer>().enabled = false;
+        } else if (mini_Game_Type == 0) {
+            minigameTime = 21f;
+            int farAway7 = 110;
+            Vector3 tmpVec7 = minigame1.transform.position;
+            tmpVec7.z = (farAway7);
+            minigame1.transform.position = (tmpVec7);
+            int farAway8 = 1000;
+            Vector3 tmpVec8 = anvil1.transform.position;
+            tmpVec8.z = (farAway8);
+            anvil1.transform.position = (tmpVec8);
+            int farAway9 = 1000;
+            Vector3 tmpVec9 = anvil2.transform.position;
+            tmpVec9.z = (farAway9);
+            anvil2.transform.position = (tmpVec9);
+            int farAway10 = 1000;
+            Vector3 tmpVec10 = anvil3.transform.position;
+            tmpVec10.z = (farAway10);
+            anvil3.transform.position = (tmpVec10);
+            int farAway11 = 1000;
+            Vector3 tmpVec11 = anvil4.transform.position;
+            tmpVec11.z = (farAway11);
+            anvil4.transform.position = (tmpVec11);
+            int farAway12 = 1000;
+            Vector3 tmpVec12 = anvil5.transform.position;
+            tmpVec12.z = (farAway12);
+            anvil5.transform.position = (tmpVec12);
+            shield1.GetComponent<Renderer>().enabled = false;
+            shield2.GetComponent<Renderer>().enabled = false;
+            shield3.GetComponent<Renderer>().enabled = false;
+            shield4.GetComponent<Renderer>().enabled = false;
+            shield5.GetComponent<Renderer>().enabled = false;
+            shield6.GetComponent<Renderer>().enabled = false;
+            shield1_hi.GetComponent<Renderer>().enabled = false;
+            shield2_hi.GetComponent<Renderer>().enabled = false;
+            shield3_hi.GetComponent<Renderer>().enabled = false;
+            shield4_hi.GetComponent<Renderer>().enabled = false;
+            shield5_hi.GetComponent<Renderer>().enabled = false;
+            shield6_hi.GetComponent<Renderer>().enabled = false;
+            holder1.GetComponent<Renderer>().enabled = false;
+            holder2.GetComponent<Renderer>().enabled = false;
+            holder3.GetComponent<Renderer>().enabled = false;
+            holder4.GetComponent<Renderer>().enabled = false;
+            holder5.GetComponent<Renderer>().enabled = false;
+            holder6.GetComponent<Renderer>().enabled = false;
+            rshield1.GetComponent<Renderer>().enabled = false;
+            rshield2.GetComponent<Renderer>().enabled = false;
+            rshield3.GetComponent<Renderer>().enabled = false;
+            rshield4.GetComponent<Renderer>().enabled = false;
+            rshield5.GetComponent<Renderer>().enabled = false;
+            rshield6.GetComponent<Renderer>().enabled = false;
+            dragon_left.GetComponent<Renderer>().enabled = false;
+            dragon_right.GetComponent<Renderer>().enabled = false;
+            ScoreTable.GetComponent<Renderer>().enabled = false;
+        } else if (mini_Game_Type == 2) {
+            // minigame1 is written twice, and the final z is 110, the same as type 0.
+            int farAway13 = 1000;
+            Vector3 tmpVec13 = minigame1.transform.position;
+            tmpVec13.z = (farAway13);
+            minigame1.transform.position = (tmpVec13);
+            int farAway14 = 110;
+            Vector3 tmpVec14 = minigame1.transform.position;
+            tmpVec14.z = (farAway14);
+            minigame1.transform.position = (tmpVec14);
+            int farAway15 = 1000;
+            Vector3 tmpVec15 = anvil1.transform.position;
+            tmpVec15.z = (farAway15);
+            anvil1.transform.position = (tmpVec15);
+            int farAway16 = 1000;
+            Vector3 tmpVec16 = anvil2.transform.position;
+            tmpVec16.z = (farAway16);
+            anvil2.transform.position = (tmpVec16);
+            int farAway17 = 1000;
+            Vector3 tmpVec17 = anvil3.transform.position;
+            tmpVec17.z = (farAway17);
+            anvil3.transform.position = (tmpVec17);
+            int farAway18 = 1000;
+            Vector3 tmpVec18 = anvil4.transform.position;
+            tmpVec18.z = (farAway18);
+            anvil4.transform.position = (tmpVec18);
+            int farAway19 = 1000;
+            Vector3 tmpVec19 = anvil5.transform.position;
+            tmpVec19.z = (farAway19);
+            anvil5.transform.position = (tmpVec19);
+            shield1.GetComponent<Renderer>().enabled = false;
+            shield2.GetComponent<Renderer>().enabled = false;
+            shield3.GetComponent<Renderer>().enabled = false;
+            shield4.GetComponent<Renderer>().enabled = false;
+            shield5.GetComponent<Renderer>().enabled = false;
+            shield6.GetComponent<Renderer>().enabled = false;
+            shield1_hi.GetComponent<Renderer>().enabled = false;
+            shield2_hi.GetComponent<Renderer>().enabled = false;
+            shield3_hi.GetComponent<Renderer>().enabled = false;
+            shield4_hi.GetComponent<Renderer>().enabled = false;
+            shield5_hi.GetComponent<Renderer>().enabled = false;
+            shield6_hi.GetComponent<Renderer>().enabled = false;
+            holder1.GetComponent<Renderer>().enabled = false;
+            holder2.GetComponent<Renderer>().enabled = false;
+            holder3.GetComponent<Renderer>().enabled = false;
+            holder4.GetComponent<Renderer>().enabled = false;
+            holder5.GetComponent<Renderer>().enabled = false;
+            holder6.GetComponent<Renderer>().enabled = false;
+            rshield1.GetComponent<Renderer>().enabled = false;
+            rshield2.GetComponent<Renderer>().enabled = false;
+            rshield3.GetComponent<Renderer>().enabled = false;
+            rshield4.GetComponent<Renderer>().enabled = false;
+            rshield5.GetComponent<Renderer>().enabled = false;
+            rshield6.GetComponent<Renderer>().enabled = false;
+            dragon_left.GetComponent<Renderer>().enabled = false;
+            dragon_right.GetComponent<Renderer>().enabled = false;
+            ScoreTable.GetComponent<Renderer>().enabled = false;
+            minigame_fundo31.active = true;
+            minigame_fundo32.active = true;
+            cogumelo1.active = true;
+            cogumelo2.active = true;
+            cogumelo3.active = true;
+            cogumelo4.active = true;
+            cogumelo5.active = true;
+            cogumelo6.active = true;
+            cogumelo7.active = true;
+            cogumelo8.active = true;
+            cogumelo9.active = true;
+            cogumelo10.active = true;
+            cogumelo11.active = true;
+            ourBarrelGuy.active = true;
+            ourBarrelGuy.SendMessage("turn_off_defence");
+            // The barrel guy is placed one axis at a time and ends at (-5.77388, -8.56348, 8).
+            // Each step rereads the position, so the three steps can be reordered.
+            int even_closer = 8;
+            Vector3 tmpVec20 = ourBarrelGuy.transform.position;
+            tmpVec20.z = (even_closer);
+            ourBarrelGuy.transform.position = (tmpVec20);
+            float closer = -8.56348f;
+            Vector3 tmpVec21 = ourBarrelGuy.transform.position;
+            tmpVec21.y = (closer);
+            ourBarrelGuy.transform.position = (tmpVec21);
+            float center = -5.77388f;
+            Vector3 tmpVec22 = ourBarrelGuy.transform.position;
+            tmpVec22.x = (center);
+            ourBarrelGuy.transform.position = (tmpVec22);
+            info_minigame_done_pg = 1;
+            minigame_started = 1;
+            minigame3_lost = 0;
+        }
+    }
+}

@@ -1,0 +1,174 @@
+using UnityEngine;
+using System.Collections;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+
+/// <summary>
+/// Flying enemy that moves left at a fixed height and speed, ignores water, and explodes on death.
+/// </summary>
+[System.Serializable]
+public class moveDaVinci : UnityEngine.MonoBehaviour
+{
+    public int stop;
+    public int Died;
+    public UnityEngine.GameObject MakeScore;
+    public ingame_buttons main_gui;
+    public int Down;
+    public float OriginalY;
+    public UnityEngine.Material OutofWater;
+    public UnityEngine.Material InsideWater;
+    public float OriginalZ;
+    public float TimePassed;
+    public int theDamage;
+    public UnityEngine.GameObject Explodiu;
+    public float water_size;
+    public int originalDamage;
+    public moveDaVinci()
+    {
+        // water_size is set here, but no Update logic in this class reads it.
+        water_size = 0.9f;
+    }
+    public virtual void SetY(float yy)
+    {
+        OriginalY = yy;
+    }
+    public virtual void SetZ(float zz)
+    {
+        OriginalZ = zz;
+    }
+    public virtual System.Collections.IEnumerator Start()
+    {
+        float x = 0;
+        // The int overload of Random.Range gives a delay of 0, 1 or 2 whole seconds.
+        x = UnityEngine.Random.Range(0, 3);
+        yield return new UnityEngine.WaitForSeconds(x);
+        gameObject.SendMessage(((string )("reset_variables")));
+        Died = 0;
+        // Until this lookup runs, main_gui is null and Update does not move the unit.
+        UnityEngine.GameObject gblocos10 = ((UnityEngine.GameObject )(UnityEngine.GameObject.FindWithTag(((string )("gblocos10")))));
+        main_gui = ((ingame_buttons )(((ingame_buttons )(gblocos10.GetComponent(typeof(ingame_buttons))))));
+    }
+    public virtual void Update()
+    {
+        TimePassed += UnityEngine.Time.deltaTime;
+        if (stop == 0 && Died == 0 && !(TimePassed < .5f) && !(((bool )(((bool )(main_gui)))) == false))
+        {
+            // Height is forced back to OriginalY on every moving frame, so SetY should be called
+            // before it starts moving.
+            float laneY = ((float )(OriginalY));
+            UnityEngine.Vector3 heightPosition = gameObject.transform.position;
+            heightPosition.y = laneY;
+            gameObject.transform.position = heightPosition;
+            // Flies at 0.6 units per second, unaffected by water.
+            float flyX = ((float )((transform.position.x - 0.6f * UnityEngine.Time.deltaTime)));
+            UnityEngine.Vector3 flyPosition = transform.position;
+            flyPosition.x = flyX;
+            transform.position = flyPosition;
+        }
+        // z is pinned to the lane every frame, even when stopped or dead.
+        float laneZ = ((float )(OriginalZ));
+        UnityEngine.Vector3 lanePosition = transform.position;
+        lanePosition.z = laneZ;
+        transform.position = lanePosition;
+        // Crossing x = -13 ends the game and destroys this unit immediately.
+        if (!(transform.position.x >= -13))
+        {
+            game_over();
+            UnityEngine.Object.Destroy(gameObject);
+        }
+    }
+    public virtual void game_over()
+    {
+        main_gui.SendMessage(((string )("game_over_player_win")));
+    }
+    public virtual void Stop()
+    {
+        stop = 1;
+    }
+    public virtual void Advance()
+    {
+        if (Died == 0)
+        {
+            stop = 0;
+        }
+    }
+    public virtual int IsDead()
+    {
+        return ((theDamage > 0)) ? 0 : 1;
+    }
+    public virtual void SetDamage(int Dam)
+    {
+        theDamage = Dam;
+        // Both branches tint below 500. Green and blue drop to 0.6, so the unit turns reddish.
+        if (originalDamage == 800)
+        {
+            if (theDamage < 500)
+            {
+                float green = ((float )(0.6f));
+                UnityEngine.Color greenColor = renderer.material.color;
+                greenColor.g = green;
+                renderer.material.color = greenColor;
+                float blue = ((float )(0.6f));
+                UnityEngine.Color blueColor = renderer.material.color;
+                blueColor.b = blue;
+                renderer.material.color = blueColor;
+            }
+        }
+        else if (theDamage < 500)
+        {
+            float green = ((float )(0.6f));
+            UnityEngine.Color greenColor = renderer.material.color;
+            greenColor.g = green;
+            renderer.material.color = greenColor;
+            float blue = ((float )(0.6f));
+            UnityEngine.Color blueColor = renderer.material.color;
+            blueColor.b = blue;
+            renderer.material.color = blueColor;
+        }
+    }
+    public virtual void setOriginalDamage(int Dam)
+    {
+        originalDamage = Dam;
+    }
+    /// <summary>
+    /// Dead is a plain method here, so reporting and destruction happen in the same call with no
+    /// delay.
+    /// </summary>
+    public virtual void Dead()
+    {
+        Died = 1;
+        main_gui.SendMessage(((string )("killedflying_flag")));
+        object explosion;
+        object score;
+        float deadZ = ((float )(gameObject.transform.position.z + 1));
+        UnityEngine.Vector3 deadPosition = gameObject.transform.position;
+        deadPosition.z = deadZ;
+        gameObject.transform.position = deadPosition;
+        // The explosion and the score object are both spawned at the origin and then adjusted
+        // through UnityScript dynamic property access.
+        explosion = ((object )(UnityEngine.Object.Instantiate(((UnityEngine.GameObject )(Explodiu)), new UnityEngine.Vector3(((float )(0)), ((float )(0)), ((float )(0))), UnityEngine.Quaternion.identity)));
+        UnityEngine.Vector3 explosionPosition = transform.position;
+        object explosionMember = ((object )(UnityScript.Lang.UnityRuntimeServices.GetProperty(explosion, "position")));
+        Boo.Lang.Runtime.RuntimeServices.SetProperty(explosionMember, "z", explosionPosition);
+        UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(explosion, "position", explosionMember) });
+        int explosionPoints = 6;
+        object explosionHolder = ((object )(UnityScript.Lang.UnityRuntimeServices.GetProperty(explosion, "position")));
+        object explosionField = ((object )(UnityScript.Lang.UnityRuntimeServices.GetProperty(explosionHolder, "z")));
+        Boo.Lang.Runtime.RuntimeServices.SetProperty(explosionField, "score1", explosionPoints);
+        UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(explosionHolder, "z", explosionField), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(explosion, "position", explosionHolder) });
+        score = ((object )(UnityEngine.Object.Instantiate(((UnityEngine.GameObject )(MakeScore)), new UnityEngine.Vector3(((float )(0)), ((float )(0)), ((float )(0))), UnityEngine.Quaternion.identity)));
+        UnityEngine.Vector3 scorePosition = transform.position;
+        object scoreMember = ((object )(UnityScript.Lang.UnityRuntimeServices.GetProperty(score, "position")));
+        Boo.Lang.Runtime.RuntimeServices.SetProperty(scoreMember, "z", scorePosition);
+        UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(score, "position", scoreMember) });
+        int scorePoints = 6;
+        object scoreHolder = ((object )(UnityScript.Lang.UnityRuntimeServices.GetProperty(score, "position")));
+        object scoreField = ((object )(UnityScript.Lang.UnityRuntimeServices.GetProperty(scoreHolder, "z")));
+        Boo.Lang.Runtime.RuntimeServices.SetProperty(scoreField, "score1", scorePoints);
+        UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(scoreHolder, "z", scoreField), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(score, "position", scoreHolder) });
+        // The kill messages are sent before destroy, while main_gui is still referenced.
+        main_gui.SendMessage(((string )("killedcreeping_flag")));
+        main_gui.SendMessage(((string )("killedflying_flag")));
+        UnityEngine.Object.Destroy(gameObject);
+    }
+}

@@ -39,7 +39,7 @@ public class Bacamarte_Shooting : MonoBehaviour {
 
 				GameObject[] Heroi;
 				Heroi = null;
-				Heroi = GameObject.FindGameObjectsWithTag("Enemies");
+				Heroi = GameObject.FindGameObjectsWithTag("Enemy");
 
 
 				foreach(GameObject Heroi1 in Heroi)
@@ -51,29 +51,29 @@ public class Bacamarte_Shooting : MonoBehaviour {
 						int dead = 0;
 						if (Heroi1.GetComponent<moveArmorOrc>())
 						{
-							dead = Heroi1.GetComponent<moveArmorOrc>().Dead();
+							dead = Heroi1.GetComponent<moveArmorOrc>().IsDead();
 						}
 						else if(Heroi1.GetComponent<moveDragon>())
 						{
-							dead = Heroi1.GetComponent<moveDragon>().Dead();
+							dead = Heroi1.GetComponent<moveDragon>().IsDead();
 						}
 						else if(Heroi1.GetComponent<moveShieldOrc>())
 						{
-							dead = Heroi1.GetComponent<moveShieldOrc>().Dead();
+							dead = Heroi1.GetComponent<moveShieldOrc>().IsDead();
 						}
 						else if(Heroi1.GetComponent<moveOgre>())
 						{
-							dead = Heroi1.GetComponent<moveOgre>().Dead();
+							dead = Heroi1.GetComponent<moveOgre>().IsDead();
 						}
 						else if(Heroi1.GetComponent<moveArcher>())
 						{
-							dead = Heroi1.GetComponent<moveArcher>().Dead();
+							dead = Heroi1.GetComponent<moveArcher>().IsDead();
 						}
 						else if(Heroi1.GetComponent<moveOrcSoldier>())
 						{
-							dead = Heroi1.GetComponent<moveOrcSoldier>().Dead();
+							dead = Heroi1.GetComponent<moveOrcSoldier>().IsDead();
 						}
-						// A zero from Dead() counts as a living target; enemies without a listed
+						// A zero from IsDead() counts as a living target; enemies without a listed
 						// component also qualify.
 						if (dead == 0)
 						{

@@ -36,9 +36,9 @@ public class Bacamarte_ShootingDoubleBarrel : MonoBehaviour
 
 	public virtual void Start()
 	{
-		// Needs an object tagged Main_Scene. Without one, MainScene stays null and the first
+		// Needs an object tagged MainScene. Without one, MainScene stays null and the first
 		// volley throws at the AddAction message.
-		MainScene = GameObject.FindWithTag(((string)"Main_Scene"));
+		MainScene = GameObject.FindWithTag(((string)"MainScene"));
 	}
 
 	public virtual void StopShooting()
@@ -70,7 +70,7 @@ public class Bacamarte_ShootingDoubleBarrel : MonoBehaviour
 			if (!(conta_time < time_to_check))
 			{
 				GameObject[] ents = default(GameObject[]);
-				ents = GameObject.FindGameObjectsWithTag(((string)"Entity"));
+				ents = GameObject.FindGameObjectsWithTag(((string)"Enemy"));
 				foreach (GameObject ent in ents)
 				{
 					object gameObject;

@@ -32,9 +32,9 @@ public class Bolas_Shooting : MonoBehaviour
 
 	public virtual void Start()
 	{
-		// EntityPassou is sent through MainScene, so an object tagged Main_Scene must exist or the
+		// EntityPassou is sent through MainScene, so an object tagged MainScene must exist or the
 		// first trigger throws.
-		MainScene = GameObject.FindWithTag(((string)"Main_Scene"));
+		MainScene = GameObject.FindWithTag(((string)"MainScene"));
 	}
 
 	public virtual void StopShooting()
@@ -63,7 +63,7 @@ public class Bolas_Shooting : MonoBehaviour
 			conta_time += 2f * Time.deltaTime;
 			if (!(conta_time < time_to_check))
 			{
-				foreach (GameObject ent in GameObject.FindGameObjectsWithTag(((string)"Entity")))
+				foreach (GameObject ent in GameObject.FindGameObjectsWithTag(((string)"Enemy")))
 				{
 					int gamemove;
 					if (!(ent.transform.position.z != transform.position.z))
@@ -76,14 +76,14 @@ public class Bolas_Shooting : MonoBehaviour
 								object obj = ent.GetComponent(typeof(moveArmorOrc));
 								if (RuntimeServices.ToBool(obj))
 								{
-									gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveArmorOrc)), "returnGameMove", new object[0], typeof(MonoBehaviour)));
+									gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveArmorOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
 								}
 								if (!RuntimeServices.ToBool(obj))
 								{
 									obj = ent.GetComponent(typeof(moveDragon));
 									if (RuntimeServices.ToBool(obj))
 									{
-										gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveDragon)), "returnGameMove", new object[0], typeof(MonoBehaviour)));
+										gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveDragon)), "IsDead", new object[0], typeof(MonoBehaviour)));
 									}
 								}
 								if (!RuntimeServices.ToBool(obj))
@@ -91,7 +91,7 @@ public class Bolas_Shooting : MonoBehaviour
 									obj = ent.GetComponent(typeof(moveShieldOrc));
 									if (RuntimeServices.ToBool(obj))
 									{
-										gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveShieldOrc)), "returnGameMove", new object[0], typeof(MonoBehaviour)));
+										gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveShieldOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
 									}
 								}
 								if (!RuntimeServices.ToBool(obj))
@@ -99,7 +99,7 @@ public class Bolas_Shooting : MonoBehaviour
 									obj = ent.GetComponent(typeof(moveOgre));
 									if (RuntimeServices.ToBool(obj))
 									{
-										gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveOgre)), "returnGameMove", new object[0], typeof(MonoBehaviour)));
+										gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveOgre)), "IsDead", new object[0], typeof(MonoBehaviour)));
 									}
 								}
 								if (!RuntimeServices.ToBool(obj))
@@ -107,7 +107,7 @@ public class Bolas_Shooting : MonoBehaviour
 									obj = ent.GetComponent(typeof(moveArcher));
 									if (RuntimeServices.ToBool(obj))
 									{
-										gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveArcher)), "returnGameMove", new object[0], typeof(MonoBehaviour)));
+										gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveArcher)), "IsDead", new object[0], typeof(MonoBehaviour)));
 									}
 								}
 								if (!RuntimeServices.ToBool(obj))
@@ -115,7 +115,7 @@ public class Bolas_Shooting : MonoBehaviour
 									obj = ent.GetComponent(typeof(moveOrcSoldier));
 									if (RuntimeServices.ToBool(obj))
 									{
-										gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveOrcSoldier)), "returnGameMove", new object[0], typeof(MonoBehaviour)));
+										gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveOrcSoldier)), "IsDead", new object[0], typeof(MonoBehaviour)));
 									}
 								}
 								// Moving enemies are skipped. An entity with none of the listed

@@ -22,8 +22,8 @@ public class anvil : MonoBehaviour
 
 	public virtual void Start()
 	{
-		GameObject mainCamera = GameObject.FindWithTag("MainCamera");
-		// Assumes the object tagged MainCamera exists and carries ingame_buttons; otherwise
+		GameObject mainCamera = GameObject.FindWithTag("MainScene");
+		// Assumes the object tagged MainScene exists and carries ingame_buttons; otherwise
 		// main_gui stays null and the first hit throws.
 		main_gui = (ingame_buttons)mainCamera.GetComponent(typeof(ingame_buttons));
 	}

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityScript.Lang;
 
 /// <summary>
-/// Lane archer. Every few seconds it damages each OrcEntity in its row that lies ahead within
+/// Lane archer. Every few seconds it damages each Enemy in its row that lies ahead within
 /// range, then spawns an arrow.
 /// </summary>
 [Serializable]
@@ -33,7 +33,7 @@ public class arqueiro_Shooting : MonoBehaviour
 
 	public virtual void Start()
 	{
-		MainScene = GameObject.FindWithTag("MainCamera");
+		MainScene = GameObject.FindWithTag("MainScene");
 	}
 
 	public virtual void StopShooting()
@@ -84,7 +84,7 @@ public class arqueiro_Shooting : MonoBehaviour
 		if (!(conta_time < (float)time_to_check))
 		{
 			enemies = null;
-			enemies = GameObject.FindGameObjectsWithTag("OrcEntity");
+			enemies = GameObject.FindGameObjectsWithTag("Enemy");
 			index = 0;
 			enemyList = enemies;
 			for (count = ((Array)enemyList).Length; index < count; index++)
@@ -99,14 +99,14 @@ public class arqueiro_Shooting : MonoBehaviour
 					// damage. Each later check runs only while mover is still null.
 					if (RuntimeServices.ToBool(mover))
 					{
-						hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveArmorOrc)), "takeDamage", new object[0], typeof(MonoBehaviour)));
+						hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveArmorOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
 					}
 					if (!RuntimeServices.ToBool(mover))
 					{
 						mover = enemyList[index].GetComponent(typeof(moveDragon));
 						if (RuntimeServices.ToBool(mover))
 						{
-							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveDragon)), "takeDamage", new object[0], typeof(MonoBehaviour)));
+							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveDragon)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					if (!RuntimeServices.ToBool(mover))
@@ -114,7 +114,7 @@ public class arqueiro_Shooting : MonoBehaviour
 						mover = enemyList[index].GetComponent(typeof(moveShieldOrc));
 						if (RuntimeServices.ToBool(mover))
 						{
-							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveShieldOrc)), "takeDamage", new object[0], typeof(MonoBehaviour)));
+							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveShieldOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					if (!RuntimeServices.ToBool(mover))
@@ -122,7 +122,7 @@ public class arqueiro_Shooting : MonoBehaviour
 						mover = enemyList[index].GetComponent(typeof(moveOgre));
 						if (RuntimeServices.ToBool(mover))
 						{
-							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveOgre)), "takeDamage", new object[0], typeof(MonoBehaviour)));
+							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveOgre)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					if (!RuntimeServices.ToBool(mover))
@@ -130,7 +130,7 @@ public class arqueiro_Shooting : MonoBehaviour
 						mover = enemyList[index].GetComponent(typeof(moveArcher));
 						if (RuntimeServices.ToBool(mover))
 						{
-							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveArcher)), "takeDamage", new object[0], typeof(MonoBehaviour)));
+							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveArcher)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					if (!RuntimeServices.ToBool(mover))
@@ -138,10 +138,10 @@ public class arqueiro_Shooting : MonoBehaviour
 						mover = enemyList[index].GetComponent(typeof(moveOrcSoldier));
 						if (RuntimeServices.ToBool(mover))
 						{
-							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveOrcSoldier)), "takeDamage", new object[0], typeof(MonoBehaviour)));
+							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveOrcSoldier)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
-					// fired is set only when takeDamage returns 0, or when the enemy has none of
+					// fired is set only when IsDead returns 0, or when the enemy has none of
 					// the listed components, because hitResult stays 0 then. Otherwise the timer
 					// is not reset and the check repeats next frame.
 					if (hitResult == 0)

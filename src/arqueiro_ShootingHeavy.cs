@@ -32,7 +32,7 @@ public class arqueiro_ShootingHeavy : MonoBehaviour
 
 	public virtual void Start()
 	{
-		MainScene = GameObject.FindWithTag("MainCamera");
+		MainScene = GameObject.FindWithTag("MainScene");
 	}
 
 	public virtual void StopShooting()
@@ -82,7 +82,7 @@ public class arqueiro_ShootingHeavy : MonoBehaviour
 		if (!(conta_time < (float)time_to_check))
 		{
 			enemies = null;
-			enemies = GameObject.FindGameObjectsWithTag("OrcEntity");
+			enemies = GameObject.FindGameObjectsWithTag("Enemy");
 			index = 0;
 			enemyList = enemies;
 			for (count = ((Array)enemyList).Length; index < count; index++)
@@ -97,14 +97,14 @@ public class arqueiro_ShootingHeavy : MonoBehaviour
 					// later lookups are skipped once mover is non-null.
 					if (RuntimeServices.ToBool(mover))
 					{
-						hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveArmorOrc)), "takeDamage", new object[0], typeof(MonoBehaviour)));
+						hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveArmorOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
 					}
 					if (!RuntimeServices.ToBool(mover))
 					{
 						mover = enemyList[index].GetComponent(typeof(moveDragon));
 						if (RuntimeServices.ToBool(mover))
 						{
-							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveDragon)), "takeDamage", new object[0], typeof(MonoBehaviour)));
+							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveDragon)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					if (!RuntimeServices.ToBool(mover))
@@ -112,7 +112,7 @@ public class arqueiro_ShootingHeavy : MonoBehaviour
 						mover = enemyList[index].GetComponent(typeof(moveShieldOrc));
 						if (RuntimeServices.ToBool(mover))
 						{
-							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveShieldOrc)), "takeDamage", new object[0], typeof(MonoBehaviour)));
+							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveShieldOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					if (!RuntimeServices.ToBool(mover))
@@ -120,7 +120,7 @@ public class arqueiro_ShootingHeavy : MonoBehaviour
 						mover = enemyList[index].GetComponent(typeof(moveOgre));
 						if (RuntimeServices.ToBool(mover))
 						{
-							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveOgre)), "takeDamage", new object[0], typeof(MonoBehaviour)));
+							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveOgre)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					if (!RuntimeServices.ToBool(mover))
@@ -128,7 +128,7 @@ public class arqueiro_ShootingHeavy : MonoBehaviour
 						mover = enemyList[index].GetComponent(typeof(moveArcher));
 						if (RuntimeServices.ToBool(mover))
 						{
-							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveArcher)), "takeDamage", new object[0], typeof(MonoBehaviour)));
+							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveArcher)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					if (!RuntimeServices.ToBool(mover))
@@ -136,7 +136,7 @@ public class arqueiro_ShootingHeavy : MonoBehaviour
 						mover = enemyList[index].GetComponent(typeof(moveOrcSoldier));
 						if (RuntimeServices.ToBool(mover))
 						{
-							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveOrcSoldier)), "takeDamage", new object[0], typeof(MonoBehaviour)));
+							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveOrcSoldier)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					// An enemy that has none of the listed components also leaves hitResult at 0

@@ -30,7 +30,7 @@ public class arqueiro_shot : MonoBehaviour {
 
 		GameObject[] Heroi;
 		Heroi = null;
-		Heroi = GameObject.FindGameObjectsWithTag("Enemies");
+		Heroi = GameObject.FindGameObjectsWithTag("Enemy");
 		
 		
 		foreach(GameObject Heroi1 in Heroi)
@@ -43,27 +43,27 @@ public class arqueiro_shot : MonoBehaviour {
 				int dead = 0;
 				if (Heroi1.GetComponent<moveArmorOrc>())
 				{
-					dead = Heroi1.GetComponent<moveArmorOrc>().Dead();
+					dead = Heroi1.GetComponent<moveArmorOrc>().IsDead();
 				}
 				else if(Heroi1.GetComponent<moveDragon>())
 				{
-					dead = Heroi1.GetComponent<moveDragon>().Dead();
+					dead = Heroi1.GetComponent<moveDragon>().IsDead();
 				}
 				else if(Heroi1.GetComponent<moveShieldOrc>())
 				{
-					dead = Heroi1.GetComponent<moveShieldOrc>().Dead();
+					dead = Heroi1.GetComponent<moveShieldOrc>().IsDead();
 				}
 				else if(Heroi1.GetComponent<moveOgre>())
 				{
-					dead = Heroi1.GetComponent<moveOgre>().Dead();
+					dead = Heroi1.GetComponent<moveOgre>().IsDead();
 				}
 				else if(Heroi1.GetComponent<moveArcher>())
 				{
-					dead = Heroi1.GetComponent<moveArcher>().Dead();
+					dead = Heroi1.GetComponent<moveArcher>().IsDead();
 				}
 				else if(Heroi1.GetComponent<moveOrcSoldier>())
 				{
-					dead = Heroi1.GetComponent<moveOrcSoldier>().Dead();
+					dead = Heroi1.GetComponent<moveOrcSoldier>().IsDead();
 				}
 				// Only a zero from Dead() triggers a hit; an enemy with none of the listed
 				// components keeps dead at 0 and is hit too.

@@ -22,7 +22,7 @@ public class bacamarte_shot : MonoBehaviour
 		position.x = x;
 		transform.position = position;
 		GameObject[] ents = default(GameObject[]);
-		ents = GameObject.FindGameObjectsWithTag(((string)"Entity"));
+		ents = GameObject.FindGameObjectsWithTag(((string)"Enemy"));
 		foreach (GameObject ent in ents)
 		{
 			int gamemove;
@@ -39,20 +39,20 @@ public class bacamarte_shot : MonoBehaviour
 					if (!(ent.transform.position.x >= transform.position.x + 2))
 					{
 						// Movement scripts are tried in this order, and the first one present
-						// supplies returnGameMove. An entity with none of them keeps gamemove 0
+						// supplies IsDead. An entity with none of them keeps gamemove 0
 						// and is hit like a standing one.
 						gamemove = 0;
 						component = ent.GetComponent(typeof(moveArmorOrc));
 						if (RuntimeServices.ToBool(component))
 						{
-							gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveArmorOrc)), "returnGameMove", new object[0], typeof(MonoBehaviour)));
+							gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveArmorOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 						if (!RuntimeServices.ToBool(component))
 						{
 							component = ent.GetComponent(typeof(moveDragon));
 							if (RuntimeServices.ToBool(component))
 							{
-								gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveDragon)), "returnGameMove", new object[0], typeof(MonoBehaviour)));
+								gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveDragon)), "IsDead", new object[0], typeof(MonoBehaviour)));
 							}
 						}
 						if (!RuntimeServices.ToBool(component))
@@ -60,7 +60,7 @@ public class bacamarte_shot : MonoBehaviour
 							component = ent.GetComponent(typeof(moveShieldOrc));
 							if (RuntimeServices.ToBool(component))
 							{
-								gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveShieldOrc)), "returnGameMove", new object[0], typeof(MonoBehaviour)));
+								gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveShieldOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
 							}
 						}
 						if (!RuntimeServices.ToBool(component))
@@ -68,7 +68,7 @@ public class bacamarte_shot : MonoBehaviour
 							component = ent.GetComponent(typeof(moveOgre));
 							if (RuntimeServices.ToBool(component))
 							{
-								gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveOgre)), "returnGameMove", new object[0], typeof(MonoBehaviour)));
+								gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveOgre)), "IsDead", new object[0], typeof(MonoBehaviour)));
 							}
 						}
 						if (!RuntimeServices.ToBool(component))
@@ -76,7 +76,7 @@ public class bacamarte_shot : MonoBehaviour
 							component = ent.GetComponent(typeof(moveArcher));
 							if (RuntimeServices.ToBool(component))
 							{
-								gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveArcher)), "returnGameMove", new object[0], typeof(MonoBehaviour)));
+								gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveArcher)), "IsDead", new object[0], typeof(MonoBehaviour)));
 							}
 						}
 						if (!RuntimeServices.ToBool(component))
@@ -84,7 +84,7 @@ public class bacamarte_shot : MonoBehaviour
 							component = ent.GetComponent(typeof(moveOrcSoldier));
 							if (RuntimeServices.ToBool(component))
 							{
-								gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveOrcSoldier)), "returnGameMove", new object[0], typeof(MonoBehaviour)));
+								gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveOrcSoldier)), "IsDead", new object[0], typeof(MonoBehaviour)));
 							}
 						}
 						// Only a standing enemy (gamemove 0) is hit; a moving one lets the shot

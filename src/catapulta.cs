@@ -261,7 +261,7 @@ public class catapulta : MonoBehaviour {
     public virtual void Start()
     {
 
-        MainScene = GameObject.FindWithTag("GameController");
+        MainScene = GameObject.FindWithTag("MainScene");
         main_gui = MainScene.GetComponent(typeof(ingame_buttons)) as ingame_buttons;
 
 
@@ -285,7 +285,7 @@ public class catapulta : MonoBehaviour {
             counter_sword = counter_sword + 1 * Time.deltaTime;
 
             GameObject[] MobTarget;
-            MobTarget = GameObject.FindGameObjectsWithTag("Monster");
+            MobTarget = GameObject.FindGameObjectsWithTag("Enemy");
 
             foreach (GameObject g_target in MobTarget)
                 if (g_target.transform.position.z == transform.position.z - 1)
@@ -323,7 +323,7 @@ public class catapulta : MonoBehaviour {
     {
 
         GameObject[] MobTarget;
-        MobTarget = GameObject.FindGameObjectsWithTag("Monster");
+        MobTarget = GameObject.FindGameObjectsWithTag("Enemy");
         foreach (GameObject g_target in MobTarget)
             if (g_target.transform.position.z == transform.position.z - 1)
                 if (g_target.transform.position.x > transform.position.x)

@@ -19,7 +19,7 @@ public class catapulta_rock : MonoBehaviour {
     {
 
         start_pos = transform.position;
-        MainScene = GameObject.FindWithTag("GameController");
+        MainScene = GameObject.FindWithTag("MainScene");
 
 
     }
@@ -80,7 +80,7 @@ public class catapulta_rock : MonoBehaviour {
         gameObject.transform.Rotate(500 * Time.deltaTime, 0, 0);
 
         GameObject[] MobTarget;
-        MobTarget = GameObject.FindGameObjectsWithTag("Monster");
+        MobTarget = GameObject.FindGameObjectsWithTag("Enemy");
         foreach (GameObject g_target in MobTarget)
             if (g_target.transform.position.z == transform.position.z - 1)
                 if (transform.position.x > g_target.transform.position.x - 2.5f)

@@ -43,7 +43,7 @@ public class colisions : MonoBehaviour
 
 	public virtual void Start()
 	{
-		MainScene = GameObject.FindWithTag("tag_");
+		MainScene = GameObject.FindWithTag("MainScene");
 	}
 
 	public virtual void Add_PositionX(int posicaoX)
@@ -70,7 +70,7 @@ public class colisions : MonoBehaviour
 			counter_to_resume_shooting -= 4.9f * Time.deltaTime;
 			inside = 0;
 			GameObject[] found = default(GameObject[]);
-			found = GameObject.FindGameObjectsWithTag("CBSoldAI");
+			found = GameObject.FindGameObjectsWithTag("Enemy");
 			int index = 0;
 			GameObject[] soldiers = found;
 			for (int count = soldiers.Length; index < count; index = checked(index + 1))
@@ -84,27 +84,27 @@ public class colisions : MonoBehaviour
 					// them stays 0 and counts as living.
 					if ((bool)soldiers[index].GetComponent(typeof(moveArmorOrc)))
 					{
-						deadState = ((moveArmorOrc)soldiers[index].GetComponent(typeof(moveArmorOrc))).isDeadQ();
+						deadState = ((moveArmorOrc)soldiers[index].GetComponent(typeof(moveArmorOrc))).IsDead();
 					}
 					if (!(bool)soldiers[index].GetComponent(typeof(moveArmorOrc)) && (bool)soldiers[index].GetComponent(typeof(moveDragon)))
 					{
-						deadState = ((moveDragon)soldiers[index].GetComponent(typeof(moveDragon))).isDeadQ();
+						deadState = ((moveDragon)soldiers[index].GetComponent(typeof(moveDragon))).IsDead();
 					}
 					if (!(bool)soldiers[index].GetComponent(typeof(moveArmorOrc)) && !(bool)soldiers[index].GetComponent(typeof(moveDragon)) && (bool)soldiers[index].GetComponent(typeof(moveShieldOrc)))
 					{
-						deadState = ((moveShieldOrc)soldiers[index].GetComponent(typeof(moveShieldOrc))).isDeadQ();
+						deadState = ((moveShieldOrc)soldiers[index].GetComponent(typeof(moveShieldOrc))).IsDead();
 					}
 					if (!(bool)soldiers[index].GetComponent(typeof(moveArmorOrc)) && !(bool)soldiers[index].GetComponent(typeof(moveDragon)) && !(bool)soldiers[index].GetComponent(typeof(moveShieldOrc)) && (bool)soldiers[index].GetComponent(typeof(moveOgre)))
 					{
-						deadState = ((moveOgre)soldiers[index].GetComponent(typeof(moveOgre))).isDeadQ();
+						deadState = ((moveOgre)soldiers[index].GetComponent(typeof(moveOgre))).IsDead();
 					}
 					if (!(bool)soldiers[index].GetComponent(typeof(moveArmorOrc)) && !(bool)soldiers[index].GetComponent(typeof(moveDragon)) && !(bool)soldiers[index].GetComponent(typeof(moveShieldOrc)) && !(bool)soldiers[index].GetComponent(typeof(moveOgre)) && (bool)soldiers[index].GetComponent(typeof(moveArcher)))
 					{
-						deadState = ((moveArcher)soldiers[index].GetComponent(typeof(moveArcher))).isDeadQ();
+						deadState = ((moveArcher)soldiers[index].GetComponent(typeof(moveArcher))).IsDead();
 					}
 					if (!(bool)soldiers[index].GetComponent(typeof(moveArmorOrc)) && !(bool)soldiers[index].GetComponent(typeof(moveDragon)) && !(bool)soldiers[index].GetComponent(typeof(moveShieldOrc)) && !(bool)soldiers[index].GetComponent(typeof(moveOgre)) && !(bool)soldiers[index].GetComponent(typeof(moveArcher)) && (bool)soldiers[index].GetComponent(typeof(moveOrcSoldier)))
 					{
-						deadState = ((moveOrcSoldier)soldiers[index].GetComponent(typeof(moveOrcSoldier))).isDeadQ();
+						deadState = ((moveOrcSoldier)soldiers[index].GetComponent(typeof(moveOrcSoldier))).IsDead();
 					}
 					if (deadState == 0)
 					{
@@ -190,7 +190,7 @@ public class colisions : MonoBehaviour
 			}
 			Give_Instructions = 1;
 			GameObject[] foundAgain = default(GameObject[]);
-			foundAgain = GameObject.FindGameObjectsWithTag("CBSoldAI");
+			foundAgain = GameObject.FindGameObjectsWithTag("Enemy");
 			int targetIndex = 0;
 			GameObject[] targets = foundAgain;
 			for (int targetCount = targets.Length; targetIndex < targetCount; targetIndex = checked(targetIndex + 1))

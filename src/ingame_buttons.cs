@@ -126,6 +126,7 @@ public partial class ingame_buttons : MonoBehaviour
 		theLevelTime = 50f;
 		flagID = 5;
 		oldLevel = -1;
+		loc = new Localization();
 	}
 
 	/// <summary>

@@ -40,7 +40,7 @@ public class moveArmorOrc : UnityEngine.MonoBehaviour
         gameObject.SendMessage(((string )("reset_variables")));
         Died = 0;
         // Until this lookup runs, main_gui is null and the Update gate keeps the orc from moving.
-        UnityEngine.GameObject gblocos10 = ((UnityEngine.GameObject )(UnityEngine.GameObject.FindWithTag(((string )("gblocos10")))));
+        UnityEngine.GameObject gblocos10 = ((UnityEngine.GameObject )(UnityEngine.GameObject.FindWithTag(((string )("MainScene")))));
         main_gui = ((ingame_buttons )(((ingame_buttons )(gblocos10.GetComponent(typeof(ingame_buttons))))));
     }
     public virtual void SetY(float yy)
@@ -188,6 +188,13 @@ public class moveArmorOrc : UnityEngine.MonoBehaviour
     {
         // Returns 1 for zero or negative remaining damage and 0 otherwise.
         return ((theDamage > 0)) ? 0 : 1;
+    }
+    /// <summary>
+    /// 0 while the orc is shown and alive, so the bolas can hit it; 1 otherwise.
+    /// </summary>
+    public virtual int is_visible()
+    {
+        return renderer.enabled ? IsDead() : 1;
     }
     public virtual void SetDamage(int Dam)
     {

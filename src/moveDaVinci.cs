@@ -45,7 +45,7 @@ public class moveDaVinci : UnityEngine.MonoBehaviour
         gameObject.SendMessage(((string )("reset_variables")));
         Died = 0;
         // Until this lookup runs, main_gui is null and Update does not move the unit.
-        UnityEngine.GameObject gblocos10 = ((UnityEngine.GameObject )(UnityEngine.GameObject.FindWithTag(((string )("gblocos10")))));
+        UnityEngine.GameObject gblocos10 = ((UnityEngine.GameObject )(UnityEngine.GameObject.FindWithTag(((string )("MainScene")))));
         main_gui = ((ingame_buttons )(((ingame_buttons )(gblocos10.GetComponent(typeof(ingame_buttons))))));
     }
     public virtual void Update()
@@ -95,6 +95,17 @@ public class moveDaVinci : UnityEngine.MonoBehaviour
     public virtual int IsDead()
     {
         return ((theDamage > 0)) ? 0 : 1;
+    }
+    public virtual int is_visible()
+    {
+        return renderer.enabled ? IsDead() : 1;
+    }
+    /// <summary>
+    /// 1 while a unit holds this flyer (Stop), so the longbow's arrow passes it by.
+    /// </summary>
+    public virtual int GetBlockState()
+    {
+        return stop;
     }
     public virtual void SetDamage(int Dam)
     {

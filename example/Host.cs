@@ -82,6 +82,8 @@ public static class Host
     {
         int i;
         if (int.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out i)) return i;
+        string[] xyz = s.Split(',');
+        if (xyz.Length == 3) return new Vector3(Number(xyz[0]), Number(xyz[1]), Number(xyz[2]));
         float f;
         if (float.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out f)) return f;
         return s;
@@ -100,7 +102,7 @@ public static class Host
             bool seen = g.active && g.renderer.enabled;
             if (scripts.Length == 0 && !g.name.EndsWith("(Clone)")) { if (seen) shown.Add(g.name); continue; }
             o.AppendLine("  " + g.name + " [" + g.tag + "] at " + g.transform.position + (seen ? " shown" : " hidden")
-                + (g.active ? "" : " inactive") + (scripts.Length > 0 ? " : " + string.Join(", ", scripts) : ""));
+                + (g.active ? "" : " inactive") + (g.camera ? string.Format(CultureInfo.InvariantCulture, " rect ({0:0.###}, {1:0.###}, {2:0.###}, {3:0.###})", g.camera.rect.x, g.camera.rect.y, g.camera.rect.width, g.camera.rect.height) : "") + (scripts.Length > 0 ? " : " + string.Join(", ", scripts) : ""));
         }
         o.AppendLine("  placeholders shown: " + (shown.Count > 0 ? string.Join(" ", shown) : "none"));
         o.AppendLine("gui (" + Engine.lastGui.Count + "):");

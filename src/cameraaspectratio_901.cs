@@ -37,6 +37,7 @@ public class cameraaspectratio_901 : MonoBehaviour {
 			inset_w = inset_w / screenWidth;
 			
 			inset_y = 0;
+			inset_h = 1;
 			inset_x = ((float) 1 - inset_w) / 2;
 		}
 

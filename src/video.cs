@@ -29,6 +29,7 @@ public class video : MonoBehaviour
 			}
 			else
 			{
+				pass_it = true;
 				PlayerPrefs.SetInt(c.cu(-1007339860), 1);
 				PlayerPrefs.SetInt(c.cu(-1007339689), 400);
 				Application.LoadLevel(c.cu(-1007338643));

@@ -92,9 +92,9 @@ public class Bacamarte_ShootingDoubleBarrel : MonoBehaviour
 								RuntimeServices.SetProperty(o, "position", position);
 								UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(gameObject, "transform", o) });
 								object o2 = UnityRuntimeServices.GetProperty(gameObject, "transform");
-								// First shot sits one up in z, 0.5 ahead in x and 0.4 up in y. A
-								// unit at (2, 0, 3) gives (2.5, 0.4, 4).
-								object o3 = RuntimeServices.InvokeBinaryOperator("+", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(o2, "position"), "z"), 1);
+								// First shot keeps the unit's z, 0.5 ahead in x and 0.4 up in y. A
+								// unit at (2, 0, 3) gives (2.5, 0.4, 3).
+								object o3 = RuntimeServices.InvokeBinaryOperator("+", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(o2, "position"), "z"), 0);
 								object o4 = UnityRuntimeServices.GetProperty(gameObject, "transform");
 								object o5 = UnityRuntimeServices.GetProperty(o4, "position");
 								RuntimeServices.SetProperty(o5, "z", o3);
@@ -111,15 +111,15 @@ public class Bacamarte_ShootingDoubleBarrel : MonoBehaviour
 								object o13 = UnityRuntimeServices.GetProperty(o12, "position");
 								RuntimeServices.SetProperty(o13, "x", o11);
 								UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(o12, "position", o13), new UnityRuntimeServices.MemberValueTypeChange(gameObject, "transform", o12) });
-								// Second shot has the same z offset but sits 1.2 behind and 0.3
-								// down. A unit at (2, 0, 3) gives (0.8, -0.3, 4).
+								// Second shot also keeps the unit's z but sits 1.2 behind and 0.3
+								// down. A unit at (2, 0, 3) gives (0.8, -0.3, 3).
 								gameObject = UnityEngine.Object.Instantiate(Shoot, new Vector3(0f, 0f, 0f), Quaternion.identity);
 								Vector3 position2 = transform.position;
 								object o14 = UnityRuntimeServices.GetProperty(gameObject, "transform");
 								RuntimeServices.SetProperty(o14, "position", position2);
 								UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(gameObject, "transform", o14) });
 								object o15 = UnityRuntimeServices.GetProperty(gameObject, "transform");
-								object o16 = RuntimeServices.InvokeBinaryOperator("+", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(o15, "position"), "z"), 1);
+								object o16 = RuntimeServices.InvokeBinaryOperator("+", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(o15, "position"), "z"), 0);
 								object o17 = UnityRuntimeServices.GetProperty(gameObject, "transform");
 								object o18 = UnityRuntimeServices.GetProperty(o17, "position");
 								RuntimeServices.SetProperty(o18, "z", o16);

@@ -136,15 +136,15 @@ public class Bolas_Shooting : MonoBehaviour
 			if (triggered == 1)
 			{
 				conta_time = 0f;
-				// The shot starts at this unit's position raised one in z. A unit at (2, 0, 3)
-				// gives (2, 0, 4).
+				// The shot starts at this unit's position, in its lane. A unit at (2, 0, 3)
+				// gives (2, 0, 3).
 				object obj2 = UnityEngine.Object.Instantiate(Shoot, new Vector3(0f, 0f, 0f), Quaternion.identity);
 				Vector3 position = transform.position;
 				object o = UnityRuntimeServices.GetProperty(obj2, "transform");
 				RuntimeServices.SetProperty(o, "position", position);
 				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(obj2, "transform", o) });
 				object o2 = UnityRuntimeServices.GetProperty(obj2, "transform");
-				object o3 = RuntimeServices.InvokeBinaryOperator("+", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(o2, "position"), "z"), 1);
+				object o3 = RuntimeServices.InvokeBinaryOperator("+", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(o2, "position"), "z"), 0);
 				object o4 = UnityRuntimeServices.GetProperty(obj2, "transform");
 				object o5 = UnityRuntimeServices.GetProperty(o4, "position");
 				RuntimeServices.SetProperty(o5, "z", o3);

@@ -165,9 +165,9 @@ public class arqueiro_Shooting : MonoBehaviour
 		arrowTransform = UnityRuntimeServices.GetProperty(arrow, "transform");
 		RuntimeServices.SetProperty(arrowTransform, "position", spawn);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1] { new UnityRuntimeServices.MemberValueTypeChange(arrow, "transform", arrowTransform) });
-		// The net z offset is -1 + 0.3 = -0.7 from the archer, and y is raised by 0.7. For
-		// example, an archer at (2, 0, 5) spawns the arrow at (2, 0.7, 4.3).
-		loweredDepth = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("Subtraction", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(arrow, "transform"), "position"), "z"), 1);
+		// The arrow keeps the archer's z, its lane, and y is raised by 0.7. For example, an
+		// archer at (2, 0, 5) spawns the arrow at (2, 0.7, 5).
+		loweredDepth = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("Subtraction", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(arrow, "transform"), "position"), "z"), 0);
 		depthTransform = UnityRuntimeServices.GetProperty(arrow, "transform");
 		depthPosition = UnityRuntimeServices.GetProperty(depthTransform, "position");
 		RuntimeServices.SetProperty(depthPosition, "z", loweredDepth);
@@ -185,7 +185,7 @@ public class arqueiro_Shooting : MonoBehaviour
 			new UnityRuntimeServices.MemberValueTypeChange(heightTransform, "position", heightPosition),
 			new UnityRuntimeServices.MemberValueTypeChange(arrow, "transform", heightTransform)
 		});
-		shiftedOffset = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("Addition", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(arrow, "transform"), "position"), "z"), 0.3f);
+		shiftedOffset = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("Addition", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(arrow, "transform"), "position"), "z"), 0f);
 		offsetTransform = UnityRuntimeServices.GetProperty(arrow, "transform");
 		offsetPosition = UnityRuntimeServices.GetProperty(offsetTransform, "position");
 		RuntimeServices.SetProperty(offsetPosition, "z", shiftedOffset);

@@ -35,9 +35,9 @@ public class arqueiro_shot : MonoBehaviour {
 		
 		foreach(GameObject Heroi1 in Heroi)
 		{
-			// An enemy counts only when its z is exactly one more than the arrow's (exact float
+			// An enemy counts only when its z is exactly the arrow's, its lane (exact float
 			// equality) and its x lies strictly within one unit ahead of the arrow.
-			if (Heroi1.transform.position.z == transform.position.z+1 && Heroi1.transform.position.x > transform.position.x && Heroi1.transform.position.x < transform.position.x+1 )
+			if (Heroi1.transform.position.z == transform.position.z && Heroi1.transform.position.x > transform.position.x && Heroi1.transform.position.x < transform.position.x+1 )
 			{
 				
 				int dead = 0;

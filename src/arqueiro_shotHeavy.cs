@@ -34,9 +34,9 @@ public class arqueiro_shotHeavy : MonoBehaviour {
 		
 		foreach(GameObject Heroi1 in Heroi)
 		{
-			// Same lane test as the light arrow: z exactly one above the arrow's, x strictly
+			// Same lane test as the light arrow: z exactly the arrow's, x strictly
 			// within one unit ahead.
-			if (Heroi1.transform.position.z == transform.position.z+1 && Heroi1.transform.position.x > transform.position.x && Heroi1.transform.position.x < transform.position.x+1 )
+			if (Heroi1.transform.position.z == transform.position.z && Heroi1.transform.position.x > transform.position.x && Heroi1.transform.position.x < transform.position.x+1 )
 			{
 				
 				int dead = 0;

@@ -28,9 +28,9 @@ public class bacamarte_shot : MonoBehaviour
 			int gamemove;
 			object component;
 			object gameObject;
-			// Exact float match: only entities whose z equals the shot's z plus one are
+			// Exact float match: only entities whose z equals the shot's z are
 			// candidates.
-			if (ent.transform.position.z == transform.position.z + 1)
+			if (ent.transform.position.z == transform.position.z)
 			{
 				if (!(ent.transform.position.x <= transform.position.x))
 				{

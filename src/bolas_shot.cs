@@ -29,8 +29,8 @@ is visible. As this, the bullet just starts moving when it's visible. **/
  b=null; 
  b = GameObject.FindGameObjectsWithTag("Enemy"); 
  for (int x=0, y = b.Length; x<y; x++){ 
- // A hit needs the enemy's z to equal the shot's z plus 1 exactly.
- if(b[x].transform.position.z == transform.position.z+1){ 
+ // A hit needs the enemy's z to equal the shot's z exactly.
+ if(b[x].transform.position.z == transform.position.z){ 
  if(b[x].transform.position.x > transform.position.x){
  // An enemy counts as reached only when it is less than 2 units ahead of the shot.
  if(b[x].transform.position.x < transform.position.x+2){ 

@@ -217,8 +217,8 @@ public class catapulta : MonoBehaviour {
                     tiroAngles.y = 90;
                     tiro.transform.eulerAngles = tiroAngles;
 
-                    // GetTarget must run before the shot's Start has recorded start_pos; it reads
-                    // start_pos for the arc midpoint.
+                    // GetTarget records the shot's placed position as start_pos, before the shot's
+                    // Start runs, and reads it for the arc midpoint.
                     tiro.SendMessage("GetTarget", diff);
 
 
@@ -242,7 +242,7 @@ public class catapulta : MonoBehaviour {
             }
             else if (colher.transform.eulerAngles.x <= 65)
             {
-                colher.transform.Rotate(-Vector3.forward * Time.deltaTime * 350);
+                colher.transform.Rotate(Vector3.right * Time.deltaTime * 350);
             }
             else
             {
@@ -451,7 +451,7 @@ public class catapulta : MonoBehaviour {
                             }
 
                             colher_clickada = 1;
-                            colher.transform.Rotate(Vector3.forward * Time.deltaTime * 20);
+                            colher.transform.Rotate(-Vector3.right * Time.deltaTime * 20);
 
 
 

@@ -32,6 +32,7 @@ public class catapulta_rock : MonoBehaviour {
     public virtual void GetTarget(Vector3 ttarget)
     {
 
+        start_pos = transform.position;
         target_pos = ttarget;
         target_pos.x = target_pos.x - 6;
         middle_pos.x = (target_pos.x + start_pos.x) / 2;

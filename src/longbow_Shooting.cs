@@ -73,14 +73,14 @@ public class longbow_Shooting : MonoBehaviour
             }
             if (shouldFire == 1) {
                 conta_time = 0;
-                // The arrow spawns 1 left, 0.7 up and 0.3 forward of the bow; GetTarget must come
+                // The arrow spawns 1 left and 0.7 up of the bow, in its lane; GetTarget must come
                 // after that placement, because its arc is built from the arrow's start_pos.
                 GameObject shot = UnityEngine.Object.Instantiate(Shoot, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
                 shot.transform.position = transform.position;
                 Vector3 shotPos = shot.transform.position;
                 shotPos.x = shotPos.x - 1;
                 shotPos.y = shotPos.y + 0.7f;
-                shotPos.z = shotPos.z + 0.3f;
+                shotPos.z = shotPos.z + 0f;
                 shot.transform.position = shotPos;
                 shot.SendMessage("GetTarget", alvo);
             }

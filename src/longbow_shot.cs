@@ -30,6 +30,7 @@ public class longbow_shot : MonoBehaviour
     
     public virtual void GetTarget(Vector3 ttarget)
     {
+        start_pos = transform.position;
         target_pos = ttarget;
         middle_pos.x = (target_pos.x + start_pos.x) / 2;
         // The control point sits halfway between start and target in x and 5 above the start,
@@ -74,9 +75,9 @@ public class longbow_shot : MonoBehaviour
         soldiers = GameObject.FindGameObjectsWithTag("Soldier");
         
         for (int i = 0; i < soldiers.Length; i++) {
-            // Hits only soldiers whose z is exactly one more than the arrow's, within 2 in x and
+            // Hits only soldiers whose z is exactly the arrow's, within 2 in x and
             // no more than 0.5 below the arrow's height.
-            if (soldiers[i].transform.position.z == transform.position.z + 1) {
+            if (soldiers[i].transform.position.z == transform.position.z) {
                 if (transform.position.x > soldiers[i].transform.position.x - 2) {
                     if (transform.position.x < soldiers[i].transform.position.x + 2) {
                         if (transform.position.y - 0.5f < soldiers[i].transform.position.y) {

@@ -30,7 +30,7 @@ public class EnemyTests
         Assert.Equal(0, Shots());
         Object.Destroy(dead);
         Enemy("Dragon", 100, true);
-        Host.Run(0.5f);
+        Host.Run(0.1f);
         Assert.Equal(1, Shots());
 
         Play.Scene("level");

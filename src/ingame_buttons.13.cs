@@ -250,6 +250,20 @@ public partial class ingame_buttons : MonoBehaviour
 		holder5.renderer.enabled = true;
 		holder6.renderer.enabled = true;
 		MenuTable.renderer.enabled = true;
+		// Level 1 holds spawning off and runs the tutorial. Every other level enables spawning and
+		// starts the enemies right away.
+		// This comes before the catapults, whose placement goes through hidden member names and
+		// stops the method where it cannot be done.
+		if (GAME_LEVEL == 1)
+		{
+			play_the_tutorial = 1;
+			canSpawn = 0;
+		}
+		else
+		{
+			canSpawn = 1;
+			PlayOrcsBegin();
+		}
 		if (miniGame == 0)
 		{
 			// Catapults are placed only outside minigames and never on levels 19 to 24. On those
@@ -418,18 +432,6 @@ public partial class ingame_buttons : MonoBehaviour
 				ActiveHumans4[1] = 1;
 				ActiveHumans5[1] = 1;
 			}
-		}
-		// Level 1 holds spawning off and runs the tutorial. Every other level enables spawning and
-		// starts the enemies right away.
-		if (GAME_LEVEL == 1)
-		{
-			play_the_tutorial = 1;
-			canSpawn = 0;
-		}
-		else
-		{
-			canSpawn = 1;
-			PlayOrcsBegin();
 		}
 	}
 }

@@ -103,8 +103,8 @@ public class catapulta_rock : MonoBehaviour {
                             splash.transform.eulerAngles = splashAngles;
                             MainScene.SendMessage("SfxInimigoMorre");
                             MainScene.SendMessage("SfxImpactArrow");
-                            int getTempKills = PlayerPrefs.GetInt("dailyKill");
-                            PlayerPrefs.SetInt("dailyKill", getTempKills + 1);
+                            int getTempKills = PlayerPrefs.GetInt("CatapultKills");
+                            PlayerPrefs.SetInt("CatapultKills", getTempKills + 1);
                             g_target.SendMessage("TakeHealth", 2);
                             g_target.SendMessage("slow", 6000);
 
@@ -112,8 +112,8 @@ public class catapulta_rock : MonoBehaviour {
                         }
 
 
-        // Reaching 1.1 below the launch height counts as landing; the daily score only grows when
-        // at least two hits were counted.
+        // Reaching 1.1 below the launch height counts as landing; the multiple-kill count only grows
+        // when at least two hits were counted.
         if (transform.position.y < (start_pos.y - 1.1f))
         {
 			
@@ -128,8 +128,8 @@ public class catapulta_rock : MonoBehaviour {
             splash.transform.eulerAngles = splashAngles;
 			
 			if(numKills >= 2){
-								int getTempScore = PlayerPrefs.GetInt("dailyScore");
-								PlayerPrefs.SetInt("dailyScore", getTempScore + numKills);
+								int getTempScore = PlayerPrefs.GetInt("killMULTIPLECats");
+								PlayerPrefs.SetInt("killMULTIPLECats", getTempScore + numKills);
 								
 						}
 

@@ -4,9 +4,9 @@ using UnityEngine;
 public partial class ingame_buttons : MonoBehaviour
 {
     /// <summary>
-    /// This is the per-frame entry point. It handles START presses, the x key and level animations,
-    /// then the active mini-game. All motion uses Time.deltaTime, so the speeds below are in units
-    /// per second.
+    /// This is the per-frame entry point. It handles START presses, the x and Escape keys, the
+    /// achievement check and level animations, then the active mini-game. All motion uses
+    /// Time.deltaTime, so the speeds below are in units per second.
     /// </summary>
     public virtual void Update()
     {
@@ -62,6 +62,13 @@ public partial class ingame_buttons : MonoBehaviour
         {
             theLevelTime = 0.5f;
         }
+        // Escape opens the options menu (OnGUI draws it); its Resume button closes it.
+        if (Input.GetKey("escape"))
+        {
+            menu_open = true;
+        }
+        // A lifetime kill count past its threshold unlocks its achievement; OnGUI shows the banner.
+        Unlock_Achievement();
         // This runs every frame, ahead of any mini-game logic, whether or not a mini-game is open.
         Update_Level_Animations();
 

@@ -168,7 +168,7 @@ public partial class ingame_buttons : MonoBehaviour
                             float num8 = 0f;
                             num8 = volumeX / 219f;
                             audio2.SendMessage("set_overall_volume", num8);
-                            PlayerPrefs.SetFloat("menuVolume", num8);
+                            PlayerPrefs.SetFloat("volume2", num8);
                             PlayClick();
                         }
                     }
@@ -201,7 +201,7 @@ public partial class ingame_buttons : MonoBehaviour
                                 float num9 = 0f;
                                 num9 = soundX / 219f;
                                 audio.volume = num9;
-                                PlayerPrefs.SetFloat("gameVolume", num9);
+                                PlayerPrefs.SetFloat("soundVolume2", num9);
                             }
                         }
                     }

@@ -22,6 +22,42 @@ public partial class ingame_buttons : MonoBehaviour {
 		}
 			
 	}
+	/// <summary>
+	/// The level's screen, drawn on each GUI pass with the cursor last so that it stays on top.
+	/// The mini-game pages and the result panel are coroutines: the one under way is kept in
+	/// guiPage and stepped here, so that its GUI calls run inside OnGUI. A step that waits goes on
+	/// at the next pass, and a page that has run through starts again while its state lasts.
+	/// </summary>
+	public void OnGUI (){
+		renderCoins();
+		if(GameFlag==1){
+			PlayFlag();
+		}
+		if(play_the_tutorial==1){
+			PlayTutorial();
+		}else if(miniGame==0){
+			checkLevelNews();
+		}
+		if(guiPage==null && miniGame==1 && info_mini_window==0){
+			guiPage = mini_Game_Type==2 ? show_minigameObjectives2() : mini_Game_Type==0 ? show_minigameObjectives1() : show_minigameObjectives();
+		}
+		if(guiPage==null && miniGame_really_over==1){
+			guiPage = show_well_done_minigame();
+		}
+		if(guiPage!=null && !guiPage.MoveNext()){
+			guiPage = null;
+		}
+		if(unlock_message==1){
+			Achievement_Message();
+		}
+		if(menu_open){
+			do_Options();
+		}else if(minigame_started==1){
+			render_tower_cursor();
+		}else{
+			render_cursor();
+		}
+	}
 	public  IEnumerator show_well_done_minigame (){
 		GUI.skin.font=myFont;
 		if(info_minigame_done_pg==1 && minigame_started==1){

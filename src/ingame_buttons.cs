@@ -228,7 +228,7 @@ public partial class ingame_buttons : MonoBehaviour
 				audio2.SendMessage("PlayClip", achiev_sound);
 			}
 			unlocked = PlayerPrefs.GetInt("Catapult_300");
-			if (unlocked == 0)
+			if (unlocked == 0 && catapultKills >= 300)
 			{
 				PlayerPrefs.SetInt("Catapult_300", 1);
 				unlock_message = 1;
@@ -251,7 +251,7 @@ public partial class ingame_buttons : MonoBehaviour
 				audio2.SendMessage("PlayClip", achiev_sound);
 			}
 			unlocked = PlayerPrefs.GetInt("CLOSE_300");
-			if (unlocked == 0)
+			if (unlocked == 0 && closeKills > 300)
 			{
 				PlayerPrefs.SetInt("CLOSE_300", 1);
 				unlock_message = 1;
@@ -272,7 +272,7 @@ public partial class ingame_buttons : MonoBehaviour
 				audio2.SendMessage("PlayClip", achiev_sound);
 			}
 			unlocked = PlayerPrefs.GetInt("Range_1000");
-			if (unlocked == 0)
+			if (unlocked == 0 && rangeKills > 1000)
 			{
 				PlayerPrefs.SetInt("Range_1000", 1);
 				unlock_message = 1;
@@ -305,7 +305,7 @@ public partial class ingame_buttons : MonoBehaviour
 				audio2.SendMessage("PlayClip", achiev_sound);
 			}
 			unlockedMultiple = PlayerPrefs.GetInt("SKY_Kills_300");
-			if (unlockedMultiple == 0)
+			if (unlockedMultiple == 0 && skyKills > 300)
 			{
 				PlayerPrefs.SetInt("SKY_Kills_300", 1);
 				unlock_message = 1;
@@ -326,7 +326,7 @@ public partial class ingame_buttons : MonoBehaviour
 				audio2.SendMessage("PlayClip", achiev_sound);
 			}
 			unlockedTool = PlayerPrefs.GetInt("tool_Kills_300");
-			if (unlockedTool == 0)
+			if (unlockedTool == 0 && toolKills > 300)
 			{
 				PlayerPrefs.SetInt("tool_Kills_300", 1);
 				unlock_message = 1;

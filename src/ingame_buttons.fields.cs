@@ -246,6 +246,8 @@ public partial class ingame_buttons : MonoBehaviour
 	public AudioClip gui_mouse_over;
 	public AudioClip gui_unit_added;
 	public AudioClip gui_unit_deleted;
+	// The mini-game page or result panel that OnGUI is stepping; null when none is under way.
+	public System.Collections.IEnumerator guiPage;
 	public int hand_cooldownY;
 	public GameObject hand_obj;
 	public int handActivo;

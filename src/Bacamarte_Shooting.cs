@@ -92,7 +92,7 @@ public class Bacamarte_Shooting : MonoBehaviour {
 							// continues, so several matching enemies in the same frame each get a
 							// shot.
 							conta_time = 0;
-							MainScene.SendMessage("backupActionBaca");
+							MainScene.SendMessage("Shotgun");
 						}
 					}
 				}

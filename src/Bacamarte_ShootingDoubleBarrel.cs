@@ -140,7 +140,7 @@ public class Bacamarte_ShootingDoubleBarrel : MonoBehaviour
 								// The reset does not leave the loop, so every enemy in range this
 								// frame spawns its own pair and sends its own AddAction.
 								conta_time = 0f;
-								MainScene.SendMessage("AddAction");
+								MainScene.SendMessage("Shotgun");
 							}
 						}
 					}

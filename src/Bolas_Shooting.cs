@@ -126,7 +126,7 @@ public class Bolas_Shooting : MonoBehaviour
 									triggered = 1;
 									// Sent once per standing enemy, so two in range give two
 									// EntityPassou messages but still a single shot.
-									MainScene.SendMessage("EntityPassou");
+									MainScene.SendMessage("Bolas_Shoot");
 								}
 							}
 						}

@@ -86,7 +86,7 @@ public class Bolas_ShootingPicos : MonoBehaviour {
    if(alive == 0){ 
    gameObject.SendMessage("Dead_noShoot"); 
    shoot = 1; 
-   MainScene.SendMessage("CountBoard");
+   MainScene.SendMessage("Bolas_Shoot");
    } 
    } 
    } 

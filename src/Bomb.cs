@@ -128,7 +128,7 @@ public class Bomb : MonoBehaviour {
  // so if one long frame skips the 0.8 to 1 window, the search never runs.
  if(send_explosion == 0){
  send_explosion = 1;
- MainScene.SendMessage("Weak_Initiation"); 
+ MainScene.SendMessage("BombExplodes"); 
  }
  }else{
  if(Timing > 1f && Timing < 1.2f){ 

@@ -35,7 +35,7 @@ public class anvil : MonoBehaviour
 		// The branch depends on this anvil's own tag, not on the tag of the collider it hit.
 		if (((Component)this).gameObject.tag == "OrcEntity")
 		{
-			((Component)main_gui).SendMessage("Gold_elep");
+			((Component)main_gui).SendMessage("Add_Score");
 			score = UnityEngine.Object.Instantiate(MakeScore, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			Vector3 scoreSpawn = ((Component)this).gameObject.transform.position;
 			// The instance is held as object, so each transform change goes through the runtime

@@ -146,9 +146,9 @@ public class arqueiro_Shooting : MonoBehaviour
 					// is not reset and the check repeats next frame.
 					if (hitResult == 0)
 					{
-						((Component)this).gameObject.SendMessage("ResumeShooting_shooting");
+						((Component)this).gameObject.SendMessage("ResumeShooting");
 						fired = 1;
-						MainScene.SendMessage("arqueiromortetoVila2");
+						MainScene.SendMessage("Arrow_Shoot");
 					}
 				}
 			}

@@ -143,9 +143,9 @@ public class arqueiro_ShootingHeavy : MonoBehaviour
 					// and counts as a shot.
 					if (hitResult == 0)
 					{
-						((Component)this).gameObject.SendMessage("ResumeShooting_shooting");
+						((Component)this).gameObject.SendMessage("ResumeShooting");
 						fired = 1;
-						MainScene.SendMessage("arqueiromortetoVila2");
+						MainScene.SendMessage("Arrow_Shoot");
 					}
 				}
 			}

@@ -79,7 +79,7 @@ public class arqueiro_shot : MonoBehaviour {
 					Vector3 impactAngles = GO.transform.eulerAngles;
 					impactAngles.x = -90;
 					GO.transform.eulerAngles = impactAngles;
-					MainScene.SendMessage("Score");
+					MainScene.SendMessage("Arrow_Hitting");
 					Heroi1.SendMessage("getHit", 1 );
 					
 					Heroi1.SendMessage("getDamage", HitDamage );

@@ -78,7 +78,7 @@ public class arqueiro_shotHeavy : MonoBehaviour {
 					Vector3 impactAngles = GO.transform.eulerAngles;
 					impactAngles.x = -90;
 					GO.transform.eulerAngles = impactAngles;
-					MainScene.SendMessage("Score");
+					MainScene.SendMessage("Arrow_Hitting");
 					Heroi1.SendMessage("getHit", 1 );
 					Heroi1.SendMessage("getDamage", HitDamage );
 					// The snare receives HitDamage as its value, so raising damage also

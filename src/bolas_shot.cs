@@ -75,7 +75,7 @@ is visible. As this, the bullet just starts moving when it's visible. **/
  // Destroy takes effect at the end of the frame, so the loop goes on. Other enemies in the window
  // can also be hit in the same frame.
  b[x].SendMessage("DanoEfetivado", 1);
- MainScene.SendMessage("SetHelpShoot");
+ MainScene.SendMessage("Bolas_Hitting");
  b[x].SendMessage("BonusArrowAccumulated", HitDamage);
  Destroy(gameObject); 
  } 

@@ -203,7 +203,7 @@ public class catapulta : MonoBehaviour {
                     // The arm is snapped to 65 degrees so the return swing in the else branch
                     // below starts from its rest angle.
                     colher.transform.eulerAngles = new Vector3(65, colher.transform.eulerAngles.y, colher.transform.eulerAngles.z);
-                    MainScene.SendMessage("EfeitoFlecha");
+                    MainScene.SendMessage("catapult_fire");
                     colher_clickada = 0;
                     GameObject tiro = (GameObject)Instantiate(tiro_pedra, new Vector3(0, 0, 0), Quaternion.identity);
                     tiro.transform.position = pedra.transform.position;
@@ -294,7 +294,7 @@ public class catapulta : MonoBehaviour {
                         {
 
                             g_target.SendMessage("stopAtack");
-                            g_target.SendMessage("stopWalk");
+                            g_target.SendMessage("Stop");
 
                             if (counter_sword > 0.3f)
                             {
@@ -303,7 +303,7 @@ public class catapulta : MonoBehaviour {
                                 if (SendMessageAction == 0)
                                 {
                                     SendMessageAction = 1;
-                                    MainScene.SendMessage("SfxSword");
+                                    MainScene.SendMessage("Sword_Fight");
                                     counter_sword = 0;
                                 }
                             }
@@ -332,7 +332,7 @@ public class catapulta : MonoBehaviour {
                     float dist = g_target.transform.position.x - transform.position.x;
                     if (dist < 4)
                     {
-                        g_target.SendMessage("startWalk");
+                        g_target.SendMessage("Advance");
                     }
 
 
@@ -343,7 +343,7 @@ public class catapulta : MonoBehaviour {
                     float dist = transform.position.x - g_target.transform.position.x;
                     if (dist < 4)
                     {
-                        g_target.SendMessage("startWalk");
+                        g_target.SendMessage("Advance");
                     }
 
 
@@ -382,9 +382,9 @@ public class catapulta : MonoBehaviour {
 
         Dead_meat = 1;
 
-        // posX is sent to GridResetY and posY to GridResetX as they stand.
-        MainScene.SendMessage("GridResetY", posX);
-        MainScene.SendMessage("GridResetX", posY);
+        // posX is sent to ClearArrayY and posY to ClearArrayX as they stand.
+        MainScene.SendMessage("ClearArrayY", posX);
+        MainScene.SendMessage("ClearArrayX", posY);
         GameObject splash = (GameObject)Instantiate(explode, new Vector3(0, 0, 0), Quaternion.identity);
 
         splash.transform.position = transform.position;
@@ -395,7 +395,7 @@ public class catapulta : MonoBehaviour {
         splashAngles.y = -90;
         splash.transform.eulerAngles = splashAngles;
 
-        MainScene.SendMessage("SfxInimigoMorre");
+        MainScene.SendMessage("PlayOrcDie");
         SearchOrcs();
 
 
@@ -447,7 +447,7 @@ public class catapulta : MonoBehaviour {
                             if (play_sound == 0)
                             {
                                 play_sound = 1;
-                                MainScene.SendMessage("SfxFlechaSerra");
+                                MainScene.SendMessage("catapult_recharge");
                             }
 
                             colher_clickada = 1;

@@ -101,8 +101,8 @@ public class catapulta_rock : MonoBehaviour {
                             Vector3 splashAngles = splash.transform.eulerAngles;
                             splashAngles.y = -90;
                             splash.transform.eulerAngles = splashAngles;
-                            MainScene.SendMessage("SfxInimigoMorre");
-                            MainScene.SendMessage("SfxImpactArrow");
+                            MainScene.SendMessage("PlayOrcDie");
+                            MainScene.SendMessage("Arrow_Hitting");
                             int getTempKills = PlayerPrefs.GetInt("dailyKill");
                             PlayerPrefs.SetInt("dailyKill", getTempKills + 1);
                             g_target.SendMessage("TakeHealth", 2);
@@ -117,7 +117,7 @@ public class catapulta_rock : MonoBehaviour {
         if (transform.position.y < (start_pos.y - 1.1f))
         {
 			
-			MainScene.SendMessage("SfxInimigoMorre");
+			MainScene.SendMessage("PlayOrcDie");
             GameObject splash = (GameObject)Instantiate(impact, new Vector3(0, 0, 0), Quaternion.identity);
             splash.transform.position = transform.position;
             Vector3 splashPos = splash.transform.position;

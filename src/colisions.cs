@@ -111,7 +111,7 @@ public class colisions : MonoBehaviour
 						soldiers[index].SendMessage("SlowDownMotion");
 						soldiers[index].SendMessage("setRed");
 						gameObject.SendMessage("setRed");
-						gameObject.SendMessage("stopLongDistanceShots");
+						gameObject.SendMessage("StopShooting");
 						inside = 1;
 						// The first frame of contact only slows and tints. Blows start the next
 						// frame, once fight is 1.
@@ -135,27 +135,27 @@ public class colisions : MonoBehaviour
 									// Any other value plays nothing.
 									if (myUnit == 1)
 									{
-										MainScene.SendMessage("playSoundSword");
+										MainScene.SendMessage("Sword_Fight");
 									}
 									else if (myUnit == 2)
 									{
-										MainScene.SendMessage("playSoundSwordMetal");
+										MainScene.SendMessage("Punches_Fight");
 									}
 									else if (myUnit == 4)
 									{
-										MainScene.SendMessage("playSoundSword");
+										MainScene.SendMessage("Sword_Fight");
 									}
 									else if (myUnit == 3)
 									{
-										MainScene.SendMessage("playSoundSwordMetal");
+										MainScene.SendMessage("Punches_Fight");
 									}
 									else if (myUnit == 5)
 									{
-										MainScene.SendMessage("playSoundSwordMetal");
+										MainScene.SendMessage("Punches_Fight");
 									}
 									else if (myUnit == 6)
 									{
-										MainScene.SendMessage("playSoundSword");
+										MainScene.SendMessage("Sword_Fight");
 									}
 								}
 							}
@@ -176,7 +176,7 @@ public class colisions : MonoBehaviour
 				fight = 0;
 				if (!(counter_to_resume_shooting > 0f))
 				{
-					gameObject.SendMessage("resumeLongDistanceShots");
+					gameObject.SendMessage("ResumeShooting");
 				}
 				gameObject.SendMessage("resumeMotion");
 			}
@@ -198,7 +198,7 @@ public class colisions : MonoBehaviour
 				if (targets[targetIndex].transform.position.z == transform.position.z && targets[targetIndex].transform.position.x > transform.position.x && targets[targetIndex].transform.position.x < transform.position.x + 4)
 				{
 					targets[targetIndex].SendMessage("isSimulation");
-					targets[targetIndex].SendMessage("continueMove");
+					targets[targetIndex].SendMessage("Advance");
 					StartCoroutine_Auto(wait());
 				}
 			}
@@ -222,8 +222,8 @@ public class colisions : MonoBehaviour
 	{
 		// Set first so Update stops fighting during the 2 s before destruction.
 		Dead_meat = 1;
-		MainScene.SendMessage("removeMap", posX);
-		MainScene.SendMessage("removeMapY", posY);
+		MainScene.SendMessage("ClearArrayX", posX);
+		MainScene.SendMessage("ClearArrayY", posY);
 		MainScene.SendMessage("add2DeadUnits", tipoUnidade);
 		yield return new WaitForSeconds(2);
 		UnityEngine.Object.Destroy(gameObject);

@@ -48,9 +48,9 @@ public partial class ingame_buttons : MonoBehaviour
             }
             else
             {
-                // SendMessage looks up PlayThisSound on audio2's components at run time. With the
+                // SendMessage looks up PlayOne on audio2's components at run time. With the
                 // default options, Unity logs an error if no component has that method.
-                audio2.SendMessage("PlayThisSound", gui_mouse_click);
+                audio2.SendMessage("PlayOne", gui_mouse_click);
                 // Each START press in tutorial mode plays the click sound first and then adds one
                 // page.
                 pg = checked(pg + 1);

@@ -79,9 +79,9 @@ public partial class ingame_buttons : MonoBehaviour {
     public virtual void LetsBegin_MiniGame(int mini) {
         miniGame = 0;
         current_fly_orcs = 0;
-        // SendMessage runs killitNow synchronously, so anything it reads sees miniGame still at 0.
+        // SendMessage runs StopLoop synchronously, so anything it reads sees miniGame still at 0.
         // miniGame becomes 1 only further down.
-        audio2.SendMessage("killitNow");
+        audio2.SendMessage("StopLoop");
         miniGame_really_over = 0;
         info_mini_window = 0;
         info_window_pg = 1;

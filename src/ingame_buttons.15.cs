@@ -167,7 +167,7 @@ public partial class ingame_buttons : MonoBehaviour
                             }
                             float num8 = 0f;
                             num8 = volumeX / 219f;
-                            audio2.SendMessage("set_overall_volume", num8);
+                            audio2.SendMessage("setVolume", num8);
                             PlayerPrefs.SetFloat("menuVolume", num8);
                             PlayClick();
                         }
@@ -210,7 +210,7 @@ public partial class ingame_buttons : MonoBehaviour
         }
         if (GUI.Button(new Rect(560f, 656f, 260f, 82f), string.Empty, (GUIStyle) "blank"))
         {
-            audio2.SendMessage("playClip", gui_mouse_click);
+            audio2.SendMessage("PlayOne", gui_mouse_click);
             // The time scale is restored before loading, because it carries across scenes. Without
             // this, the main menu would run at 0.001 speed.
             Time.timeScale = 1f;
@@ -221,7 +221,7 @@ public partial class ingame_buttons : MonoBehaviour
             // Resuming both hides the overlay and restores normal time.
             menu_open = false;
             Time.timeScale = 1f;
-            audio2.SendMessage("playClip", gui_mouse_click);
+            audio2.SendMessage("PlayOne", gui_mouse_click);
         }
         render_cursor();
     }

@@ -102,7 +102,7 @@ public partial class ingame_buttons : MonoBehaviour
             time_to_boing += Time.deltaTime;
             
             if (Input.GetButtonDown("BUTTON_CONFIRM") && info_minigame_done_pg == 1) {
-                audio2.SendMessage("MESSAGE_PLAY_SOUND", gui_mouse_click);
+                audio2.SendMessage("PlayOne", gui_mouse_click);
                 // The 0.4 s wait lets the click sound play before the panel closes; the re-check
                 // of info_minigame_done_pg above guards against a second confirm in between.
                 yield return new WaitForSeconds(0.4f);

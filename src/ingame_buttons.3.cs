@@ -10,7 +10,7 @@ public partial class ingame_buttons : MonoBehaviour
 	public virtual void  Cancel_Placement (){
 		// Every sound goes through audio2 by message name. The clip is passed as the argument, so
 		// renaming the receiver on audio2 silences all of these methods.
-		audio2.SendMessage("Button Pressed!", error_audio); /// Audio
+		audio2.SendMessage("PlayOne", error_audio); /// Audio
 		var posp = machado_shield_trans.transform.position;
 		posp.x = 100;
 		machado_shield_trans.transform.position = posp;
@@ -272,66 +272,66 @@ public partial class ingame_buttons : MonoBehaviour
 	
 	
 	public virtual void  GUI_error (){
-		audio2.SendMessage("Button Pressed!", gui_mouse_error); /// Audio
+		audio2.SendMessage("PlayOne", gui_mouse_error); /// Audio
 	}
 	
 	public virtual void GUI_boing (){
-		audio2.SendMessage("Button Pressed!", gui_going); /// Audio
+		audio2.SendMessage("PlayOne", gui_going); /// Audio
 	}
 	
 	
 	public virtual void  GUI_click (){
-		audio2.SendMessage("Button Pressed!", gui_mouse_click); /// Audio
+		audio2.SendMessage("PlayOne", gui_mouse_click); /// Audio
 	}
 	
 	
 	public virtual void  Add_Unit (){
-		audio2.SendMessage("Button Pressed!", gui_unit_added); /// Audio
+		audio2.SendMessage("PlayOne", gui_unit_added); /// Audio
 	}
 	
 	
 	public virtual void  Delete_Unit (){
-		audio2.SendMessage("Button Pressed!", gui_unit_deleted); /// Audio
+		audio2.SendMessage("PlayOne", gui_unit_deleted); /// Audio
 	}
 	
 	public virtual void  Unit_Over (){
-		audio2.SendMessage("Button Pressed!", gui_mouse_over); /// Audio
+		audio2.SendMessage("PlayOne", gui_mouse_over); /// Audio
 	}
 	
 	
 	
 	public virtual void heli_explode (){
-		audio2.SendMessage("Button Pressed!", Explosion); /// Audio
+		audio2.SendMessage("PlayOne", Explosion); /// Audio
 	
 	}
 	
 	public virtual void BombExplodes (){
-		audio2.SendMessage("Button Pressed!", Explosion); /// Audio
+		audio2.SendMessage("PlayOne", Explosion); /// Audio
 	}
 	
 	
 	public virtual void Bolas_Hitting (){
-		audio2.SendMessage("Button Pressed!", bolasHit); /// Audio
+		audio2.SendMessage("PlayOne", bolasHit); /// Audio
 	}
 	
 	
 	
 	public virtual void Arrow_Hitting (){
-		audio2.SendMessage("Button Pressed!", arrowHit); /// Audio
+		audio2.SendMessage("PlayOne", arrowHit); /// Audio
 	}
 	
 	
 	public virtual void Arrow_Shoot (){
-		audio2.SendMessage("Button Pressed!", arrow_Shoot_audio); /// Audio
+		audio2.SendMessage("PlayOne", arrow_Shoot_audio); /// Audio
 	}
 	
 	
 	public virtual void Bolas_Shoot (){
-		audio2.SendMessage("Button Pressed!", bolas_Shoot_audio); /// Audio
+		audio2.SendMessage("PlayOne", bolas_Shoot_audio); /// Audio
 	}
 	
 	public virtual void Shotgun (){
-		audio2.SendMessage("Button Pressed!", Shotgun_audio); /// Audio
+		audio2.SendMessage("PlayOne", Shotgun_audio); /// Audio
 	}
 	
 	
@@ -346,13 +346,13 @@ public partial class ingame_buttons : MonoBehaviour
 	
 		
 		if(val <= 50){
-		audio2.SendMessage("Button Pressed!", npunch1); /// Audio
+		audio2.SendMessage("PlayOne", npunch1); /// Audio
 		}
 		else if(val > 50 && val <100){
-		audio2.SendMessage("Button Pressed!", npunch2); /// Audio
+		audio2.SendMessage("PlayOne", npunch2); /// Audio
 		}
 		else {
-		audio2.SendMessage("Button Pressed!", npunch3); /// Audio
+		audio2.SendMessage("PlayOne", npunch3); /// Audio
 		}
 		
 	}
@@ -369,13 +369,13 @@ public partial class ingame_buttons : MonoBehaviour
 	
 		
 		if(val <= 30){
-		audio2.SendMessage("Button Pressed!", sword1); /// Audio
+		audio2.SendMessage("PlayOne", sword1); /// Audio
 		}
 		else if(val > 30 && val <=60){
-		audio2.SendMessage("Button Pressed!", sword2); /// Audio
+		audio2.SendMessage("PlayOne", sword2); /// Audio
 		}
 		else if(val > 60){
-		audio2.SendMessage("Button Pressed!", sword3); /// Audio
+		audio2.SendMessage("PlayOne", sword3); /// Audio
 		}
 		
 	}
@@ -388,7 +388,7 @@ public partial class ingame_buttons : MonoBehaviour
 	// Each score adds a fixed 30 to TotalCash. There is no upper limit here.
 	TotalCash = TotalCash+30;
 	
-	audio2.SendMessage("Button Pressed!", Score); /// Audio
+	audio2.SendMessage("PlayOne", Score); /// Audio
 	
 	
 	
@@ -557,8 +557,8 @@ public partial class ingame_buttons : MonoBehaviour
 		
 		// This must run after every position change, so that the orc records its final y and z as
 		// its original ones.
-		newOrc.SendMessage("setOriginalZ",newOrc.transform.position.z); 
-		newOrc.SendMessage("setOriginalY",newOrc.transform.position.y); 
+		newOrc.SendMessage("SetZ",newOrc.transform.position.z); 
+		newOrc.SendMessage("SetY",newOrc.transform.position.y); 
 	
 	} // END Add_ArmoredOrc
 	
@@ -568,7 +568,7 @@ public partial class ingame_buttons : MonoBehaviour
 	// decrementing and resending it.
 	current_fly_orcs--;
 	if(current_fly_orcs <= 0){
-	audio2.SendMessage("Boss Helicopter 1");
+	audio2.SendMessage("StopLoop");
 	}
 	
 	}

@@ -11,7 +11,7 @@ public partial class ingame_buttons : MonoBehaviour
 		// of flyers and not once per spawn.
 		if (current_fly_orcs <= 0)
 		{
-			audio2.SendMessage("PlayHeliClip", heli);
+			audio2.SendMessage("PlayLoop", heli);
 		}
 		checked
 		{

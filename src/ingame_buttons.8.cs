@@ -74,7 +74,7 @@ public partial class ingame_buttons : MonoBehaviour {
 			}
 			time_to_boing+= Time.deltaTime;             
 			if(Input.GetButtonDown("Mouse Esquerdo")&&  info_minigame_done_pg==1){   
-				audio2.SendMessage("keep_music",gui_mouse_click);
+				audio2.SendMessage("PlayOne",gui_mouse_click);
 				yield return new WaitForSeconds(0.4f);
 				info_minigame_done_pg=10;
 				info_minigame_done_pg=0;
@@ -133,7 +133,7 @@ public partial class ingame_buttons : MonoBehaviour {
 				// which resets it to 0, so clicks alternate between acting and being absorbed.
 				if(info_clicked==0){
 					info_clicked+=1;
-					audio2.SendMessage("keep_music",gui_mouse_click);
+					audio2.SendMessage("PlayOne",gui_mouse_click);
 					// The rest of this branch resumes on a later frame, so past this point only
 					// state changes and nothing is drawn.
 					yield return new WaitForSeconds(0.2f);
@@ -158,7 +158,7 @@ public partial class ingame_buttons : MonoBehaviour {
 			if(Input.GetButtonDown("Mouse Esquerdo")){  
 				if(info_clicked==0){
 					info_clicked+=1;
-					audio2.SendMessage("keep_music",gui_mouse_click);
+					audio2.SendMessage("PlayOne",gui_mouse_click);
 					yield return new WaitForSeconds(0.2f);
 					if(info_window_pg==2){
 						info_window_pg=3;
@@ -200,7 +200,7 @@ public partial class ingame_buttons : MonoBehaviour {
 				info_clicked+=1;
 				minigame_started=1;
 				miniGame_really_over=0;
-				audio2.SendMessage("keep_music",gui_mouse_click);
+				audio2.SendMessage("PlayOne",gui_mouse_click);
 				yield return new WaitForSeconds(0.2f);
            
 			}else{
@@ -244,7 +244,7 @@ public partial class ingame_buttons : MonoBehaviour {
 			if(Input.GetButtonDown("Mouse Esquerdo")){  
 				if(info_clicked==0){
 					info_clicked+=1;
-					audio2.SendMessage("keep_music",gui_mouse_click);
+					audio2.SendMessage("PlayOne",gui_mouse_click);
 					yield return new WaitForSeconds(0.2f);
 					if(info_window_pg==1){
 						info_window_pg=2;
@@ -266,7 +266,7 @@ public partial class ingame_buttons : MonoBehaviour {
 			if(Input.GetButtonDown("Mouse Esquerdo")){  
 				if(info_clicked==0){
 					info_clicked+=1;
-					audio2.SendMessage("keep_music",gui_mouse_click);
+					audio2.SendMessage("PlayOne",gui_mouse_click);
 					yield return new WaitForSeconds(0.2f);
 					// The tower soldiers come back when leaving page 2. The result screen hides
 					// them again.
@@ -288,7 +288,7 @@ public partial class ingame_buttons : MonoBehaviour {
 				info_clicked+=1;
 				minigame_started=1;
 				miniGame_really_over=0;
-				audio2.SendMessage("keep_music",gui_mouse_click);
+				audio2.SendMessage("PlayOne",gui_mouse_click);
 				yield return new WaitForSeconds(0.2f);
         	}else{
 				info_clicked+=1;
@@ -331,7 +331,7 @@ public partial class ingame_buttons : MonoBehaviour {
 			if(Input.GetButtonDown("Mouse Esquerdo")){  
 				if(info_clicked==0){
 					info_clicked+=1;
-					audio2.SendMessage("keep_music",gui_mouse_click);
+					audio2.SendMessage("PlayOne",gui_mouse_click);
 					yield return new WaitForSeconds(0.2f);
 					if(info_window_pg==1){
 						info_window_pg=2;
@@ -353,7 +353,7 @@ public partial class ingame_buttons : MonoBehaviour {
 			if(Input.GetButtonDown("Mouse Esquerdo")){  
 				if(info_clicked==0){
 					info_clicked+=1;
-					audio2.SendMessage("keep_music",gui_mouse_click);
+					audio2.SendMessage("PlayOne",gui_mouse_click);
 					yield return new WaitForSeconds(0.2f);
 					if(info_window_pg==2){
 						info_window_pg=3;
@@ -370,7 +370,7 @@ public partial class ingame_buttons : MonoBehaviour {
 			if(info_clicked==0){
 				info_mini_window=1;
 				info_clicked+=1;
-				audio2.SendMessage("keep_music",gui_mouse_click);
+				audio2.SendMessage("PlayOne",gui_mouse_click);
 
 				minigame_started=1;
 				miniGame_really_over=0;
@@ -397,7 +397,7 @@ public partial class ingame_buttons : MonoBehaviour {
 				// reset pass, so a wave holds total_orc1Y + 1 orcs. With a total of 3, spawns 1, 2
 				// and 3 pass, and the fourth resets the count and still spawns.
 				if(orc1Y_Instanciated>total_orc1Y){
-					audio2.SendMessage("keep_music",horses_sound);
+					audio2.SendMessage("PlayOne",horses_sound);
 					orc1Y_Instanciated=0;
 					new_orc_line1Y=0;
 					waitTime_line1Y=3.0f;
@@ -429,7 +429,7 @@ public partial class ingame_buttons : MonoBehaviour {
 				minigame3_line2Y=0.0f;
 				orc2Y_Instanciated+=1;
 				if(orc2Y_Instanciated>total_orc2Y){
-					audio2.SendMessage("keep_music",horses_sound);
+					audio2.SendMessage("PlayOne",horses_sound);
 					orc2Y_Instanciated=0;
 					new_orc_line2Y=0;
 					total_orc3Y=Random.Range(2,4);
@@ -486,7 +486,7 @@ public partial class ingame_buttons : MonoBehaviour {
 				minigame3_line4Y=0.0f;
 				orc4Y_Instanciated+=1;
 				if(orc4Y_Instanciated>total_orc4Y){
-					audio2.SendMessage("keep_music",horses_sound);
+					audio2.SendMessage("PlayOne",horses_sound);
 					orc4Y_Instanciated=0;
 					new_orc_line4Y=0;
 					// The wave size is fixed at 3, which gives four orcs per wave by the counting

@@ -22,7 +22,7 @@ public partial class ingame_buttons : UnityEngine.MonoBehaviour
                 // spawn after the last counted one.
                 if (orc6Y_Instanciated > total_orc6Y)
                 {                    
-                    audio2.SendMessage("PlaySE", horses_sound);
+                    audio2.SendMessage("PlayOne", horses_sound);
                     orc6Y_Instanciated = 0;
                     new_orc_line6Y = 0;
                     total_orc6Y = UnityEngine.Random.Range(3, 6);
@@ -118,7 +118,7 @@ public partial class ingame_buttons : UnityEngine.MonoBehaviour
                 
                 if (orc8Y_Instanciated > total_orc8Y)
                 {
-                    audio2.SendMessage("PlaySE", horses_sound);
+                    audio2.SendMessage("PlayOne", horses_sound);
                     
                     orc8Y_Instanciated = 0;
                     new_orc_line8Y = 0;

@@ -130,17 +130,17 @@ public partial class ingame_buttons : MonoBehaviour
 	}
 
 	/// <summary>
-	/// PlayClip is sent by name through SendMessage, so audio2 must carry a component with a
-	/// one-argument PlayClip method, or Unity logs a missing receiver error.
+	/// PlayOne is sent by name through SendMessage, so audio2 must carry a component with a
+	/// one-argument PlayOne method (audioBackup), or Unity logs a missing receiver error.
 	/// </summary>
 	public virtual void catapult_fire()
 	{
-		audio2.SendMessage("PlayClip", cataplut_shoot);
+		audio2.SendMessage("PlayOne", cataplut_shoot);
 	}
 
 	public virtual void catapult_recharge()
 	{
-		audio2.SendMessage("PlayClip", catapult_load);
+		audio2.SendMessage("PlayOne", catapult_load);
 	}
 
 	/// <summary>
@@ -225,7 +225,7 @@ public partial class ingame_buttons : MonoBehaviour
 				PlayerPrefs.SetInt("Catapult_50", 1);
 				unlock_message = 1;
 				achievment_type = 1;
-				audio2.SendMessage("PlayClip", achiev_sound);
+				audio2.SendMessage("PlayOne", achiev_sound);
 			}
 			unlocked = PlayerPrefs.GetInt("Catapult_300");
 			if (unlocked == 0)
@@ -233,7 +233,7 @@ public partial class ingame_buttons : MonoBehaviour
 				PlayerPrefs.SetInt("Catapult_300", 1);
 				unlock_message = 1;
 				achievment_type = 2;
-				audio2.SendMessage("PlayClip", achiev_sound);
+				audio2.SendMessage("PlayOne", achiev_sound);
 			}
 		}
 		int closeKills = PlayerPrefs.GetInt("KillCLOSE");
@@ -248,7 +248,7 @@ public partial class ingame_buttons : MonoBehaviour
 				PlayerPrefs.SetInt("CLOSE_100", 1);
 				unlock_message = 1;
 				achievment_type = 3;
-				audio2.SendMessage("PlayClip", achiev_sound);
+				audio2.SendMessage("PlayOne", achiev_sound);
 			}
 			unlocked = PlayerPrefs.GetInt("CLOSE_300");
 			if (unlocked == 0)
@@ -256,7 +256,7 @@ public partial class ingame_buttons : MonoBehaviour
 				PlayerPrefs.SetInt("CLOSE_300", 1);
 				unlock_message = 1;
 				achievment_type = 4;
-				audio2.SendMessage("PlayClip", achiev_sound);
+				audio2.SendMessage("PlayOne", achiev_sound);
 			}
 		}
 		int rangeKills = PlayerPrefs.GetInt("KillRANGE");
@@ -269,7 +269,7 @@ public partial class ingame_buttons : MonoBehaviour
 				PlayerPrefs.SetInt("Range_500", 1);
 				unlock_message = 1;
 				achievment_type = 5;
-				audio2.SendMessage("PlayClip", achiev_sound);
+				audio2.SendMessage("PlayOne", achiev_sound);
 			}
 			unlocked = PlayerPrefs.GetInt("Range_1000");
 			if (unlocked == 0)
@@ -277,7 +277,7 @@ public partial class ingame_buttons : MonoBehaviour
 				PlayerPrefs.SetInt("Range_1000", 1);
 				unlock_message = 1;
 				achievment_type = 6;
-				audio2.SendMessage("PlayClip", achiev_sound);
+				audio2.SendMessage("PlayOne", achiev_sound);
 			}
 		}
 		int multipleCatapultKills = PlayerPrefs.GetInt("killMULTIPLECats");
@@ -290,7 +290,7 @@ public partial class ingame_buttons : MonoBehaviour
 				PlayerPrefs.SetInt("multiple_KillCatapults", 1);
 				unlock_message = 1;
 				achievment_type = 7;
-				audio2.SendMessage("PlayClip", achiev_sound);
+				audio2.SendMessage("PlayOne", achiev_sound);
 			}
 		}
 		int skyKills = PlayerPrefs.GetInt("KillSKY");
@@ -302,7 +302,7 @@ public partial class ingame_buttons : MonoBehaviour
 				PlayerPrefs.SetInt("SKY_Kills_50", 1);
 				unlock_message = 1;
 				achievment_type = 8;
-				audio2.SendMessage("PlayClip", achiev_sound);
+				audio2.SendMessage("PlayOne", achiev_sound);
 			}
 			unlockedMultiple = PlayerPrefs.GetInt("SKY_Kills_300");
 			if (unlockedMultiple == 0)
@@ -310,7 +310,7 @@ public partial class ingame_buttons : MonoBehaviour
 				PlayerPrefs.SetInt("SKY_Kills_300", 1);
 				unlock_message = 1;
 				achievment_type = 9;
-				audio2.SendMessage("PlayClip", achiev_sound);
+				audio2.SendMessage("PlayOne", achiev_sound);
 			}
 		}
 		int toolKills = PlayerPrefs.GetInt("KillTOOLS");
@@ -323,7 +323,7 @@ public partial class ingame_buttons : MonoBehaviour
 				PlayerPrefs.SetInt("tool_Kills_50", 1);
 				unlock_message = 1;
 				achievment_type = 10;
-				audio2.SendMessage("PlayClip", achiev_sound);
+				audio2.SendMessage("PlayOne", achiev_sound);
 			}
 			unlockedTool = PlayerPrefs.GetInt("tool_Kills_300");
 			if (unlockedTool == 0)
@@ -331,7 +331,7 @@ public partial class ingame_buttons : MonoBehaviour
 				PlayerPrefs.SetInt("tool_Kills_300", 1);
 				unlock_message = 1;
 				achievment_type = 11;
-				audio2.SendMessage("PlayClip", achiev_sound);
+				audio2.SendMessage("PlayOne", achiev_sound);
 			}
 		}
 		int honeypotKills = PlayerPrefs.GetInt("KillHONEYPOT");
@@ -343,7 +343,7 @@ public partial class ingame_buttons : MonoBehaviour
 				PlayerPrefs.SetInt("totalHONEY_Kill_100", 1);
 				unlock_message = 1;
 				achievment_type = 12;
-				audio2.SendMessage("PlayClip", achiev_sound);
+				audio2.SendMessage("PlayOne", achiev_sound);
 			}
 		}
 	}
@@ -367,35 +367,35 @@ public partial class ingame_buttons : MonoBehaviour
 			int pick = UnityEngine.Random.Range(0, 80);
 			if (pick < 10)
 			{
-				audio2.SendMessage("PlayClip", begin1);
+				audio2.SendMessage("PlayOne", begin1);
 			}
 			else if (pick >= 10 && pick < 20)
 			{
-				audio2.SendMessage("PlayClip", begin2);
+				audio2.SendMessage("PlayOne", begin2);
 			}
 			else if (pick >= 20 && pick < 30)
 			{
-				audio2.SendMessage("PlayClip", begin3);
+				audio2.SendMessage("PlayOne", begin3);
 			}
 			else if (pick >= 30 && pick < 40)
 			{
-				audio2.SendMessage("PlayClip", begin4);
+				audio2.SendMessage("PlayOne", begin4);
 			}
 			else if (pick >= 40 && pick < 50)
 			{
-				audio2.SendMessage("PlayClip", begin5);
+				audio2.SendMessage("PlayOne", begin5);
 			}
 			else if (pick >= 50 && pick < 60)
 			{
-				audio2.SendMessage("PlayClip", begin6);
+				audio2.SendMessage("PlayOne", begin6);
 			}
 			else if (pick >= 60 && pick < 70)
 			{
-				audio2.SendMessage("PlayClip", begin7);
+				audio2.SendMessage("PlayOne", begin7);
 			}
 			else if (pick < 80)
 			{
-				audio2.SendMessage("PlayClip", begin8);
+				audio2.SendMessage("PlayOne", begin8);
 			}
 		}
 	}
@@ -409,11 +409,11 @@ public partial class ingame_buttons : MonoBehaviour
 			int Randome = UnityEngine.Random.Range(0, 20);
 			if (Randome < 10)
 			{
-				audio2.SendMessage("PlayClip", orcs_win1);
+				audio2.SendMessage("PlayOne", orcs_win1);
 			}
 			else if (Randome < 40)
 			{
-				audio2.SendMessage("PlayClip", orcs_win2);
+				audio2.SendMessage("PlayOne", orcs_win2);
 			}
 			// The coroutine holds play_win at 1 for 5 seconds before clearing it, so any further
 			// call in that window plays nothing. It only waits if started with StartCoroutine, as
@@ -432,19 +432,19 @@ public partial class ingame_buttons : MonoBehaviour
 			int Randome = UnityEngine.Random.Range(0, 40);
 			if (Randome < 10)
 			{
-				audio2.SendMessage("PlayClip", orcs_loose1);
+				audio2.SendMessage("PlayOne", orcs_loose1);
 			}
 			else if (Randome >= 10 && Randome < 20)
 			{
-				audio2.SendMessage("PlayClip", orcs_loose2);
+				audio2.SendMessage("PlayOne", orcs_loose2);
 			}
 			else if (Randome >= 20 && Randome < 30)
 			{
-				audio2.SendMessage("PlayClip", orcs_loose3);
+				audio2.SendMessage("PlayOne", orcs_loose3);
 			}
 			else if (Randome < 40)
 			{
-				audio2.SendMessage("PlayClip", orcs_loose4);
+				audio2.SendMessage("PlayOne", orcs_loose4);
 			}
 			// Same 5 second lockout as the win sounds: play_lose stays at 1 until the wait ends.
 			yield return new WaitForSeconds(5);
@@ -466,47 +466,47 @@ public partial class ingame_buttons : MonoBehaviour
 			int pick = UnityEngine.Random.Range(0, 110);
 			if (pick < 10)
 			{
-				audio2.SendMessage("PlayClip", orcs_grr1);
+				audio2.SendMessage("PlayOne", orcs_grr1);
 			}
 			else if (pick >= 10 && pick < 20)
 			{
-				audio2.SendMessage("PlayClip", orcs_grr2);
+				audio2.SendMessage("PlayOne", orcs_grr2);
 			}
 			else if (pick >= 20 && pick < 30)
 			{
-				audio2.SendMessage("PlayClip", orcs_grr3);
+				audio2.SendMessage("PlayOne", orcs_grr3);
 			}
 			else if (pick >= 30 && pick < 40)
 			{
-				audio2.SendMessage("PlayClip", orcs_grr4);
+				audio2.SendMessage("PlayOne", orcs_grr4);
 			}
 			else if (pick >= 40 && pick < 50)
 			{
-				audio2.SendMessage("PlayClip", orcs_grr5);
+				audio2.SendMessage("PlayOne", orcs_grr5);
 			}
 			else if (pick >= 50 && pick < 60)
 			{
-				audio2.SendMessage("PlayClip", growl1);
+				audio2.SendMessage("PlayOne", growl1);
 			}
 			else if (pick >= 60 && pick < 70)
 			{
-				audio2.SendMessage("PlayClip", growl2);
+				audio2.SendMessage("PlayOne", growl2);
 			}
 			else if (pick >= 70 && pick < 80)
 			{
-				audio2.SendMessage("PlayClip", growl3);
+				audio2.SendMessage("PlayOne", growl3);
 			}
 			else if (pick >= 80 && pick < 90)
 			{
-				audio2.SendMessage("PlayClip", growl4);
+				audio2.SendMessage("PlayOne", growl4);
 			}
 			else if (pick >= 90 && pick < 100)
 			{
-				audio2.SendMessage("PlayClip", growl5);
+				audio2.SendMessage("PlayOne", growl5);
 			}
 			else
 			{
-				audio2.SendMessage("PlayClip", orcs_grr6);
+				audio2.SendMessage("PlayOne", orcs_grr6);
 			}
 		}
 	}
@@ -517,47 +517,47 @@ public partial class ingame_buttons : MonoBehaviour
 		int pick = UnityEngine.Random.Range(0, 110);
 		if (pick < 10)
 		{
-			audio2.SendMessage("PlayClip", orcs_die1);
+			audio2.SendMessage("PlayOne", orcs_die1);
 		}
 		else if (pick >= 10 && pick < 20)
 		{
-			audio2.SendMessage("PlayClip", orcs_die2);
+			audio2.SendMessage("PlayOne", orcs_die2);
 		}
 		else if (pick >= 20 && pick < 30)
 		{
-			audio2.SendMessage("PlayClip", orcs_die3);
+			audio2.SendMessage("PlayOne", orcs_die3);
 		}
 		else if (pick >= 30 && pick < 40)
 		{
-			audio2.SendMessage("PlayClip", orcs_die4);
+			audio2.SendMessage("PlayOne", orcs_die4);
 		}
 		else if (pick >= 40 && pick < 50)
 		{
-			audio2.SendMessage("PlayClip", orcs_die5);
+			audio2.SendMessage("PlayOne", orcs_die5);
 		}
 		else if (pick >= 50 && pick < 60)
 		{
-			audio2.SendMessage("PlayClip", orcs_die6);
+			audio2.SendMessage("PlayOne", orcs_die6);
 		}
 		else if (pick >= 60 && pick < 70)
 		{
-			audio2.SendMessage("PlayClip", orcs_die7);
+			audio2.SendMessage("PlayOne", orcs_die7);
 		}
 		else if (pick >= 70 && pick < 80)
 		{
-			audio2.SendMessage("PlayClip", orcs_die8);
+			audio2.SendMessage("PlayOne", orcs_die8);
 		}
 		else if (pick >= 80 && pick < 90)
 		{
-			audio2.SendMessage("PlayClip", orcs_die9);
+			audio2.SendMessage("PlayOne", orcs_die9);
 		}
 		else if (pick >= 90 && pick < 100)
 		{
-			audio2.SendMessage("PlayClip", orcs_die10);
+			audio2.SendMessage("PlayOne", orcs_die10);
 		}
 		else
 		{
-			audio2.SendMessage("PlayClip", orcs_die11);
+			audio2.SendMessage("PlayOne", orcs_die11);
 		}
 	}
 

@@ -65,7 +65,7 @@ public class longbow_Shooting : MonoBehaviour
                                 gameObject.SendMessage("FireGo");
                                 alvo = soldiers[i].transform.position;
                                 shouldFire = 1;
-                                MainScene.SendMessage("VoltaPraoNormal");
+                                MainScene.SendMessage("Arrow_Shoot");
                             }
                         }
                     }

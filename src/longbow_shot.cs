@@ -98,7 +98,7 @@ public class longbow_shot : MonoBehaviour
                                 Vector3 hitAngles = hitEffect.transform.eulerAngles;
                                 hitAngles.z = -90;
                                 hitEffect.transform.eulerAngles = hitAngles;
-                                MainScene.SendMessage("DaVinciHitted");
+                                MainScene.SendMessage("Arrow_Hitting");
                                 soldiers[i].SendMessage("Haha", 4);
                                 soldiers[i].SendMessage("sub_life", HitDamage);
                                 // Destroy takes effect at frame end, so the loop can still hit

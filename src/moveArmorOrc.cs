@@ -170,7 +170,7 @@ public class moveArmorOrc : UnityEngine.MonoBehaviour
     }
     public virtual void game_over()
     {
-        main_gui.SendMessage(((string )("game_over_player_win")));
+        main_gui.SendMessage(((string )("Game_Over")));
     }
     public virtual void Stop()
     {
@@ -263,7 +263,7 @@ public class moveArmorOrc : UnityEngine.MonoBehaviour
         UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(scoreHolder, "z", scoreField), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(score, "position", scoreHolder) });
         // The kill is reported only after the 2 s delay, just before destroy.
         yield return new UnityEngine.WaitForSeconds(2);
-        main_gui.SendMessage(((string )("killedcreeping_flag")));
+        main_gui.SendMessage(((string )("Add_Score")));
         UnityEngine.Object.Destroy(gameObject);
     }
 }

@@ -79,7 +79,7 @@ public class moveDaVinci : UnityEngine.MonoBehaviour
     }
     public virtual void game_over()
     {
-        main_gui.SendMessage(((string )("game_over_player_win")));
+        main_gui.SendMessage(((string )("Game_Over")));
     }
     public virtual void Stop()
     {
@@ -148,7 +148,7 @@ public class moveDaVinci : UnityEngine.MonoBehaviour
     public virtual void Dead()
     {
         Died = 1;
-        main_gui.SendMessage(((string )("killedflying_flag")));
+        main_gui.SendMessage(((string )("minus_fly")));
         object explosion;
         object score;
         float deadZ = ((float )(gameObject.transform.position.z + 1));
@@ -178,8 +178,8 @@ public class moveDaVinci : UnityEngine.MonoBehaviour
         Boo.Lang.Runtime.RuntimeServices.SetProperty(scoreField, "score1", scorePoints);
         UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(scoreHolder, "z", scoreField), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(score, "position", scoreHolder) });
         // The kill messages are sent before destroy, while main_gui is still referenced.
-        main_gui.SendMessage(((string )("killedcreeping_flag")));
-        main_gui.SendMessage(((string )("killedflying_flag")));
+        main_gui.SendMessage(((string )("Add_Score")));
+        main_gui.SendMessage(((string )("minus_fly")));
         UnityEngine.Object.Destroy(gameObject);
     }
 }

@@ -113,6 +113,10 @@ public static class Scenes
         if (scripts.Length > 0) p.AddComponent<AudioSource>();
         foreach (Type t in scripts) p.AddComponent(t);
         if (scripts.Any(t => t.Name.StartsWith("move"))) p.tag = scripts[0] == typeof(moveDaVinci) ? "Soldier" : "Enemy";
+        // The damage an enemy takes before it dies, set on the prefab as the scene would: the full
+        // damage the scripts test for (3600 for walkers, 800 for the flyer).
+        foreach (moveArmorOrc m in Engine.Components(p).OfType<moveArmorOrc>()) m.theDamage = m.originalDamage = 3600;
+        foreach (moveDaVinci m in Engine.Components(p).OfType<moveDaVinci>()) m.theDamage = m.originalDamage = 800;
         if (scripts.Any(t => t.Name.StartsWith("move") || t == typeof(anvil) || t == typeof(orcs_move_minigame3))) p.AddComponent<Collider>();
         if (scripts.Contains(typeof(anvil))) p.tag = "OrcEntity";
         Fill(p);

@@ -53,16 +53,16 @@ public class ScaleUp : MonoBehaviour
 					Vector3 local_3 = ((Component)this).gameObject.transform.position;
 					// These dynamic calls read and write members by name at run time, so a
 					// misspelled or missing member fails only when this line runs.
-					object position  = UnityScript.Lang.UnityRuntimeServices.GetProperty(obj1, "position");
-					Boo.Lang.Runtime.RuntimeServices.SetProperty(position, "localScale", (object) local_3);
+					object position  = UnityScript.Lang.UnityRuntimeServices.GetProperty(obj1, "transform");
+					Boo.Lang.Runtime.RuntimeServices.SetProperty(position, "position", (object) local_3);
 					UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[1]
 					{
-						new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(obj1, "position", position)
+						new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(obj1, "transform", position)
 					});
 					// The integer Random.Range excludes its upper bound, so this gives 0–359, and
 					// the offsets below give -3..2 and -2..1.
 					int local_4  = Random.Range(0, 360);
-					object gj = UnityScript.Lang.UnityRuntimeServices.GetProperty(obj1, "position");
+					object gj = UnityScript.Lang.UnityRuntimeServices.GetProperty(obj1, "transform");
 					object property1 = UnityScript.Lang.UnityRuntimeServices.GetProperty(gj, "eulerAngles");
 					Boo.Lang.Runtime.RuntimeServices.SetProperty(property1, "z", (object) local_4);
 					// eulerAngles is a copy, so each change is pushed back up the chain of owners
@@ -70,25 +70,25 @@ public class ScaleUp : MonoBehaviour
 					UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[2]
 					{
 						new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(gj, "eulerAngles", property1),
-						new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(obj1, "position", gj)
+						new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(obj1, "transform", gj)
 					});
-					object local_5 = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("+", UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(obj1, "position"), "localScale"), "x"), Random.Range(-3, 3));
-					object obj2 = UnityScript.Lang.UnityRuntimeServices.GetProperty(obj1, "position");
+					object local_5 = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("+", UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(obj1, "transform"), "localScale"), "x"), Random.Range(-3, 3));
+					object obj2 = UnityScript.Lang.UnityRuntimeServices.GetProperty(obj1, "transform");
 					object propx = UnityScript.Lang.UnityRuntimeServices.GetProperty(obj2, "localScale");
 					Boo.Lang.Runtime.RuntimeServices.SetProperty(propx, "x", local_5);
 					UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[2]
 					{
 						new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(obj2, "localScale", propx),
-						new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(obj1, "position", obj2)
+						new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(obj1, "transform", obj2)
 					});
-					object local_6 = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("+", UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(obj1, "position"), "localScale"), "y"), Random.Range(-2, 2));
-					object obj3 = UnityScript.Lang.UnityRuntimeServices.GetProperty(obj1, "position");
+					object local_6 = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("+", UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(obj1, "transform"), "localScale"), "y"), Random.Range(-2, 2));
+					object obj3 = UnityScript.Lang.UnityRuntimeServices.GetProperty(obj1, "transform");
 					object propy = UnityScript.Lang.UnityRuntimeServices.GetProperty(obj3, "localScale");
 					Boo.Lang.Runtime.RuntimeServices.SetProperty(propy, "y", local_6);
 					UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[2]
 					{
 						new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(obj3, "localScale", propy),
-						new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(obj1, "position", obj3)
+						new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(obj1, "transform", obj3)
 					});
 				}
 			}

@@ -82,7 +82,7 @@ public class arqueiro_shot : MonoBehaviour {
 					MainScene.SendMessage("Arrow_Hitting");
 					Heroi1.SendMessage("getHit", 1 );
 					
-					Heroi1.SendMessage("getDamage", HitDamage );
+					Heroi1.SendMessage("ApplyDamage", HitDamage );
 					// Destroying here ends this arrow, but the loop still checks the remaining
 					// enemies this frame, so two overlapping targets can both be hit.
 					Destroy(this.gameObject);

@@ -80,7 +80,7 @@ public class arqueiro_shotHeavy : MonoBehaviour {
 					GO.transform.eulerAngles = impactAngles;
 					MainScene.SendMessage("Arrow_Hitting");
 					Heroi1.SendMessage("getHit", 1 );
-					Heroi1.SendMessage("getDamage", HitDamage );
+					Heroi1.SendMessage("ApplyDamage", HitDamage );
 					// The snare receives HitDamage as its value, so raising damage also
 					// strengthens the slow.
 					Heroi1.SendMessage("getSnare", HitDamage );

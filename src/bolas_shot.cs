@@ -76,7 +76,7 @@ is visible. As this, the bullet just starts moving when it's visible. **/
  // can also be hit in the same frame.
  b[x].SendMessage("DanoEfetivado", 1);
  MainScene.SendMessage("Bolas_Hitting");
- b[x].SendMessage("BonusArrowAccumulated", HitDamage);
+ b[x].SendMessage("ApplyDamage", HitDamage);
  Destroy(gameObject); 
  } 
  } 

@@ -106,7 +106,7 @@ public class catapulta_rock : MonoBehaviour {
                             int getTempKills = PlayerPrefs.GetInt("dailyKill");
                             PlayerPrefs.SetInt("dailyKill", getTempKills + 1);
                             g_target.SendMessage("TakeHealth", 2);
-                            g_target.SendMessage("slow", 6000);
+                            g_target.SendMessage("ApplyDamage", 6000);
 
                             Destroy(gameObject);
                         }

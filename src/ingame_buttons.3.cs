@@ -492,65 +492,66 @@ public partial class ingame_buttons : MonoBehaviour
 	
 	
 	
-		// The spawn starts at x = 15. The lane sets y, 50 down to 10 in steps of 10, and sets z
-		// from a base plus that lane's offset. For example, lane 3 with offsetY3 = 0 gives y = 30
-		// and z = -0.96. A lane outside 1..5 keeps only the x change, so the orc stays at y = 0
-		// and z = 0.
+		// The spawn starts at x = 15. The lane sets z, 50 down to 10 in steps of 10 (the z that
+		// Bomb, the water tiles and the units of that lane have), and sets y from a base plus that
+		// lane's offset. For example, lane 3 with offsetY3 = 0 gives z = 30 and y = -0.96. A lane
+		// outside 1..5 keeps only the x change, so the orc stays at y = 0 and z = 0.
 		float posp = 15;
 		Vector3 orcPos = newOrc.transform.position;
 		orcPos.x = posp;
 		newOrc.transform.position = orcPos;
 		if(orcY == 1){
 		float poss = 50;
-		orcPos.y = poss;
+		orcPos.z = poss;
 		float posf = 4.6f + offsetY;
 		
-		orcPos.z = posf;
+		orcPos.y = posf;
 		newOrc.transform.position = orcPos;
 		} 
 		else if(orcY == 2){
 		float spo = 40;
-		orcPos.y = spo;
+		orcPos.z = spo;
 		float spf = 1.8f + offsetY2;
 		
-		orcPos.z = spf;
+		orcPos.y = spf;
 		newOrc.transform.position = orcPos;
 		}
 		else if(orcY == 3){
 		float teo = 30;
-		orcPos.y = teo;
+		orcPos.z = teo;
 		float tef = -0.96f + offsetY3;
 		
-		orcPos.z = tef;
+		orcPos.y = tef;
 		newOrc.transform.position = orcPos;
 		}
 		
 		else if(orcY == 4){
 		float cef = 20;
-		orcPos.y = cef;
+		orcPos.z = cef;
 		float con = -3.79f + offsetY4;
 		
-		orcPos.z = con;
+		orcPos.y = con;
 		newOrc.transform.position = orcPos;
 		}
 		
 		else if(orcY == 5){
 		float quin = 10;
-		orcPos.y = quin;
+		orcPos.z = quin;
 		float six = -6.56f + offsetY5;
 		
-		orcPos.z = six;
+		orcPos.y = six;
 		newOrc.transform.position = orcPos;
 		}
 		
 		
 
 
-	// The test matches the elite roll, rno >= 50, so it moves the orc 0.1 closer in z. On level 4
-	// this also moves the plain orc, since the same roll is used. It runs after the lane
-	// placement, so the nudge applies on top of the lane z.
+	// The test matches the elite roll, rno >= 50, so it moves the orc 0.1 lower in y, as
+	// Add_HeavyOrc lifts its elite's offset. On level 4 this also moves the plain orc, since the
+	// same roll is used. It runs after the lane placement, so the nudge applies on top of the
+	// lane offset and leaves the lane z as it is.
 	if(rno >= 50){
-	orcPos.z -= 0.1f;
+	orcPos.y -= 0.1f;
 	newOrc.transform.position = orcPos;
 	}
 

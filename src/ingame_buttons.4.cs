@@ -17,8 +17,8 @@ public partial class ingame_buttons : MonoBehaviour
 		{
 			current_fly_orcs++;
 		}
-		// orc is typed object because Stats.coins is read and written by name through the
-		// UnityScript runtime helpers, not through a static type.
+		// orc is typed object because its transform.position is read and written by name through
+		// the UnityScript runtime helpers, not through a static type.
 		object orc;
 		if (GAME_LEVEL <= 25)
 		{
@@ -31,33 +31,33 @@ public partial class ingame_buttons : MonoBehaviour
 			roll = UnityEngine.Random.Range(0, 100);
 			orc = ((roll >= 50) ? UnityEngine.Object.Instantiate(OrcDaVinciElite, new Vector3(0f, 0f, 0f), Quaternion.identity) : UnityEngine.Object.Instantiate(OrcDaVinci, new Vector3(0f, 0f, 0f), Quaternion.identity));
 		}
-		SetCoinsStat(orc, "mean", 25);
-		// An orcY outside 1 to 5 leaves deviation and VALUE as the prefab had them, yet they are
-		// still sent below.
+		SetCoinsStat(orc, "x", 25);
+		// x is the start, z the lane (50 down to 10, as in Add_ArmoredOrc) and y the lane's height.
+		// An orcY outside 1 to 5 leaves z and y at the spawn's 0, yet they are still sent below.
 		if (orcY == 1)
 		{
-			SetCoinsStat(orc, "deviation", 50);
-			SetCoinsStat(orc, "VALUE", 6.07f + offsetY);
+			SetCoinsStat(orc, "z", 50);
+			SetCoinsStat(orc, "y", 6.07f + offsetY);
 		}
 		else if (orcY == 2)
 		{
-			SetCoinsStat(orc, "deviation", 40);
-			SetCoinsStat(orc, "VALUE", 3.097f + offsetY2);
+			SetCoinsStat(orc, "z", 40);
+			SetCoinsStat(orc, "y", 3.097f + offsetY2);
 		}
 		else if (orcY == 3)
 		{
-			SetCoinsStat(orc, "deviation", 30);
-			SetCoinsStat(orc, "VALUE", 0.54f + offsetY3);
+			SetCoinsStat(orc, "z", 30);
+			SetCoinsStat(orc, "y", 0.54f + offsetY3);
 		}
 		else if (orcY == 4)
 		{
-			SetCoinsStat(orc, "deviation", 20);
-			SetCoinsStat(orc, "VALUE", -2.43f + offsetY4);
+			SetCoinsStat(orc, "z", 20);
+			SetCoinsStat(orc, "y", -2.43f + offsetY4);
 		}
 		else if (orcY == 5)
 		{
-			SetCoinsStat(orc, "deviation", 10);
-			SetCoinsStat(orc, "VALUE", -5.2f + offsetY5);
+			SetCoinsStat(orc, "z", 10);
+			SetCoinsStat(orc, "y", -5.2f + offsetY5);
 		}
 		SendCoinsMessages(orc);
 	}
@@ -85,31 +85,31 @@ public partial class ingame_buttons : MonoBehaviour
 		{
 			orc = UnityEngine.Object.Instantiate(orcSoldierElite, new Vector3(0f, 0f, 0f), Quaternion.identity);
 		}
-		SetCoinsStat(orc, "mean", 15);
+		SetCoinsStat(orc, "x", 15);
 		if (orcY == 1)
 		{
-			SetCoinsStat(orc, "deviation", 50);
-			SetCoinsStat(orc, "VALUE", 4.38f + offsetY);
+			SetCoinsStat(orc, "z", 50);
+			SetCoinsStat(orc, "y", 4.38f + offsetY);
 		}
 		else if (orcY == 2)
 		{
-			SetCoinsStat(orc, "deviation", 40);
-			SetCoinsStat(orc, "VALUE", 1.61f + offsetY2);
+			SetCoinsStat(orc, "z", 40);
+			SetCoinsStat(orc, "y", 1.61f + offsetY2);
 		}
 		else if (orcY == 3)
 		{
-			SetCoinsStat(orc, "deviation", 30);
-			SetCoinsStat(orc, "VALUE", -1.19f + offsetY3);
+			SetCoinsStat(orc, "z", 30);
+			SetCoinsStat(orc, "y", -1.19f + offsetY3);
 		}
 		else if (orcY == 4)
 		{
-			SetCoinsStat(orc, "deviation", 20);
-			SetCoinsStat(orc, "VALUE", -4f + offsetY4);
+			SetCoinsStat(orc, "z", 20);
+			SetCoinsStat(orc, "y", -4f + offsetY4);
 		}
 		else if (orcY == 5)
 		{
-			SetCoinsStat(orc, "deviation", 10);
-			SetCoinsStat(orc, "VALUE", -6.8f + offsetY5);
+			SetCoinsStat(orc, "z", 10);
+			SetCoinsStat(orc, "y", -6.8f + offsetY5);
 		}
 		SendCoinsMessages(orc);
 	}
@@ -139,67 +139,71 @@ public partial class ingame_buttons : MonoBehaviour
 				dragon = UnityEngine.Object.Instantiate(DragonElite2, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			}
 		}
-		SetCoinsStat(dragon, "mean", 25);
+		SetCoinsStat(dragon, "x", 25);
 		if (orcY == 1)
 		{
-			SetCoinsStat(dragon, "deviation", 50);
-			SetCoinsStat(dragon, "VALUE", 5.49f + offsetY);
+			SetCoinsStat(dragon, "z", 50);
+			SetCoinsStat(dragon, "y", 5.49f + offsetY);
 		}
 		else if (orcY == 2)
 		{
-			SetCoinsStat(dragon, "deviation", 40);
-			SetCoinsStat(dragon, "VALUE", 2.81f + offsetY2);
+			SetCoinsStat(dragon, "z", 40);
+			SetCoinsStat(dragon, "y", 2.81f + offsetY2);
 		}
 		else if (orcY == 3)
 		{
-			SetCoinsStat(dragon, "deviation", 30);
-			SetCoinsStat(dragon, "VALUE", 0.012f + offsetY3);
+			SetCoinsStat(dragon, "z", 30);
+			SetCoinsStat(dragon, "y", 0.012f + offsetY3);
 		}
 		else if (orcY == 4)
 		{
-			SetCoinsStat(dragon, "deviation", 20);
-			SetCoinsStat(dragon, "VALUE", -2.79f + offsetY4);
+			SetCoinsStat(dragon, "z", 20);
+			SetCoinsStat(dragon, "y", -2.79f + offsetY4);
 		}
 		else if (orcY == 5)
 		{
-			SetCoinsStat(dragon, "deviation", 10);
-			SetCoinsStat(dragon, "VALUE", -5.64f + offsetY5);
+			SetCoinsStat(dragon, "z", 10);
+			SetCoinsStat(dragon, "y", -5.64f + offsetY5);
 		}
 		SendCoinsMessages(dragon);
 	}
 
+	/// <summary>
+	/// Writes one axis of the spawned enemy's transform.position by name: x the start, z the lane
+	/// and y the height. Every spawner but Add_ArmoredOrc places its enemy through here.
+	/// </summary>
 	private static void SetCoinsStat(object unit, string statName, object value)
 	{
-		object stats = UnityRuntimeServices.GetProperty(unit, "Stats");
-		object coins = UnityRuntimeServices.GetProperty(stats, "coins");
+		object stats = UnityRuntimeServices.GetProperty(unit, "transform");
+		object coins = UnityRuntimeServices.GetProperty(stats, "position");
 		RuntimeServices.SetProperty(coins, statName, value);
-		// coins and Stats may be value types, so the changed copies must be written back in this
-		// order, inner to outer, or the change is lost.
+		// position is a value type, so the changed copy must be written back in this order, inner
+		// to outer, or the change is lost.
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[2]
 		{
-			new UnityRuntimeServices.MemberValueTypeChange(stats, "coins", coins),
-			new UnityRuntimeServices.MemberValueTypeChange(unit, "Stats", stats)
+			new UnityRuntimeServices.MemberValueTypeChange(stats, "position", coins),
+			new UnityRuntimeServices.MemberValueTypeChange(unit, "transform", stats)
 		});
 	}
 
 	private static object GetCoinsStat(object unit, string statName)
 	{
-		return UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(unit, "Stats"), "coins"), statName);
+		return UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(unit, "transform"), "position"), statName);
 	}
 
 	private static void SendCoinsMessages(object unit)
 	{
-		// SetCoins is sent VALUE, the lane figure, and SetKills is sent deviation; mean is set but
-		// never sent here.
+		// SetY is sent the height and SetZ the lane, so the enemy keeps both; x is set but never
+		// sent here.
 		UnityRuntimeServices.Invoke(unit, "SendMessage", new object[2]
 		{
-			"SetCoins",
-			GetCoinsStat(unit, "VALUE")
+			"SetY",
+			GetCoinsStat(unit, "y")
 		}, typeof(MonoBehaviour));
 		UnityRuntimeServices.Invoke(unit, "SendMessage", new object[2]
 		{
-			"SetKills",
-			GetCoinsStat(unit, "deviation")
+			"SetZ",
+			GetCoinsStat(unit, "z")
 		}, typeof(MonoBehaviour));
 	}
 }

@@ -13,8 +13,8 @@ public partial class ingame_buttons : MonoBehaviour
         // with one chance in two.
         if (GAME_LEVEL <= 14)
         {
-            // Every enemy is created at the origin with no rotation. Only its health values and
-            // label offset are set here.
+            // Every enemy is created at the origin with no rotation, then moved to its start x,
+            // lane z and height y below.
             newOrc = Object.Instantiate(HeavyOrc, new Vector3(0f, 0f, 0f), Quaternion.identity);
         }
         else
@@ -31,76 +31,73 @@ public partial class ingame_buttons : MonoBehaviour
         }
 
         var cur2 = 25;
-        // baseorcHealth is 25 in every lane and variant, while orcHealth varies by lane.
-        RuntimeServices.SetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOrc, "enemy"), "orcHealth"), "baseorcHealth",
+        // The start x is 25 in every lane and variant, while z and y vary by lane.
+        SetCoinsStat(newOrc, "x",
             cur2);
-        // Health falls by 10 per lane, from 50 in lane 1 to 10 in lane 5. The label height falls
-        // from 3.94 to -7.2, each plus that lane's own offset field. If orcY is outside 1 to 5, no
-        // branch runs, so orcHealth and hpOffsetY keep the prefab's values while the messages are
-        // still sent.
+        // The lane z falls by 10 per lane, from 50 in lane 1 to 10 in lane 5 (as in
+        // Add_ArmoredOrc). The height y falls from 3.94 to -7.2, each plus that lane's own offset
+        // field. If orcY is outside 1 to 5, no branch runs, so z and y stay 0 while the messages
+        // are still sent.
         if (orcY == 1)
         {
             var cur5 = 50;
-            RuntimeServices.SetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOrc, "enemy"), "orcHealth"), "orcHealth", cur5);
+            SetCoinsStat(newOrc, "z", cur5);
             var cur6 = 3.94f + offsetY;
-            RuntimeServices.SetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOrc, "enemy"), "orcHealth"), "hpOffsetY", cur6);
+            SetCoinsStat(newOrc, "y", cur6);
         }
         else if (orcY == 2)
         {
             var cur9 = 40;
-            RuntimeServices.SetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOrc, "enemy"), "orcHealth"), "orcHealth", cur9);
+            SetCoinsStat(newOrc, "z", cur9);
             var cur10 = 1.17f + offsetY2;
-            RuntimeServices.SetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOrc, "enemy"), "orcHealth"), "hpOffsetY", cur10);
+            SetCoinsStat(newOrc, "y", cur10);
         }
         else if (orcY == 3)
         {
             var cur11 = 30;
-            RuntimeServices.SetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOrc, "enemy"), "orcHealth"), "orcHealth", cur11);
+            SetCoinsStat(newOrc, "z", cur11);
             var cur12 = -1.6f + offsetY3;
-            RuntimeServices.SetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOrc, "enemy"), "orcHealth"), "hpOffsetY", cur12);
+            SetCoinsStat(newOrc, "y", cur12);
         }
         else if (orcY == 4)
         {
             var cur13 = 20;
-            RuntimeServices.SetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOrc, "enemy"), "orcHealth"), "orcHealth", cur13);
+            SetCoinsStat(newOrc, "z", cur13);
             var cur14 = -4.41f + offsetY4;
-            RuntimeServices.SetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOrc, "enemy"), "orcHealth"), "hpOffsetY", cur14);
+            SetCoinsStat(newOrc, "y", cur14);
         }
         else if (orcY == 5)
         {
             var cur15 = 10;
-            RuntimeServices.SetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOrc, "enemy"), "orcHealth"), "orcHealth", cur15);
+            SetCoinsStat(newOrc, "z", cur15);
             var cur16 = -7.2f + offsetY5;
-            RuntimeServices.SetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOrc, "enemy"), "orcHealth"), "hpOffsetY", cur16);
+            SetCoinsStat(newOrc, "y", cur16);
         }
 
         // cur1 keeps its default 0 when GAME_LEVEL is 14 or below, so this lift applies only to an
         // elite spawned on a later level. It must run after the lane block, because it adjusts the
-        // hpOffsetY that block just set.
+        // height y that block just set.
         if (cur1 >= 50)
         {
-            // hpOffsetY is read back as an untyped object, so the subtraction goes through the
+            // y is read back as an untyped object, so the subtraction goes through the
             // runtime operator rather than plain float arithmetic. For example, lane 1 with
             // offsetY at 0 gives 3.94 - 0.1 = 3.84.
             var cur17 = RuntimeServices.InvokeBinaryOperator("-",
-                UnityRuntimeServices.GetProperty(
-                    UnityRuntimeServices.GetProperty(
-                        UnityRuntimeServices.GetProperty(newOrc, "enemy"), "orcHealth"), "hpOffsetY"),
+                GetCoinsStat(newOrc, "y"),
                 0.1f);
-            RuntimeServices.SetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOrc, "enemy"), "orcHealth"), "hpOffsetY", cur17);
+            SetCoinsStat(newOrc, "y", cur17);
         }
 
-        // Both messages read the values back after every assignment, so the label gets the final
-        // offset, including any elite lift. The offset message goes first so the text is placed
-        // before it is refreshed.
-        UnityRuntimeServices.Invoke(newOrc, "SendMessage", new object[] {"ChangeTextOffset", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOrc, "enemy"), "orcHealth"), "hpOffsetY")}, typeof(MonoBehaviour));
+        // Both messages read the values back after every assignment, so the orc keeps the final
+        // height, including any elite lift, and its lane z.
+        UnityRuntimeServices.Invoke(newOrc, "SendMessage", new object[] {"SetY", GetCoinsStat(newOrc, "y")}, typeof(MonoBehaviour));
         UnityRuntimeServices.Invoke(newOrc, "SendMessage", new object[]
-            {"ChangeText", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOrc, "enemy"), "orcHealth"), "orcHealth")}, typeof(MonoBehaviour));
+            {"SetZ", GetCoinsStat(newOrc, "z")}, typeof(MonoBehaviour));
     }
 
     /// <summary>
     /// Unlike Add_HeavyOrc, the roll is made on every call, so cur1 is set even when GAME_LEVEL is
-    /// 16 or below. Nothing after the spawn reads it, so no lift of the label is tied to the black
+    /// 16 or below. Nothing after the spawn reads it, so no lift of the height is tied to the black
     /// variant.
     /// </summary>
     public virtual void AddOgre(int orcY)
@@ -125,48 +122,48 @@ public partial class ingame_buttons : MonoBehaviour
         }
 
         var cur2 = 25;
-        RuntimeServices.SetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOgre, "enemy"), "orcHealth"), "baseorcHealth",
+        SetCoinsStat(newOgre, "x",
             cur2);
         if (orcY == 1)
         {
             var cur5 = 50;
-            RuntimeServices.SetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOgre, "enemy"), "orcHealth"), "orcHealth", cur5);
-            // Lanes use the same health steps as the heavy orc, but the ogre's label heights
-            // differ, from 4.65 in lane 1 down to -6.51 in lane 5, plus the lane offset.
+            SetCoinsStat(newOgre, "z", cur5);
+            // Lanes use the same z steps as the heavy orc, but the ogre's heights differ, from
+            // 4.65 in lane 1 down to -6.51 in lane 5, plus the lane offset.
             var cur6 = 4.65f + offsetY;
-            RuntimeServices.SetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOgre, "enemy"), "orcHealth"), "hpOffsetY", cur6);
+            SetCoinsStat(newOgre, "y", cur6);
         }
         else if (orcY == 2)
         {
             var cur9 = 40;
-            RuntimeServices.SetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOgre, "enemy"), "orcHealth"), "orcHealth", cur9);
+            SetCoinsStat(newOgre, "z", cur9);
             var cur10 = 1.84f + offsetY2;
-            RuntimeServices.SetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOgre, "enemy"), "orcHealth"), "hpOffsetY", cur10);
+            SetCoinsStat(newOgre, "y", cur10);
         }
         else if (orcY == 3)
         {
             var cur11 = 30;
-            RuntimeServices.SetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOgre, "enemy"), "orcHealth"), "orcHealth", cur11);
+            SetCoinsStat(newOgre, "z", cur11);
             var cur12 = -0.92f + offsetY3;
-            RuntimeServices.SetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOgre, "enemy"), "orcHealth"), "hpOffsetY", cur12);
+            SetCoinsStat(newOgre, "y", cur12);
         }
         else if (orcY == 4)
         {
             var cur13 = 20;
-            RuntimeServices.SetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOgre, "enemy"), "orcHealth"), "orcHealth", cur13);
+            SetCoinsStat(newOgre, "z", cur13);
             var cur14 = -3.71f + offsetY4;
-            RuntimeServices.SetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOgre, "enemy"), "orcHealth"), "hpOffsetY", cur14);
+            SetCoinsStat(newOgre, "y", cur14);
         }
         else if (orcY == 5)
         {
             var cur15 = 10;
-            RuntimeServices.SetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOgre, "enemy"), "orcHealth"), "orcHealth", cur15);
+            SetCoinsStat(newOgre, "z", cur15);
             var cur16 = -6.51f + offsetY5;
-            RuntimeServices.SetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOgre, "enemy"), "orcHealth"), "hpOffsetY", cur16);
+            SetCoinsStat(newOgre, "y", cur16);
         }
 
-        UnityRuntimeServices.Invoke(newOgre, "SendMessage", new object[] {"ChangeTextOffset", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOgre, "enemy"), "orcHealth"), "hpOffsetY")}, typeof(MonoBehaviour));
+        UnityRuntimeServices.Invoke(newOgre, "SendMessage", new object[] {"SetY", GetCoinsStat(newOgre, "y")}, typeof(MonoBehaviour));
         UnityRuntimeServices.Invoke(newOgre, "SendMessage", new object[]
-            {"ChangeText", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(newOgre, "enemy"), "orcHealth"), "orcHealth")}, typeof(MonoBehaviour));
+            {"SetZ", GetCoinsStat(newOgre, "z")}, typeof(MonoBehaviour));
     }
 }

@@ -839,13 +839,14 @@ public partial class ingame_buttons : MonoBehaviour
 
 	/// <summary>
 	/// Nothing happens unless gameover_done is 0; this method does not change gameover_done itself.
+	/// GameOver = 1 ends the level: Spawn_Orcs stops and the catapults take no more input.
 	/// </summary>
 	public virtual void Game_Over()
 	{
 		if (gameover_done == 0)
 		{
 			StartCoroutine(PlayOrcsWin());
-			Game_About_To_Be_Over = 1;
+			GameOver = 1;
 			// The current clip is stopped before it is replaced, and loop is turned off so the
 			// defeat tune plays once instead of repeating.
 			GetComponent<AudioSource>().Stop();

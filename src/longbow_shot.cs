@@ -100,7 +100,7 @@ public class longbow_shot : MonoBehaviour
                                 hitEffect.transform.eulerAngles = hitAngles;
                                 MainScene.SendMessage("Arrow_Hitting");
                                 soldiers[i].SendMessage("Haha", 4);
-                                soldiers[i].SendMessage("sub_life", HitDamage);
+                                soldiers[i].SendMessage("ApplyDamage", HitDamage);
                                 // Destroy takes effect at frame end, so the loop can still hit
                                 // another overlapping soldier on this same frame.
                                 UnityEngine.Object.Destroy(gameObject);

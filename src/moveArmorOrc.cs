@@ -231,6 +231,18 @@ public class moveArmorOrc : UnityEngine.MonoBehaviour
     {
         originalDamage = Dam;
     }
+    /// <summary>
+    /// The one damage receiver of the shots: takes Dam off the damage left, and once none is left
+    /// the orc dies through Dead.
+    /// </summary>
+    public virtual void ApplyDamage(int Dam)
+    {
+        SetDamage(theDamage - Dam);
+        if (IsDead() == 1 && Died == 0)
+        {
+            StartCoroutine(Dead());
+        }
+    }
     public virtual System.Collections.IEnumerator Burning()
     {
         // Died = 1 halts movement at once, and the object lingers 2 s before removal.
@@ -249,19 +261,14 @@ public class moveArmorOrc : UnityEngine.MonoBehaviour
         UnityEngine.Vector3 deadPosition = gameObject.transform.position;
         deadPosition.z = deadZ;
         gameObject.transform.position = deadPosition;
-        // Spawns the score object at the origin, then writes through UnityScript dynamic property
-        // access.
+        // Spawns the score object at the origin, then places it on the orc through UnityScript
+        // dynamic property access.
         object score = ((object )(UnityEngine.Object.Instantiate(((UnityEngine.GameObject )(MakeScore)), new UnityEngine.Vector3(((float )(0)), ((float )(0)), ((float )(0))), UnityEngine.Quaternion.identity)));
         UnityEngine.Vector3 scorePosition = transform.position;
-        object scoreMember = ((object )(UnityScript.Lang.UnityRuntimeServices.GetProperty(score, "position")));
-        Boo.Lang.Runtime.RuntimeServices.SetProperty(scoreMember, "z", scorePosition);
-        UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(score, "position", scoreMember) });
-        int points = 6;
-        object scoreHolder = ((object )(UnityScript.Lang.UnityRuntimeServices.GetProperty(score, "position")));
-        object scoreField = ((object )(UnityScript.Lang.UnityRuntimeServices.GetProperty(scoreHolder, "z")));
-        Boo.Lang.Runtime.RuntimeServices.SetProperty(scoreField, "score1", points);
-        UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(scoreHolder, "z", scoreField), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(score, "position", scoreHolder) });
-        // The kill is reported only after the 2 s delay, just before destroy.
+        object scoreMember = ((object )(UnityScript.Lang.UnityRuntimeServices.GetProperty(score, "transform")));
+        Boo.Lang.Runtime.RuntimeServices.SetProperty(scoreMember, "position", scorePosition);
+        UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(score, "transform", scoreMember) });
+        // The kill is reported only after the 2 s delay, just before destroy: Add_Score pays it.
         yield return new UnityEngine.WaitForSeconds(2);
         main_gui.SendMessage(((string )("Add_Score")));
         UnityEngine.Object.Destroy(gameObject);

@@ -142,6 +142,18 @@ public class moveDaVinci : UnityEngine.MonoBehaviour
         originalDamage = Dam;
     }
     /// <summary>
+    /// The one damage receiver of the shots: takes Dam off the damage left, and once none is left
+    /// the flyer dies through Dead.
+    /// </summary>
+    public virtual void ApplyDamage(int Dam)
+    {
+        SetDamage(theDamage - Dam);
+        if (IsDead() == 1 && Died == 0)
+        {
+            Dead();
+        }
+    }
+    /// <summary>
     /// Dead is a plain method here, so reporting and destruction happen in the same call with no
     /// delay.
     /// </summary>
@@ -155,28 +167,18 @@ public class moveDaVinci : UnityEngine.MonoBehaviour
         UnityEngine.Vector3 deadPosition = gameObject.transform.position;
         deadPosition.z = deadZ;
         gameObject.transform.position = deadPosition;
-        // The explosion and the score object are both spawned at the origin and then adjusted
-        // through UnityScript dynamic property access.
+        // The explosion and the score object are both spawned at the origin and then placed on
+        // the flyer through UnityScript dynamic property access.
         explosion = ((object )(UnityEngine.Object.Instantiate(((UnityEngine.GameObject )(Explodiu)), new UnityEngine.Vector3(((float )(0)), ((float )(0)), ((float )(0))), UnityEngine.Quaternion.identity)));
         UnityEngine.Vector3 explosionPosition = transform.position;
-        object explosionMember = ((object )(UnityScript.Lang.UnityRuntimeServices.GetProperty(explosion, "position")));
-        Boo.Lang.Runtime.RuntimeServices.SetProperty(explosionMember, "z", explosionPosition);
-        UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(explosion, "position", explosionMember) });
-        int explosionPoints = 6;
-        object explosionHolder = ((object )(UnityScript.Lang.UnityRuntimeServices.GetProperty(explosion, "position")));
-        object explosionField = ((object )(UnityScript.Lang.UnityRuntimeServices.GetProperty(explosionHolder, "z")));
-        Boo.Lang.Runtime.RuntimeServices.SetProperty(explosionField, "score1", explosionPoints);
-        UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(explosionHolder, "z", explosionField), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(explosion, "position", explosionHolder) });
+        object explosionMember = ((object )(UnityScript.Lang.UnityRuntimeServices.GetProperty(explosion, "transform")));
+        Boo.Lang.Runtime.RuntimeServices.SetProperty(explosionMember, "position", explosionPosition);
+        UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(explosion, "transform", explosionMember) });
         score = ((object )(UnityEngine.Object.Instantiate(((UnityEngine.GameObject )(MakeScore)), new UnityEngine.Vector3(((float )(0)), ((float )(0)), ((float )(0))), UnityEngine.Quaternion.identity)));
         UnityEngine.Vector3 scorePosition = transform.position;
-        object scoreMember = ((object )(UnityScript.Lang.UnityRuntimeServices.GetProperty(score, "position")));
-        Boo.Lang.Runtime.RuntimeServices.SetProperty(scoreMember, "z", scorePosition);
-        UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(score, "position", scoreMember) });
-        int scorePoints = 6;
-        object scoreHolder = ((object )(UnityScript.Lang.UnityRuntimeServices.GetProperty(score, "position")));
-        object scoreField = ((object )(UnityScript.Lang.UnityRuntimeServices.GetProperty(scoreHolder, "z")));
-        Boo.Lang.Runtime.RuntimeServices.SetProperty(scoreField, "score1", scorePoints);
-        UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(scoreHolder, "z", scoreField), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(score, "position", scoreHolder) });
+        object scoreMember = ((object )(UnityScript.Lang.UnityRuntimeServices.GetProperty(score, "transform")));
+        Boo.Lang.Runtime.RuntimeServices.SetProperty(scoreMember, "position", scorePosition);
+        UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(score, "transform", scoreMember) });
         // The kill messages are sent before destroy, while main_gui is still referenced.
         main_gui.SendMessage(((string )("Add_Score")));
         main_gui.SendMessage(((string )("minus_fly")));

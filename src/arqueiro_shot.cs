@@ -79,10 +79,10 @@ public class arqueiro_shot : MonoBehaviour {
 					Vector3 impactAngles = GO.transform.eulerAngles;
 					impactAngles.x = -90;
 					GO.transform.eulerAngles = impactAngles;
-					MainScene.SendMessage("Score");
+					MainScene.SendMessage("Arrow_Hitting");
 					Heroi1.SendMessage("getHit", 1 );
 					
-					Heroi1.SendMessage("getDamage", HitDamage );
+					Heroi1.SendMessage("ApplyDamage", HitDamage );
 					// Destroying here ends this arrow, but the loop still checks the remaining
 					// enemies this frame, so two overlapping targets can both be hit.
 					Destroy(this.gameObject);

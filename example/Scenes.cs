@@ -117,6 +117,11 @@ public static class Scenes
         // damage the scripts test for (3600 for walkers, 800 for the flyer).
         foreach (moveArmorOrc m in Engine.Components(p).OfType<moveArmorOrc>()) m.theDamage = m.originalDamage = 3600;
         foreach (moveDaVinci m in Engine.Components(p).OfType<moveDaVinci>()) m.theDamage = m.originalDamage = 800;
+        // A shot's HitDamage and a melee unit's CloseCombat, likewise scene data: 900, so four
+        // blows kill a walker and one a flyer.
+        foreach (MonoBehaviour m in Engine.Components(p).OfType<MonoBehaviour>())
+            foreach (FieldInfo f in new[] { "HitDamage", "CloseCombat" }.Select(n => m.GetType().GetField(n)).Where(f => f != null))
+                f.SetValue(m, 900);
         if (scripts.Any(t => t.Name.StartsWith("move") || t == typeof(anvil) || t == typeof(orcs_move_minigame3))) p.AddComponent<Collider>();
         if (scripts.Contains(typeof(anvil))) p.tag = "OrcEntity";
         Fill(p);

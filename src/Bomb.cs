@@ -55,7 +55,7 @@ public class Bomb : MonoBehaviour {
  Array_Pos = arrayPos;
  }
  
- /** Function to search orcs on the bomb's row closer than 3 units and delay them. **/
+ /** Function to search orcs on the bomb's row closer than 3 units and set them burning. **/
  public void SearchOrcs(){
  int shoot = 0;
  GameObject[] b; 
@@ -64,13 +64,13 @@ public class Bomb : MonoBehaviour {
  for (int x=0, y = b.Length; x<y; x++){ 
  // The enemy's z must equal the mapped row value exactly.
  if(b[x].transform.position.z == Array_Value) {
- // Enemies on either side within 3 units are delayed. One at exactly the same x falls to the else
- // branch with distance 0 and is also delayed.
+ // Enemies on either side within 3 units are set burning. One at exactly the same x falls to the else
+ // branch with distance 0 and is also set burning.
  if(b[x].transform.position.x > transform.position.x){
  float dist1 = b[x].transform.position.x - transform.position.x; 
  if(dist1 < 3){ 
- b[x].SendMessage("SetToDelay");
- // SetBomb is sent once per search, while every delayed enemy adds one PontosHelp point.
+ b[x].SendMessage("Burning");
+ // SetBomb is sent once per search, while every burning enemy adds one PontosHelp point.
  if(shoot == 0){
  MainScene.SendMessage("SetBomb"); 
  }
@@ -81,7 +81,7 @@ public class Bomb : MonoBehaviour {
  }else{ 
  float dist2 = transform.position.x - b[x].transform.position.x; 
  if(dist2 < 3){ 
- b[x].SendMessage("SetToDelay");
+ b[x].SendMessage("Burning");
  if(shoot == 0){
  MainScene.SendMessage("SetBomb"); 
  }

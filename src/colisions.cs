@@ -108,12 +108,12 @@ public class colisions : MonoBehaviour
 					}
 					if (deadState == 0)
 					{
-						soldiers[index].SendMessage("SlowDownMotion");
+						soldiers[index].SendMessage("Stop");
 						soldiers[index].SendMessage("setRed");
 						gameObject.SendMessage("setRed");
 						gameObject.SendMessage("StopShooting");
 						inside = 1;
-						// The first frame of contact only slows and tints. Blows start the next
+						// The first frame of contact only stops and tints. Blows start the next
 						// frame, once fight is 1.
 						if (fight == 1)
 						{
@@ -123,7 +123,7 @@ public class colisions : MonoBehaviour
 							if (counter_sword > 0.3f)
 							{
 								soldiers[index].SendMessage("setEnemy", 0);
-								soldiers[index].SendMessage("setAttackingFrame", CloseCombat);
+								soldiers[index].SendMessage("ApplyDamage", CloseCombat);
 								soldiers[index].SendMessage("changeMyEnemy", gameObject);
 								counter_sword = 0f;
 								// conta_som is cleared every frame, so at most one sword sound

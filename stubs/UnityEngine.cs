@@ -468,6 +468,7 @@ namespace UnityEngine
         static readonly HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
         static readonly List<string> releaseNext = new List<string>();
         static readonly List<string> gui = new List<string>();
+        static readonly HashSet<(GameObject, string)> unreceived = new HashSet<(GameObject, string)>();
 
         internal class PendingInvoke { public MonoBehaviour owner; public string method; public float due; }
 
@@ -501,7 +502,7 @@ namespace UnityEngine
             foreach (GameObject g in scene) { g.destroyed = true; foreach (Component c in g.components) c.destroyed = true; }
             scene.Clear(); destroyQueue.Clear(); coroutines.Clear(); invokes.Clear(); touching.Clear();
             Input.held.Clear(); Input.down.Clear(); Input.up.Clear(); releaseNext.Clear();
-            gui.Clear(); lastGui.Clear(); Application.requests.Clear();
+            gui.Clear(); lastGui.Clear(); Application.requests.Clear(); unreceived.Clear();
         }
 
         /// <summary>A button or key goes down now and comes up after the next frame.</summary>
@@ -660,7 +661,8 @@ namespace UnityEngine
                 else if (none != null) Invoke(b, none, new object[0]);
                 else Log("Failed to call function " + name + " of class " + b.GetType().Name + ": it requires 1 parameter");
             }
-            if (!received && require) Log("SendMessage " + name + " has no receiver!");
+            // Printed once an object and name, as the console collapses repeated lines.
+            if (!received && require && unreceived.Add((g, name))) Log("SendMessage " + name + " has no receiver!");
         }
 
         internal static object Convert(object value, Type type)

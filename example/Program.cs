@@ -22,6 +22,8 @@ public static class Program
             height = int.Parse(size[1]);
         }
         Screen.SetResolution(width, height, false);
+        // A fixed seed, so that the same input runs the same way each time.
+        UnityEngine.Random.seed = 1;
         Engine.Log = line => Console.WriteLine("[" + Time.time.ToString("0.00", CultureInfo.InvariantCulture) + "] " + line);
         Host.Load(args[0]);
         string command;

@@ -4,9 +4,9 @@ using UnityEngine;
 public partial class ingame_buttons : MonoBehaviour
 {
     /// <summary>
-    /// This is the per-frame entry point. It handles START presses, the x and Escape keys, the
-    /// achievement check and level animations, then the active mini-game. All motion uses
-    /// Time.deltaTime, so the speeds below are in units per second.
+    /// This is the per-frame entry point. It handles START presses, the x key and the level's
+    /// clock, Escape, the achievement check and level animations, then the active mini-game and its
+    /// clock. All motion uses Time.deltaTime, so the speeds below are in units per second.
     /// </summary>
     public virtual void Update()
     {
@@ -57,10 +57,21 @@ public partial class ingame_buttons : MonoBehaviour
             }
         }
         // GetKey is true on every frame the key is held, so theLevelTime is set to 0.5 again each
-        // frame, before Update_Level_Animations runs.
+        // frame, and the clock below ends the level half a second after x is let go.
         if (Input.GetKey("x"))
         {
             theLevelTime = 0.5f;
+        }
+        // The level's clock runs down while its orcs may spawn (not in the tutorial, and not after
+        // a breach). When it runs out the level is won: spawning stops and WellDone moves on.
+        if (Spawn == 1 && canSpawn == 1 && GameOver == 0)
+        {
+            theLevelTime -= Time.deltaTime;
+            if (theLevelTime <= 0)
+            {
+                Spawn = 0;
+                WellDone();
+            }
         }
         // Escape opens the options menu (OnGUI draws it); its Resume button closes it.
         if (Input.GetKey("escape"))
@@ -76,6 +87,23 @@ public partial class ingame_buttons : MonoBehaviour
         // the eight line updates, type 0 the archer spawner, and type 1 the anvils and holes.
         if (miniGame == 1 && info_mini_window == 1)
         {
+            // The mini-game's clock. When it runs out the wall game (type 2) is won, and the other
+            // two end through minigameOver, which raises the result panel after 2 s.
+            if (!(minigameTime <= 0))
+            {
+                minigameTime -= Time.deltaTime;
+                if (minigameTime <= 0)
+                {
+                    if (mini_Game_Type == 2)
+                    {
+                        mini3_Won();
+                    }
+                    else
+                    {
+                        StartCoroutine(minigameOver());
+                    }
+                }
+            }
             if (mini_Game_Type == 2)
             {
                 Line1Y();
@@ -178,25 +206,25 @@ public partial class ingame_buttons : MonoBehaviour
                                 // copy-construct the temporary value before modifying it
                                 float rotation_x = 0.4192201f;
                                 object rotation_x_transform = UnityScript.Lang.UnityRuntimeServices.GetProperty(new_orc, "transform");
-                                object rotation_x_target = UnityScript.Lang.UnityRuntimeServices.GetProperty(rotation_x_transform, "transform");
-                                Boo.Lang.Runtime.RuntimeServices.SetProperty(rotation_x_target, "eulerAngles.x", rotation_x);
-                                UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(rotation_x_transform, "transform", rotation_x_target), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", rotation_x_transform) });
+                                object rotation_x_target = UnityScript.Lang.UnityRuntimeServices.GetProperty(rotation_x_transform, "eulerAngles");
+                                Boo.Lang.Runtime.RuntimeServices.SetProperty(rotation_x_target, "x", rotation_x);
+                                UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(rotation_x_transform, "eulerAngles", rotation_x_target), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", rotation_x_transform) });
 
 
                                 // copy-construct the temporary value before modifying it
                                 float rotation_y = 0.4361953f;
                                 object rotation_y_transform = UnityScript.Lang.UnityRuntimeServices.GetProperty(new_orc, "transform");
-                                object rotation_y_target = UnityScript.Lang.UnityRuntimeServices.GetProperty(rotation_y_transform, "transform");
-                                Boo.Lang.Runtime.RuntimeServices.SetProperty(rotation_y_target, "eulerAngles.y", rotation_y);
-                                UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(rotation_y_transform, "transform", rotation_y_target), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", rotation_y_transform) });
+                                object rotation_y_target = UnityScript.Lang.UnityRuntimeServices.GetProperty(rotation_y_transform, "eulerAngles");
+                                Boo.Lang.Runtime.RuntimeServices.SetProperty(rotation_y_target, "y", rotation_y);
+                                UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(rotation_y_transform, "eulerAngles", rotation_y_target), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", rotation_y_transform) });
 
 
                                 // copy-construct the temporary value before modifying it
                                 float rotation_z = 0.3965412f;
                                 object rotation_z_transform = UnityScript.Lang.UnityRuntimeServices.GetProperty(new_orc, "transform");
-                                object rotation_z_target = UnityScript.Lang.UnityRuntimeServices.GetProperty(rotation_z_transform, "transform");
+                                object rotation_z_target = UnityScript.Lang.UnityRuntimeServices.GetProperty(rotation_z_transform, "eulerAngles");
                                 Boo.Lang.Runtime.RuntimeServices.SetProperty(rotation_z_target, "z", rotation_z);
-                                UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(rotation_z_transform, "transform", rotation_z_target), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", rotation_z_transform) });
+                                UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(rotation_z_transform, "eulerAngles", rotation_z_target), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", rotation_z_transform) });
                             }
                             else
                             {
@@ -234,25 +262,25 @@ public partial class ingame_buttons : MonoBehaviour
                                 // copy-construct the temporary value before modifying it
                                 float rotation_x = 0.2635443f;
                                 object rotation_x_transform = UnityScript.Lang.UnityRuntimeServices.GetProperty(new_orc, "transform");
-                                object rotation_x_target = UnityScript.Lang.UnityRuntimeServices.GetProperty(rotation_x_transform, "transform");
-                                Boo.Lang.Runtime.RuntimeServices.SetProperty(rotation_x_target, "eulerAngles.x", rotation_x);
-                                UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(rotation_x_transform, "transform", rotation_x_target), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", rotation_x_transform) });
+                                object rotation_x_target = UnityScript.Lang.UnityRuntimeServices.GetProperty(rotation_x_transform, "eulerAngles");
+                                Boo.Lang.Runtime.RuntimeServices.SetProperty(rotation_x_target, "x", rotation_x);
+                                UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(rotation_x_transform, "eulerAngles", rotation_x_target), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", rotation_x_transform) });
 
 
                                 // copy-construct the temporary value before modifying it
                                 float rotation_y = 0.2742157f;
                                 object rotation_y_transform = UnityScript.Lang.UnityRuntimeServices.GetProperty(new_orc, "transform");
-                                object rotation_y_target = UnityScript.Lang.UnityRuntimeServices.GetProperty(rotation_y_transform, "transform");
-                                Boo.Lang.Runtime.RuntimeServices.SetProperty(rotation_y_target, "eulerAngles.y", rotation_y);
-                                UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(rotation_y_transform, "transform", rotation_y_target), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", rotation_y_transform) });
+                                object rotation_y_target = UnityScript.Lang.UnityRuntimeServices.GetProperty(rotation_y_transform, "eulerAngles");
+                                Boo.Lang.Runtime.RuntimeServices.SetProperty(rotation_y_target, "y", rotation_y);
+                                UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(rotation_y_transform, "eulerAngles", rotation_y_target), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", rotation_y_transform) });
 
 
                                 // copy-construct the temporary value before modifying it
                                 float rotation_z = 0.2492872f;
                                 object rotation_z_transform = UnityScript.Lang.UnityRuntimeServices.GetProperty(new_orc, "transform");
-                                object rotation_z_target = UnityScript.Lang.UnityRuntimeServices.GetProperty(rotation_z_transform, "transform");
+                                object rotation_z_target = UnityScript.Lang.UnityRuntimeServices.GetProperty(rotation_z_transform, "eulerAngles");
                                 Boo.Lang.Runtime.RuntimeServices.SetProperty(rotation_z_target, "z", rotation_z);
-                                UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(rotation_z_transform, "transform", rotation_z_target), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", rotation_z_transform) });
+                                UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(rotation_z_transform, "eulerAngles", rotation_z_target), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", rotation_z_transform) });
                             }
                         }
                     }
@@ -267,9 +295,29 @@ public partial class ingame_buttons : MonoBehaviour
                         // spawn.
                         if (!(minigameTime <= 0))
                         {
+                            // A click on a mole that is up drops the idle anvil over its hole: the
+                            // pointer must be within the tower cursor's 83x83 square around the
+                            // mole. The chain rolls while the anvil falls, and the landing passes
+                            // that sound to Kill.
+                            if (Input.GetButtonDown("Mouse Esquerdo"))
+                            {
+                                for (var hole = 0; hole < 5; hole = checked(hole + 1))
+                                {
+                                    if (wackMole[hole] == 1 && wackAnvil[hole] == 0)
+                                    {
+                                        var molePoint = MainCamera.WorldToScreenPoint(orcM[hole].transform.position);
+                                        if (Math.Abs(Input.mousePosition.x - molePoint.x) <= 42 && Math.Abs(Input.mousePosition.y - molePoint.y) <= 42)
+                                        {
+                                            wackAnvil[hole] = 1;
+                                            var chain = PlayAudioClip(chain_roll, new Vector3(0, 0, 0), 1);
+                                            if (hole == 0) { roll1 = chain; } else if (hole == 1) { roll2 = chain; } else if (hole == 2) { roll3 = chain; } else if (hole == 3) { roll4 = chain; } else { roll5 = chain; }
+                                        }
+                                    }
+                                }
+                            }
                             // Anvil state in wackAnvil: 1 falls, 2 rests at the bottom, 3 rises
-                            // and 0 is idle. This method only carries an anvil onward from 1 and
-                            // never sets 1 itself. wackTime2 times the rest in state 2.
+                            // and 0 is idle. A click above sets 1. wackTime2 times the rest in
+                            // state 2.
                             if (wackAnvil[0] == 1)
                             {
                                 // The anvil falls at 9 units per second until y is at or below
@@ -300,6 +348,7 @@ public partial class ingame_buttons : MonoBehaviour
                                     // another.
                                     Kill(roll1);
                                     roll1 = PlayAudioClip(anvil_impact, new Vector3(0, 0, 0), 1);
+                                    Anvil_Landed(0);
                                 }
                             }
                             else
@@ -366,6 +415,7 @@ public partial class ingame_buttons : MonoBehaviour
                                     wackTime2[1] = 0;
                                     Kill(roll2);
                                     roll2 = PlayAudioClip(anvil_impact, new Vector3(0, 0, 0), 1);
+                                    Anvil_Landed(1);
                                 }
                             }
                             else
@@ -422,6 +472,7 @@ public partial class ingame_buttons : MonoBehaviour
                                     wackTime2[2] = 0;
                                     Kill(roll3);
                                     roll3 = PlayAudioClip(anvil_impact, new Vector3(0, 0, 0), 1);
+                                    Anvil_Landed(2);
                                 }
                             }
                             else
@@ -478,6 +529,7 @@ public partial class ingame_buttons : MonoBehaviour
                                     wackTime2[3] = 0;
                                     Kill(roll4);
                                     roll4 = PlayAudioClip(anvil_impact, new Vector3(0, 0, 0), 1);
+                                    Anvil_Landed(3);
                                 }
                             }
                             else
@@ -534,6 +586,7 @@ public partial class ingame_buttons : MonoBehaviour
                                     wackTime2[4] = 0;
                                     Kill(roll5);
                                     roll5 = PlayAudioClip(anvil_impact, new Vector3(0, 0, 0), 1);
+                                    Anvil_Landed(4);
                                 }
                             }
                             else

@@ -3343,6 +3343,7 @@ choice = 80 ;
 }
 }
 }
+}
 // canSpawn only skips the spawn itself. The next call is still scheduled after this block. The
 // lane chosen above goes to whichever adder is called.
 if (canSpawn == 1 ){
@@ -4302,7 +4303,6 @@ Invoke ("Spawn_Orcs" , 2.7f + Dificuldade );
 }
 else {
 Invoke ("Spawn_Orcs" , 3.9f + Dificuldade );
-}
 }
 }
 }

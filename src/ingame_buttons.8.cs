@@ -22,6 +22,19 @@ public partial class ingame_buttons : MonoBehaviour {
 		}
 			
 	}
+	// An anvil landing on its hole smashes the mole there, an orc or a knight by wackFaction. The
+	// mole is removed, and the hole frees itself on its next pass.
+	public void Anvil_Landed (int hole){
+		if(wackFaction[hole]!=0){
+			if(wackFaction[hole]==1){
+				Orc_Smashed();
+			}else{
+				Knight_Smashed();
+			}
+			wackFaction[hole]=0;
+			Destroy(orcM[hole]);
+		}
+	}
 	/// <summary>
 	/// The level's screen, drawn on each GUI pass with the cursor last so that it stays on top.
 	/// The mini-game pages and the result panel are coroutines: the one under way is kept in
@@ -437,7 +450,7 @@ public partial class ingame_buttons : MonoBehaviour {
 					orc1Y_Instanciated=0;
 					new_orc_line1Y=0;
 					waitTime_line1Y=3.0f;
-					total_orc3Y=Random.Range(2,7);
+					total_orc1Y=Random.Range(2,7);
 					minigame3_line1Y=0;
 				}
 				// Lanes sit 3.76 apart on x (-3.76, 0, 3.76, 7.52, 11.28). z = 12.72 and z =
@@ -468,7 +481,7 @@ public partial class ingame_buttons : MonoBehaviour {
 					audio2.SendMessage("keep_music",horses_sound);
 					orc2Y_Instanciated=0;
 					new_orc_line2Y=0;
-					total_orc3Y=Random.Range(2,4);
+					total_orc2Y=Random.Range(2,4);
 					waitTime_line2Y=Random.Range(3.0f, 5.0f);
 					minigame3_line2Y=0;
 				}

@@ -829,21 +829,25 @@ public partial class ingame_buttons : MonoBehaviour
 		}
 		else if (pg == 10)
 		{
-			// Page 10 draws nothing. It ends the tutorial and starts the orc intro, which is still
-			// limited to one play by play_begin.
+			// Page 10 draws nothing. It ends the tutorial, lets the orcs spawn and starts the orc
+			// intro, which is still limited to one play by play_begin.
 			play_the_tutorial = 0;
+			canSpawn = 1;
 			PlayOrcsBegin();
 		}
 		GUI.skin.font = myFont2;
 	}
 
 	/// <summary>
-	/// Nothing happens unless gameover_done is 0; this method does not change gameover_done itself.
+	/// Nothing happens unless gameover_done is 0, so a breach ends the level once. GameOver stops
+	/// the spawning, the level's clock and the catapults' input.
 	/// </summary>
 	public virtual void Game_Over()
 	{
 		if (gameover_done == 0)
 		{
+			gameover_done = 1;
+			GameOver = 1;
 			StartCoroutine(PlayOrcsWin());
 			Game_About_To_Be_Over = 1;
 			// The current clip is stopped before it is replaced, and loop is turned off so the

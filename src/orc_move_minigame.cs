@@ -117,6 +117,9 @@ public class orc_move_minigame : UnityEngine.MonoBehaviour
 					gameObject.SendMessage(c.cu(-1007310829));
 					if (move_front == 0)
 					{
+						// Set before the arrow is placed, so a placement that fails still fires
+						// one arrow a halt.
+						move_front = 1;
 						// Spawned at the origin and then moved onto the archer. Three angle
 						// members are set one at a time, each written back.
 						object arrow = UnityEngine.Object.Instantiate(seta_disparar, new UnityEngine.Vector3(0f, 0f, 0f), UnityEngine.Quaternion.identity);
@@ -156,7 +159,6 @@ public class orc_move_minigame : UnityEngine.MonoBehaviour
 						});
 						audio2.Arrow_Shoot();
 					}
-					move_front = 1;
 				}
 				// Resetting total_move sends the archer back into the movement phase on the next
 				// frame.

@@ -83,8 +83,7 @@ public class FlowTests
     {
         ingame_buttons gui = MiniGameAfter(3);
         Assert.Equal(0, gui.mini_Game_Type);
-        // The archers place their arrows through hidden names, so each archer fires every frame:
-        // a short clock keeps their number down.
+        // A short clock keeps the test short.
         gui.minigameTime = 5f;
         Host.Run(5f);
         Assert.Contains(Engine.Objects, g => g && g.GetComponent<orc_move_minigame>() && g.transform.eulerAngles.x == 0.4192201f);

@@ -47,22 +47,6 @@ public class FlowTests
         Assert.Equal(3, PlayerPrefs.GetInt("level_number"));
     }
 
-    /// <summary>A breach ends the level once: nothing spawns, the clock stops and the defeat tune
-    /// plays.</summary>
-    [Fact]
-    public void ABreachLosesTheLevelAndStopsIt()
-    {
-        ingame_buttons gui = Level(2);
-        Host.Execute("send controller Game_Over");
-        Assert.Equal(1, gui.GameOver);
-        Host.Execute("send controller Spawn_Orcs");
-        gui.theLevelTime = 0.1f;
-        Host.Run(10f);
-        Assert.Equal(0, Count("orcSoldier") + Count("orcSoldierElite"));
-        Assert.DoesNotContain("LoadLevel LevelMap2", Play.Log);
-        Assert.Equal("defeat_tune", Host.Find("controller").audio.clip.name);
-    }
-
     /// <summary>Level 1's orcs wait for the tutorial's last page.</summary>
     [Fact]
     public void TheTutorialsEndLetsLevelOneSpawn()

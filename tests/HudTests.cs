@@ -23,9 +23,6 @@ public class HudTests
     public void StartTurnsTheTutorialPagesUntilTheLastEndsIt()
     {
         ingame_buttons gui = Level(1);
-        // LetsStartGame(1) sets this last, after the catapult placement, which stops on its hidden
-        // member names in this build.
-        gui.play_the_tutorial = 1;
         Host.Run(1.1f);
         Assert.True(Drawn("When an orc is about to hit your anvil"));
         for (int page = 2; page <= 9; page++) Host.Execute("press START");

@@ -72,8 +72,8 @@ public class WaveTests
         Assert.Contains("Score", Host.Find("audio2").audio.oneShots);
     }
 
-    /// <summary>An orc past x = -13 ends the level: Game_Over plays the defeat tune and no more
-    /// enemies are spawned.</summary>
+    /// <summary>An orc past x = -13 loses the level: Game_Over plays the defeat tune, no more
+    /// enemies are spawned and the level's clock no longer wins it.</summary>
     [Fact]
     public void ABreachEndsTheLevel()
     {
@@ -86,7 +86,9 @@ public class WaveTests
         Host.Run(1f);
         Assert.Equal("defeat_tune", Host.Find("controller").audio.clip.name);
         int left = Enemies().Length;
+        Play.Script<ingame_buttons>("controller").theLevelTime = 0.1f;
         Host.Run(20f);
         Assert.Equal(left, Enemies().Length);
+        Assert.DoesNotContain("LoadLevel LevelMap2", Play.Log);
     }
 }

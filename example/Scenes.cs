@@ -156,7 +156,7 @@ public static class Scenes
             return Engine.IsPrefab(owner) ? Engine.Child(owner, field) : new GameObject(field);
         }
         if (type == typeof(Transform))
-            return (Engine.IsPrefab(owner) ? Engine.Child(owner, field) : new GameObject(field)).transform;
+            return ((GameObject)Placeholder(typeof(GameObject), field, script, owner)).transform;
         if (type == typeof(UnityEngine.Camera))
             return UnityEngine.Camera.main ?? Camera(field);
         if (typeof(UnityEngine.Object).IsAssignableFrom(type) && !typeof(Component).IsAssignableFrom(type) && type.GetConstructor(Type.EmptyTypes) != null)

@@ -510,11 +510,6 @@ namespace UnityEngine
         public static void Hold(string name) { if (Input.held.Add(name)) Input.down.Add(name); }
         public static void Release(string name) { if (Input.held.Remove(name)) Input.up.Add(name); }
 
-        public static void Run(float seconds)
-        {
-            for (int i = (int)Math.Round(seconds / frameTime); i > 0; i--) Frame();
-        }
-
         public static void Frame()
         {
             Time.deltaTime = frameTime * Time.timeScale;
@@ -615,12 +610,17 @@ namespace UnityEngine
             return copy;
         }
 
-        internal static MethodInfo Method(Type t, string name, int args)
+        static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
+
+        /// <summary>A script's method by name and number of parameters, looked up once a type.</summary>
+        internal static MethodInfo Method(Type type, string name, int args)
         {
-            for (; t != null && t != typeof(MonoBehaviour); t = t.BaseType)
-                foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (m.Name == name && m.GetParameters().Length == args) return m;
-            return null;
+            MethodInfo found;
+            if (methods.TryGetValue((type, name, args), out found)) return found;
+            for (Type t = type; found == null && t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+                found = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+                    .FirstOrDefault(m => m.Name == name && m.GetParameters().Length == args);
+            return methods[(type, name, args)] = found;
         }
 
         /// <summary>Runs an engine callback; an exception is printed and the frame goes on.</summary>

@@ -4,14 +4,6 @@ using Xunit;
 
 public class FlowTests
 {
-    static ingame_buttons Level(int level)
-    {
-        Play.Scene("level");
-        Host.Frame();
-        Host.Execute("send controller LetsStartGame " + level);
-        return Play.Script<ingame_buttons>("controller");
-    }
-
     static bool Drawn(string what)
     {
         return Engine.lastGui.Any(d => d.EndsWith(" " + what));
@@ -20,7 +12,7 @@ public class FlowTests
     /// <summary>Ends a mini-game level on its clock and clicks through its instruction pages.</summary>
     static ingame_buttons MiniGameAfter(int level)
     {
-        ingame_buttons gui = Level(level);
+        ingame_buttons gui = Play.Level(level);
         gui.theLevelTime = 0.1f;
         Host.Run(0.2f);
         for (int i = 0; i < 3; i++) Host.Execute("click 500 300");
@@ -39,7 +31,7 @@ public class FlowTests
     [Fact]
     public void ALevelRunsForItsTimeThenIsWon()
     {
-        ingame_buttons gui = Level(2);
+        ingame_buttons gui = Play.Level(2);
         Host.Run(49f);
         Assert.DoesNotContain("LoadLevel LevelMap2", Play.Log);
         Host.Run(1f);
@@ -51,7 +43,7 @@ public class FlowTests
     [Fact]
     public void TheTutorialsEndLetsLevelOneSpawn()
     {
-        ingame_buttons gui = Level(1);
+        ingame_buttons gui = Play.Level(1);
         Host.Execute("send controller Spawn_Orcs");
         Host.Run(1.1f);
         Assert.Equal(0, gui.canSpawn);

@@ -4,14 +4,6 @@ using Xunit;
 
 public class HudTests
 {
-    static ingame_buttons Level(int level)
-    {
-        Play.Scene("level");
-        Host.Frame();
-        Host.Execute("send controller LetsStartGame " + level);
-        return Play.Script<ingame_buttons>("controller");
-    }
-
     static bool Drawn(string what)
     {
         return Engine.lastGui.Any(d => d.EndsWith(" " + what) || d.Contains(" " + what + " RGBA"));
@@ -22,7 +14,7 @@ public class HudTests
     [Fact]
     public void StartTurnsTheTutorialPagesUntilTheLastEndsIt()
     {
-        ingame_buttons gui = Level(1);
+        ingame_buttons gui = Play.Level(1);
         Host.Run(1.1f);
         Assert.True(Drawn("When an orc is about to hit your anvil"));
         for (int page = 2; page <= 9; page++) Host.Execute("press START");
@@ -38,7 +30,7 @@ public class HudTests
     [Fact]
     public void OptionsMenuSavesTheVolumesStartReadsAndClosesOrLeaves()
     {
-        ingame_buttons gui = Level(19);
+        ingame_buttons gui = Play.Level(19);
         Host.Execute("press escape");
         Host.Run(1.5f);
         Assert.True(Drawn("options_window"));
@@ -67,7 +59,7 @@ public class HudTests
     [Fact]
     public void CatapultKillsPastAThresholdShowItsBannerForItsTime()
     {
-        Level(19);
+        Play.Level(19);
         PlayerPrefs.SetInt("CatapultKills", 49);
         Object.Instantiate(Scenes.Prefabs["catapulta.tiro_pedra"], new Vector3(0f, 0f, 30f), Quaternion.identity);
         Object.Instantiate(Scenes.Prefabs["orcSoldier"], new Vector3(0f, 1f, 29f), Quaternion.identity);
@@ -88,7 +80,7 @@ public class HudTests
     [Fact]
     public void HudDrawsCursorCoinsNoticeAndFlag()
     {
-        ingame_buttons gui = Level(19);
+        ingame_buttons gui = Play.Level(19);
         new GameObject("coin").tag = "coin";
         Host.Execute("mouse 300 400");
         Host.Frame();

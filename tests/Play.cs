@@ -21,6 +21,15 @@ static class Play
         Host.Load(name);
     }
 
+    /// <summary>The level scene after its first frame, with level N started as the level map would.</summary>
+    public static ingame_buttons Level(int level)
+    {
+        Scene("level");
+        Host.Frame();
+        Host.Execute("send controller LetsStartGame " + level);
+        return Script<ingame_buttons>("controller");
+    }
+
     public static T Script<T>(string objectName) where T : Component
     {
         return Host.Find(objectName).GetComponent<T>();

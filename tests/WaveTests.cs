@@ -43,9 +43,7 @@ public class WaveTests
     [Fact]
     public void LevelTwoKeepsSpawning()
     {
-        Play.Scene("level");
-        Host.Frame();
-        Host.Execute("send controller LetsStartGame 2");
+        Play.Level(2);
         Host.Execute("send controller Spawn_Orcs");
         Host.Run(10f);
         Assert.Equal(2, Enemies().Length);
@@ -77,9 +75,7 @@ public class WaveTests
     [Fact]
     public void ABreachEndsTheLevel()
     {
-        Play.Scene("level");
-        Host.Frame();
-        Host.Execute("send controller LetsStartGame 20");
+        Play.Level(20);
         Host.Execute("send controller Spawn_Orcs");
         Host.Run(1f);
         Enemies()[0].transform.position = new Vector3(-12.9f, 0f, 50f);

@@ -94,7 +94,7 @@ public static class Host
     public static string Show()
     {
         System.Text.StringBuilder o = new System.Text.StringBuilder();
-        o.AppendLine("time " + Time.time.ToString("0.00", CultureInfo.InvariantCulture) + ", scene " + Scene + ", screen " + Screen.width + "x" + Screen.height);
+        o.AppendLine("time " + Time.time.ToString("0.00", CultureInfo.InvariantCulture) + ", scene " + Scene + ", screen " + Screen.width + "x" + Screen.height + (Screen.fullScreen ? " fullscreen" : ""));
         List<string> shown = new List<string>();
         foreach (GameObject g in Engine.Objects.Where(g => g))
         {

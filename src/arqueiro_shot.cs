@@ -83,9 +83,10 @@ public class arqueiro_shot : MonoBehaviour {
 					Heroi1.SendMessage("getHit", 1 );
 					
 					Heroi1.SendMessage("ApplyDamage", HitDamage );
-					// Destroying here ends this arrow, but the loop still checks the remaining
-					// enemies this frame, so two overlapping targets can both be hit.
+					// Destroying here ends this arrow, and the loop stops, so of two overlapping
+					// targets only the first is hit.
 					Destroy(this.gameObject);
+					break;
 				}
 			}
 		}

@@ -84,9 +84,10 @@ public class arqueiro_shotHeavy : MonoBehaviour {
 					// The snare receives HitDamage as its value, so raising damage also
 					// strengthens the slow.
 					Heroi1.SendMessage("getSnare", HitDamage );
-					// Destroy takes effect at the end of the frame, so later matching enemies in
-					// this loop may also be hit.
+					// Destroy takes effect at the end of the frame, so the loop stops here and
+					// later matching enemies are not hit too.
 					Destroy(this.gameObject);
+					break;
 				}
 			}
 		}

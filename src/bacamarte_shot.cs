@@ -97,8 +97,8 @@ public class bacamarte_shot : MonoBehaviour
 							RuntimeServices.SetProperty(o2, "position", position2);
 							UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(gameObject, "transform", o2) });
 							object o3 = UnityRuntimeServices.GetProperty(gameObject, "transform");
-							// Raising the impact one in z puts it on the enemy's z, which the lane
-							// check above made equal to the shot's z plus one.
+							// The impact is raised one in z from the shot's z, which the lane check
+							// above made equal to the enemy's.
 							object o4 = RuntimeServices.InvokeBinaryOperator("+", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(o3, "position"), "z"), 1);
 							object o5 = UnityRuntimeServices.GetProperty(gameObject, "transform");
 							object o6 = UnityRuntimeServices.GetProperty(o5, "position");
@@ -106,16 +106,17 @@ public class bacamarte_shot : MonoBehaviour
 							UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(o5, "position", o6), new UnityRuntimeServices.MemberValueTypeChange(gameObject, "transform", o5) });
 							int num = -90;
 							object o7 = UnityRuntimeServices.GetProperty(gameObject, "transform");
-							object o8 = UnityRuntimeServices.GetProperty(o7, "rotation");
+							object o8 = UnityRuntimeServices.GetProperty(o7, "eulerAngles");
 							RuntimeServices.SetProperty(o8, "x", num);
-							UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(o7, "rotation", o8), new UnityRuntimeServices.MemberValueTypeChange(gameObject, "transform", o7) });
+							UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(o7, "eulerAngles", o8), new UnityRuntimeServices.MemberValueTypeChange(gameObject, "transform", o7) });
 							// Shooting_Off goes out before ApplyDamage. Each logs an error if the
 							// enemy has no handler for it.
 							ent.SendMessage("Shooting_Off", 1);
 							ent.SendMessage("ApplyDamage", HitDamage);
-							// Destroy takes effect after this frame, so the loop goes on and
-							// another standing enemy in the same window is hit too.
+							// Destroy takes effect after this frame, so the loop stops here and
+							// no other standing enemy in the same window is hit too.
 							UnityEngine.Object.Destroy(((Component)this).gameObject);
+							break;
 						}
 					}
 				}

@@ -69,15 +69,16 @@ is visible. As this, the bullet just starts moving when it's visible. **/
  Vector3 bulletPos = bullet.transform.position;
  bulletPos.y = bulletPos.y + 1; 
  bullet.transform.position = bulletPos;
- Quaternion bulletRot = bullet.transform.rotation;
+ Vector3 bulletRot = bullet.transform.eulerAngles;
  bulletRot.y = -90;
- bullet.transform.rotation = bulletRot;
- // Destroy takes effect at the end of the frame, so the loop goes on. Other enemies in the window
- // can also be hit in the same frame.
+ bullet.transform.eulerAngles = bulletRot;
+ // Destroy takes effect at the end of the frame, so the loop stops after it: other enemies in the
+ // window are not hit by the same shot.
  b[x].SendMessage("DanoEfetivado", 1);
  MainScene.SendMessage("Bolas_Hitting");
  b[x].SendMessage("ApplyDamage", HitDamage);
  Destroy(gameObject); 
+ break;
  } 
  } 
  } 

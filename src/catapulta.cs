@@ -304,13 +304,17 @@ public class catapulta : MonoBehaviour {
                                 {
                                     SendMessageAction = 1;
                                     MainScene.SendMessage("Sword_Fight");
-                                    counter_sword = 0;
                                 }
                             }
 
 
                         }
 
+            // The round's timer restarts once every touching monster has taken its hit.
+            if (SendMessageAction == 1)
+            {
+                counter_sword = 0;
+            }
 
         }
     }

@@ -113,8 +113,15 @@ public class catapulta_rock : MonoBehaviour {
                         }
 
 
-        // Reaching 1.1 below the launch height counts as landing; the multiple-kill count only grows
-        // when at least two hits were counted.
+        // A rock that hits is gone at the end of this frame and never lands, so the multiple-kill
+        // count grows here, when at least two hits were counted.
+			if(numKills >= 2){
+								int getTempScore = PlayerPrefs.GetInt("killMULTIPLECats");
+								PlayerPrefs.SetInt("killMULTIPLECats", getTempScore + numKills);
+								
+						}
+
+        // Reaching 1.1 below the launch height counts as landing.
         if (transform.position.y < (start_pos.y - 1.1f))
         {
 			
@@ -127,12 +134,6 @@ public class catapulta_rock : MonoBehaviour {
             Vector3 splashAngles = splash.transform.eulerAngles;
             splashAngles.y = -90;
             splash.transform.eulerAngles = splashAngles;
-			
-			if(numKills >= 2){
-								int getTempScore = PlayerPrefs.GetInt("killMULTIPLECats");
-								PlayerPrefs.SetInt("killMULTIPLECats", getTempScore + numKills);
-								
-						}
 
             Destroy(gameObject);
 			}

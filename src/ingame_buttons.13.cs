@@ -301,7 +301,7 @@ public partial class ingame_buttons : MonoBehaviour
 				// catapult gets a different index, so the five calls must stay paired with their
 				// own values.
 				UnityRuntimeServices.Invoke(catapult1, c.cu(-1007310772), new object[] { c.cu(-1007314957), 0 }, typeof(MonoBehaviour));
-				UnityRuntimeServices.Invoke(catapult1, c.cu(-1007310772), new object[] { c.cu(-1007314961), -9.28f }, typeof(MonoBehaviour));
+				UnityRuntimeServices.Invoke(catapult1, c.cu(-1007310772), new object[] { c.cu(-1007314961), 4.407f }, typeof(MonoBehaviour));
 				outer = UnityRuntimeServices.GetProperty(catapult1, c.cu(-1007329871));
 				inner = UnityRuntimeServices.GetProperty(outer, c.cu(-1007329887));
 				// Catapults get 51, 41, 31, 21 and 11 in lane order, a step of 10 per lane.

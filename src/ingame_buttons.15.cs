@@ -92,12 +92,14 @@ public partial class ingame_buttons : MonoBehaviour
         if (GUI.Button(new Rect(422f, 487f, 93f, 93f), string.Empty, (GUIStyle) "blank"))
         {
             PlayClick();
-            Screen.fullScreen = !Screen.fullScreen;
+            // The mode switch takes effect only when the frame ends, so the new mode is kept here.
+            bool newFullScreen = !Screen.fullScreen;
+            Screen.fullScreen = newFullScreen;
             // The resolution is always reset to 1024x768, the size the overlay layout assumes, in
             // the newly chosen mode.
-            Screen.SetResolution(1024, 768, Screen.fullScreen);
+            Screen.SetResolution(1024, 768, newFullScreen);
             int value5 = 0;
-            if (Screen.fullScreen == lv)
+            if (newFullScreen == lv)
             {
                 value5 = 1;
             }

@@ -103,10 +103,11 @@ public partial class ingame_buttons : MonoBehaviour
             
             if (Input.GetButtonDown("BUTTON_CONFIRM") && info_minigame_done_pg == 1) {
                 audio2.SendMessage("PlayOne", gui_mouse_click);
-                // The 0.4 s wait lets the click sound play before the panel closes; the re-check
-                // of info_minigame_done_pg above guards against a second confirm in between.
-                yield return new WaitForSeconds(0.4f);
+                // The panel closes at once, so another pass in this frame or during the wait
+                // fails the check above and starts no second reset; the 0.4 s wait lets the click
+                // sound play before the resets.
                 info_minigame_done_pg = 0;
+                yield return new WaitForSeconds(0.4f);
                 miniGame_really_over = 0;
                 minigameTime = 0;
                 

@@ -1549,13 +1549,11 @@ else {
 choice = 80 ;
 }
 }
-}
-}
-}
-// This chain is not under an else of the one above, so it runs for every level-26 time and its
-// result replaces the choice set above. Between 50 and 60 it sets 55. Above 43 up to 50, and from
-// 30 to under 43, it draws again. At any other time above 35, which includes 60 and everything
-// later, choice comes from the 80-or-5 rule at the test below.
+else {
+// The times the bands above leave out (60 and below, and exactly 70, 80 or 90) go on to this
+// chain. Between 50 and 60 it sets 55. Above 43 up to 50, and from 30 to under 43, it draws
+// again. At any other time above 35, which includes 60, choice comes from the 80-or-5 rule at
+// the test below.
 if ((theLevelTime > 50 && theLevelTime < 60 )){
 choice = 55 ;
 }
@@ -1661,6 +1659,10 @@ choice = 25 ;
 }
 else {
 choice = 80 ;
+}
+}
+}
+}
 }
 }
 }

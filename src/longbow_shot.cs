@@ -102,9 +102,10 @@ public class longbow_shot : MonoBehaviour
                                 MainScene.SendMessage("Arrow_Hitting");
                                 soldiers[i].SendMessage("Haha", 4);
                                 soldiers[i].SendMessage("ApplyDamage", HitDamage);
-                                // Destroy takes effect at frame end, so the loop can still hit
-                                // another overlapping soldier on this same frame.
+                                // Destroy takes effect at frame end, so the loop stops here and
+                                // hits no other overlapping soldier on this same frame.
                                 UnityEngine.Object.Destroy(gameObject);
+                                break;
                             }
                         }
                     }

@@ -179,9 +179,9 @@ public class moveDaVinci : UnityEngine.MonoBehaviour
         object scoreMember = ((object )(UnityScript.Lang.UnityRuntimeServices.GetProperty(score, "transform")));
         Boo.Lang.Runtime.RuntimeServices.SetProperty(scoreMember, "position", scorePosition);
         UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(score, "transform", scoreMember) });
-        // The kill messages are sent before destroy, while main_gui is still referenced.
+        // The kill is paid before destroy, while main_gui is still referenced; minus_fly went out
+        // at the top.
         main_gui.SendMessage(((string )("Add_Score")));
-        main_gui.SendMessage(((string )("minus_fly")));
         UnityEngine.Object.Destroy(gameObject);
     }
 }

@@ -11,6 +11,8 @@ public class orcWalk : UnityEngine.MonoBehaviour
 
 	public bool can_walk;
 
+	public float walk_start;
+
 	public virtual void Start()
 	{
 		// Overwrites any origin set by setOrigem before Start ran.
@@ -28,6 +30,7 @@ public class orcWalk : UnityEngine.MonoBehaviour
 		destino.x = fpos.x;
 		destino.y = fpos.y;
 		destino.z = transform.position.z;
+		walk_start = UnityEngine.Time.time;
 		can_walk = true;
 	}
 
@@ -40,9 +43,9 @@ public class orcWalk : UnityEngine.MonoBehaviour
 	{
 		if (can_walk)
 		{
-			// Time.time counts from startup, and Lerp clamps t at 1, so after 8 s of play the
-			// object sits at destino.
-			gameObject.transform.position = UnityEngine.Vector3.Lerp(start_pos, destino, UnityEngine.Time.time / 8);
+			// The walk takes 8 s from setDestino, and Lerp clamps t at 1, so after that the object
+			// sits at destino.
+			gameObject.transform.position = UnityEngine.Vector3.Lerp(start_pos, destino, (UnityEngine.Time.time - walk_start) / 8);
 		}
 	}
 

@@ -90,6 +90,7 @@ public class orc_arqueiro_shot : UnityEngine.MonoBehaviour
 					targets[i].SendMessage(c.cu(-1007310355), 1);
 					targets[i].SendMessage(c.cu(-1007310647), HitDamage);
 					UnityEngine.Object.Destroy(gameObject);
+					break;
 				}
 			}
 		}

@@ -134,6 +134,7 @@ public class picos_shot : UnityEngine.MonoBehaviour
 						targets[i].SendMessage(c.cu(-1007310355), 1);
 						targets[i].SendMessage(c.cu(-1007310647), HitDamage);
 						UnityEngine.Object.Destroy(gameObject);
+						break;
 					}
 				}
 			}

@@ -400,11 +400,15 @@ namespace UnityEngine
         public static int width { get { return m_width; } }
         public static int height { get { return m_height; } }
         public static bool showCursor = true;
-        public static bool fullScreen;
+        static bool m_fullScreen, m_nextFullScreen;
+        /// <summary>As in the engine, a switch of mode (here or through SetResolution) takes
+        /// effect when the frame ends.</summary>
+        public static bool fullScreen { get { return m_fullScreen; } set { m_nextFullScreen = value; } }
         public static void SetResolution(int width, int height, bool fullscreen)
         {
-            m_width = width; m_height = height; fullScreen = fullscreen;
+            m_width = width; m_height = height; m_nextFullScreen = fullscreen;
         }
+        internal static void EndFrame() { m_fullScreen = m_nextFullScreen; }
     }
 
     public static class Time
@@ -547,6 +551,7 @@ namespace UnityEngine
                 else { Component c = (Component)o; c.gameObject.components.Remove(c); }
             }
             destroyQueue.Clear();
+            Screen.EndFrame();
             Input.down.Clear(); Input.up.Clear();
             foreach (string n in releaseNext.ToList()) { releaseNext.Remove(n); Release(n); }
         }

@@ -42,6 +42,7 @@ public class DefenderTests
         gunner.SendMessage("ResumeShooting");
         Host.Run(8f);
         Assert.False(orc);
+        Assert.Contains(Engine.Objects, g => g && g.name == "impact(Clone)" && g.transform.eulerAngles.x == -90f);
 
         GameObject next = Orc("Add_OrcSoldier", 3);
         gunner.SendMessage("Dead_noShoot");
@@ -61,6 +62,7 @@ public class DefenderTests
         Host.Run(8f);
         Assert.True(Damage(orc) < 3600);
         Assert.Equal(3600, Damage(elsewhere));
+        Assert.Contains(Engine.Objects, g => g && g.name == "impact(Clone)" && g.transform.eulerAngles.y == -90f);
     }
 
     [Fact]
@@ -83,10 +85,14 @@ public class DefenderTests
         Play.Scene("level");
         Host.Frame();
         Place("longbow_Shooting", -6f, 50f);
+        GameObject other = Orc("Add_OrcDaVinci", 2);
         GameObject flyer = Orc("Add_OrcDaVinci", 1);
         Host.Run(6f);
         Assert.False(flyer);
         Assert.Contains(Engine.Objects, g => g && g.name == "Explodiu(Clone)");
+        // The flyer left keeps its sound going.
+        Assert.True(other);
+        Assert.True(Host.Find("audio2").audio.isPlaying);
     }
 
     /// <summary>Held longer, the arm tilts flatter and the rock flies farther; the catapult then
@@ -114,6 +120,12 @@ public class DefenderTests
         Host.Run(20f);
         float far = Throw(2.5f);
         Assert.True(far > near + 5f);
+
+        // Every monster in front of it takes the sword round's hit.
+        Orc("Add_OrcSoldier", 3).transform.position = new Vector3(-7f, 0f, 30f);
+        Orc("Add_ArmoredOrc", 3).transform.position = new Vector3(-7f, 0f, 30f);
+        Host.Run(0.5f);
+        Assert.Equal(2, Play.Log.Count(l => l.Contains("Recebedano")));
 
         catapult.SendMessage("TakeDamage", 2000);
         Host.Run(1.1f);

@@ -61,6 +61,10 @@ public class FrontEndTests
         Assert.Equal(new Vector3(5f, 2f, 5f).ToString(), Host.Find("orc").transform.position.ToString());
         Host.Run(5f);
         Assert.Equal(new Vector3(10f, 4f, 5f).ToString(), Host.Find("orc").transform.position.ToString());
+        // A walk asked for later takes its 8 s too.
+        Host.Execute("send orc setDestino 20,8,0");
+        Host.Run(4f);
+        Assert.Equal(new Vector3(10f, 4f, 5f).ToString(), Host.Find("orc").transform.position.ToString());
     }
 
     [Fact]

@@ -42,6 +42,9 @@ public class HudTests
         Assert.Equal(41f / 219f, Host.Find("controller").audio.volume);
         Assert.Equal(61f / 219f, PlayerPrefs.GetFloat("volume2"));
         Assert.Equal(1, PlayerPrefs.GetInt("Gore"));
+        Host.Execute("click 460 238");
+        Assert.True(Screen.fullScreen);
+        Assert.Equal(1, PlayerPrefs.GetInt("fullscreen_check"));
         Host.Execute("click 300 78");
         Assert.False(gui.menu_open);
         Assert.Equal(1f, Time.timeScale);

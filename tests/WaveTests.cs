@@ -49,6 +49,15 @@ public class WaveTests
         Assert.Equal(2, Enemies().Length);
     }
 
+    /// <summary>Level 26 opens, above 90 s left, with archers only.</summary>
+    [Fact]
+    public void LevelTwentySixOpensWithArchers()
+    {
+        Play.Level(26);
+        Host.Execute("send controller Spawn_Orcs");
+        Assert.True(Enemies()[0].GetComponent<moveArcher>());
+    }
+
     /// <summary>A pellet's damage goes to the orc's receiver; with none left the orc dies, and
     /// the kill reaches the controller with its score.</summary>
     [Fact]

@@ -298,10 +298,10 @@ public partial class ingame_buttons : MonoBehaviour{
 			
 			grid_on = PlayerPrefs.GetInt("GridIsOn");
 			if (grid_on == 1){
-				grid5_game.renderer.enabled=true; 
+				grid3_game.renderer.enabled=true; 
 			}
 			else{
-				grid5_game.renderer.enabled=false;
+				grid3_game.renderer.enabled=false;
 			}	
 		}
 	}

@@ -251,6 +251,7 @@ public partial class ingame_buttons : MonoBehaviour
     public virtual GameObject PlayAudioClip(AudioClip clip, Vector3 position, float volume)
     {
         GameObject gameObject = new GameObject("One_shot_audio");
+        gameObject.transform.position = position;
         AudioSource audioSource = ((AudioSource) gameObject.AddComponent(typeof(AudioSource)));
         audioSource.clip = clip;
         audioSource.volume = volume;

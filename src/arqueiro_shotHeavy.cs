@@ -85,7 +85,7 @@ public class arqueiro_shotHeavy : MonoBehaviour {
 					// strengthens the slow.
 					Heroi1.SendMessage("getSnare", HitDamage );
 					// Destroy takes effect at the end of the frame, so the loop stops here and
-					// later matching enemies are not hit too.
+					// later matching enemies are not hit.
 					Destroy(this.gameObject);
 					break;
 				}

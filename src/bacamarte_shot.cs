@@ -114,7 +114,7 @@ public class bacamarte_shot : MonoBehaviour
 							ent.SendMessage("Shooting_Off", 1);
 							ent.SendMessage("ApplyDamage", HitDamage);
 							// Destroy takes effect after this frame, so the loop stops here and
-							// no other standing enemy in the same window is hit too.
+							// no other standing enemy in the same window is hit.
 							UnityEngine.Object.Destroy(((Component)this).gameObject);
 							break;
 						}

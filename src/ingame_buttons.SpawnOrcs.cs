@@ -10,9 +10,9 @@ public partial class ingame_buttons: MonoBehaviour {
 public virtual void Spawn_Orcs (){
 // isRandom is only ever used as the constant true in the menu check below.
 bool isRandom = true ;
-// random holds the spawn lane, 1 to 5. number is reused as scratch for every percentage draw in
+// lane holds the spawn lane, 1 to 5. number is reused as scratch for every percentage draw in
 // this call.
-int number, random = default(int );
+int number, lane = default(int );
 // While the menu is open nothing spawns, and the method re-queues itself every 3 seconds so the
 // chain survives the pause.
 if (menu_open == isRandom ){
@@ -26,24 +26,24 @@ if ((miniGame == 0 && Spawn == 1 && GameOver == 0 )){
 number = Random .Range (0 , 100 );
 // The lane split is 0–20 → 1 (21%), 21–40 → 2, 41–60 → 3, 61–79 → 4 and 80–99 → 5 (20%).
 if (number <= 20 ){
-random = 1 ;
+lane = 1 ;
 }
 else {
 if ((number > 20 && number <= 40 )){
-random = 2 ;
+lane = 2 ;
 }
 }
 if ((number > 40 && number <= 60 )){
-random = 3 ;
+lane = 3 ;
 }
 else {
 if ((number > 60 && number <= 80 )){
-random = 4 ;
+lane = 4 ;
 }
 }
 // This test uses >=, so a draw of exactly 80, which first matched lane 4, ends up in lane 5.
 if (number >= 80 ){
-random = 5 ;
+lane = 5 ;
 }
 // This is the fallback type code, 0 to 69. It stands whenever the level and time branches below
 // assign nothing. Under the mapping at the spawn step it can give any of the seven types: 0–10
@@ -3350,33 +3350,33 @@ choice = 80 ;
 // lane chosen above goes to whichever adder is called.
 if (canSpawn == 1 ){
 if ((choice <= 10 )){
-Add_OrcSoldier (random );
+Add_OrcSoldier (lane );
 }
 else {
 if ((choice > 10 && choice <= 20 )){
-Add_ArmoredOrc (random );
+Add_ArmoredOrc (lane );
 }
 else {
 if ((choice > 20 && choice <= 30 )){
-Add_Dragon (random );
+Add_Dragon (lane );
 }
 else {
 if ((choice > 30 && choice <= 40 )){
-Add_HeavyOrc (random );
+Add_HeavyOrc (lane );
 }
 else {
 if ((choice > 40 && choice <= 50 )){
-AddOgre (random );
+AddOgre (lane );
 }
 else {
 if ((choice > 50 && choice <= 60 )){
-Add_OrcArcher (random );
+Add_OrcArcher (lane );
 }
 else {
 // A choice of 60 was already taken by the archer test, so this covers 61 and up, which includes
 // codes 65 and 80.
 if ((choice >= 60 )){
-Add_OrcDaVinci (random );
+Add_OrcDaVinci (lane );
 }
 }
 }

@@ -8,14 +8,12 @@ public partial class ingame_buttons: MonoBehaviour {
 /// rename that misses those strings stops the chain with no compile error.
 /// </summary>
 public virtual void Spawn_Orcs (){
-// isRandom is only ever used as the constant true in the menu check below.
-bool isRandom = true ;
 // lane holds the spawn lane, 1 to 5. number is reused as scratch for every percentage draw in
 // this call.
 int number, lane = default(int );
 // While the menu is open nothing spawns, and the method re-queues itself every 3 seconds so the
 // chain survives the pause.
-if (menu_open == isRandom ){
+if (menu_open ){
 Invoke ("Spawn_Orcs" , 3 );
 }
 else {
@@ -611,7 +609,7 @@ choice = 5 ;
 }
 }
 else {
-// This is not chained by else to the test at 593. Under 20 both draws run and the second
+// This is not chained by else to the test at 591. Under 20 both draws run and the second
 // overwrites choice, so the table below is the one that holds there. From 20 to under 50 only this
 // table applies.
 if ((theLevelTime < 50 )){

@@ -8,7 +8,7 @@ public partial class ingame_buttons: MonoBehaviour {
 /// rename that misses those strings stops the chain with no compile error.
 /// </summary>
 public virtual void Spawn_Orcs (){
-// lane holds the spawn lane, 1 to 5. number is reused as scratch for every percentage draw in
+// lane is 1 to 5. number is reused as scratch for every percentage draw in
 // this call.
 int number, lane = default(int );
 // While the menu is open nothing spawns, and the method re-queues itself every 3 seconds so the
@@ -609,7 +609,7 @@ choice = 5 ;
 }
 }
 else {
-// This is not chained by else to the test at 591. Under 20 both draws run and the second
+// This is not chained by else to the 50-to-93 test above. Under 20 both draws run and the second
 // overwrites choice, so the table below is the one that holds there. From 20 to under 50 only this
 // table applies.
 if ((theLevelTime < 50 )){

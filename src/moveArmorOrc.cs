@@ -32,16 +32,14 @@ public class moveArmorOrc : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator Start()
     {
-        float x = 0;
         // The int overload of Random.Range excludes the max, so the delay is a whole 0, 1 or 2
         // seconds.
-        x = UnityEngine.Random.Range(0, 3);
-        yield return new UnityEngine.WaitForSeconds(x);
-        gameObject.SendMessage(((string )("reset_variables")));
+        yield return new UnityEngine.WaitForSeconds(UnityEngine.Random.Range(0, 3));
+        gameObject.SendMessage("reset_variables");
         Died = 0;
         // Until this lookup runs, main_gui is null and the Update gate keeps the orc from moving.
-        UnityEngine.GameObject gblocos10 = ((UnityEngine.GameObject )(UnityEngine.GameObject.FindWithTag(((string )("MainScene")))));
-        main_gui = ((ingame_buttons )(((ingame_buttons )(gblocos10.GetComponent(typeof(ingame_buttons))))));
+        UnityEngine.GameObject scene = UnityEngine.GameObject.FindWithTag("MainScene");
+        main_gui = (ingame_buttons)scene.GetComponent(typeof(ingame_buttons));
     }
     public virtual void SetY(float yy)
     {
@@ -59,7 +57,7 @@ public class moveArmorOrc : UnityEngine.MonoBehaviour
     {
         int found = 0;
         TimePassed += UnityEngine.Time.deltaTime;
-        if (stop == 0 && Died == 0 && !(TimePassed < .5f) && !(((bool )(((bool )(main_gui)))) == false))
+        if (stop == 0 && Died == 0 && !(TimePassed < .5f) && !((bool)main_gui == false))
         {
             if (main_gui.WaterPlaced == 1)
             {
@@ -67,7 +65,7 @@ public class moveArmorOrc : UnityEngine.MonoBehaviour
                 float tileX = 0;
                 // Scans the 10 water tiles of the orc's lane and stops testing once one tile has
                 // matched.
-                for (int tile = 0; tile < 10; tile = ((int )(tile + 1)))
+                for (int tile = 0; tile < 10; tile = tile + 1)
                 {
                     if (inWater == 0)
                     {
@@ -79,7 +77,7 @@ public class moveArmorOrc : UnityEngine.MonoBehaviour
                         {
                             if (main_gui.waterBoolean5[tile] == 1)
                             {
-                                tileX = ((float )(main_gui.waterTiles5[tile].transform.position.x));
+                                tileX = main_gui.waterTiles5[tile].transform.position.x;
                                 found = 1;
                             }
                         }
@@ -87,7 +85,7 @@ public class moveArmorOrc : UnityEngine.MonoBehaviour
                         {
                             if (gameObject.transform.position.z == 20 && main_gui.waterBoolean4[tile] == 1)
                             {
-                                tileX = ((float )(main_gui.waterTiles4[tile].transform.position.x));
+                                tileX = main_gui.waterTiles4[tile].transform.position.x;
                                 found = 1;
                             }
                         }
@@ -95,7 +93,7 @@ public class moveArmorOrc : UnityEngine.MonoBehaviour
                         {
                             if (main_gui.waterBoolean3[tile] == 1)
                             {
-                                tileX = ((float )(main_gui.waterTiles3[tile].transform.position.x));
+                                tileX = main_gui.waterTiles3[tile].transform.position.x;
                                 found = 1;
                             }
                         }
@@ -105,7 +103,7 @@ public class moveArmorOrc : UnityEngine.MonoBehaviour
                             {
                                 if (main_gui.waterBoolean2[tile] == 1)
                                 {
-                                    tileX = ((float )(main_gui.waterTiles2[tile].transform.position.x));
+                                    tileX = main_gui.waterTiles2[tile].transform.position.x;
                                     found = 1;
                                 }
                             }
@@ -113,7 +111,7 @@ public class moveArmorOrc : UnityEngine.MonoBehaviour
                             {
                                 if (gameObject.transform.position.z == 50 && main_gui.waterBoolean1[tile] == 1)
                                 {
-                                    tileX = ((float )(main_gui.waterTiles1[tile].transform.position.x));
+                                    tileX = main_gui.waterTiles1[tile].transform.position.x;
                                     found = 1;
                                 }
                             }
@@ -142,7 +140,7 @@ public class moveArmorOrc : UnityEngine.MonoBehaviour
             if (Down == 0)
             {
                 // Walks 0.5 units per second, framerate-independent through deltaTime.
-                float walkX = ((float )((transform.position.x - 0.5f * UnityEngine.Time.deltaTime)));
+                float walkX = transform.position.x - 0.5f * UnityEngine.Time.deltaTime;
                 UnityEngine.Vector3 walkPosition = transform.position;
                 walkPosition.x = walkX;
                 transform.position = walkPosition;
@@ -150,16 +148,15 @@ public class moveArmorOrc : UnityEngine.MonoBehaviour
             else
             {
                 // Moves at half speed, 0.25 units per second, on water.
-                float slowX = ((float )((transform.position.x - 0.25f * UnityEngine.Time.deltaTime)));
+                float slowX = transform.position.x - 0.25f * UnityEngine.Time.deltaTime;
                 UnityEngine.Vector3 slowPosition = transform.position;
                 slowPosition.x = slowX;
                 transform.position = slowPosition;
             }
         }
         // z is pinned to the lane every frame, even while stopped or dead.
-        float laneZ = ((float )(OriginalZ));
         UnityEngine.Vector3 lanePosition = transform.position;
-        lanePosition.z = laneZ;
+        lanePosition.z = OriginalZ;
         transform.position = lanePosition;
         // Crossing x = -13 ends the game and removes this enemy in the same frame.
         if (!(transform.position.x >= -13))
@@ -170,7 +167,7 @@ public class moveArmorOrc : UnityEngine.MonoBehaviour
     }
     public virtual void game_over()
     {
-        main_gui.SendMessage(((string )("Game_Over")));
+        main_gui.SendMessage("Game_Over");
     }
     public virtual void Stop()
     {
@@ -205,25 +202,21 @@ public class moveArmorOrc : UnityEngine.MonoBehaviour
         {
             if (theDamage < 1000)
             {
-                float green = ((float )(0.6f));
                 UnityEngine.Color greenColor = renderer.material.color;
-                greenColor.g = green;
+                greenColor.g = 0.6f;
                 renderer.material.color = greenColor;
-                float blue = ((float )(0.6f));
                 UnityEngine.Color blueColor = renderer.material.color;
-                blueColor.b = blue;
+                blueColor.b = 0.6f;
                 renderer.material.color = blueColor;
             }
         }
         else if (theDamage < 1000)
         {
-            float green = ((float )(0.6f));
             UnityEngine.Color greenColor = renderer.material.color;
-            greenColor.g = green;
+            greenColor.g = 0.6f;
             renderer.material.color = greenColor;
-            float blue = ((float )(0.6f));
             UnityEngine.Color blueColor = renderer.material.color;
-            blueColor.b = blue;
+            blueColor.b = 0.6f;
             renderer.material.color = blueColor;
         }
     }
@@ -247,7 +240,7 @@ public class moveArmorOrc : UnityEngine.MonoBehaviour
     {
         // Died = 1 halts movement at once, and the object lingers 2 s before removal.
         Died = 1;
-        float burnZ = ((float )(gameObject.transform.position.z + 1));
+        float burnZ = gameObject.transform.position.z + 1;
         UnityEngine.Vector3 burnPosition = gameObject.transform.position;
         burnPosition.z = burnZ;
         gameObject.transform.position = burnPosition;
@@ -257,20 +250,20 @@ public class moveArmorOrc : UnityEngine.MonoBehaviour
     public virtual System.Collections.IEnumerator Dead()
     {
         Died = 1;
-        float deadZ = ((float )(gameObject.transform.position.z + 1));
+        float deadZ = gameObject.transform.position.z + 1;
         UnityEngine.Vector3 deadPosition = gameObject.transform.position;
         deadPosition.z = deadZ;
         gameObject.transform.position = deadPosition;
         // Spawns the score object at the origin, then places it on the orc through UnityScript
         // dynamic property access.
-        object score = ((object )(UnityEngine.Object.Instantiate(((UnityEngine.GameObject )(MakeScore)), new UnityEngine.Vector3(((float )(0)), ((float )(0)), ((float )(0))), UnityEngine.Quaternion.identity)));
+        object score = UnityEngine.Object.Instantiate(MakeScore, new UnityEngine.Vector3(0f, 0f, 0f), UnityEngine.Quaternion.identity);
         UnityEngine.Vector3 scorePosition = transform.position;
-        object scoreMember = ((object )(UnityScript.Lang.UnityRuntimeServices.GetProperty(score, "transform")));
+        object scoreMember = UnityScript.Lang.UnityRuntimeServices.GetProperty(score, "transform");
         Boo.Lang.Runtime.RuntimeServices.SetProperty(scoreMember, "position", scorePosition);
         UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(score, "transform", scoreMember) });
         // The kill is reported only after the 2 s delay, just before destroy: Add_Score pays it.
         yield return new UnityEngine.WaitForSeconds(2);
-        main_gui.SendMessage(((string )("Add_Score")));
+        main_gui.SendMessage("Add_Score");
         UnityEngine.Object.Destroy(gameObject);
     }
 }

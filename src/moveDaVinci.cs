@@ -38,37 +38,33 @@ public class moveDaVinci : UnityEngine.MonoBehaviour
     }
     public virtual System.Collections.IEnumerator Start()
     {
-        float x = 0;
         // The int overload of Random.Range gives a delay of 0, 1 or 2 whole seconds.
-        x = UnityEngine.Random.Range(0, 3);
-        yield return new UnityEngine.WaitForSeconds(x);
-        gameObject.SendMessage(((string )("reset_variables")));
+        yield return new UnityEngine.WaitForSeconds(UnityEngine.Random.Range(0, 3));
+        gameObject.SendMessage("reset_variables");
         Died = 0;
         // Until this lookup runs, main_gui is null and Update does not move the unit.
-        UnityEngine.GameObject gblocos10 = ((UnityEngine.GameObject )(UnityEngine.GameObject.FindWithTag(((string )("MainScene")))));
-        main_gui = ((ingame_buttons )(((ingame_buttons )(gblocos10.GetComponent(typeof(ingame_buttons))))));
+        UnityEngine.GameObject scene = UnityEngine.GameObject.FindWithTag("MainScene");
+        main_gui = (ingame_buttons)scene.GetComponent(typeof(ingame_buttons));
     }
     public virtual void Update()
     {
         TimePassed += UnityEngine.Time.deltaTime;
-        if (stop == 0 && Died == 0 && !(TimePassed < .5f) && !(((bool )(((bool )(main_gui)))) == false))
+        if (stop == 0 && Died == 0 && !(TimePassed < .5f) && !((bool)main_gui == false))
         {
             // Height is forced back to OriginalY on every moving frame, so SetY should be called
             // before it starts moving.
-            float laneY = ((float )(OriginalY));
             UnityEngine.Vector3 heightPosition = gameObject.transform.position;
-            heightPosition.y = laneY;
+            heightPosition.y = OriginalY;
             gameObject.transform.position = heightPosition;
             // Flies at 0.6 units per second, unaffected by water.
-            float flyX = ((float )((transform.position.x - 0.6f * UnityEngine.Time.deltaTime)));
+            float flyX = transform.position.x - 0.6f * UnityEngine.Time.deltaTime;
             UnityEngine.Vector3 flyPosition = transform.position;
             flyPosition.x = flyX;
             transform.position = flyPosition;
         }
         // z is pinned to the lane every frame, even when stopped or dead.
-        float laneZ = ((float )(OriginalZ));
         UnityEngine.Vector3 lanePosition = transform.position;
-        lanePosition.z = laneZ;
+        lanePosition.z = OriginalZ;
         transform.position = lanePosition;
         // Crossing x = -13 ends the game and destroys this unit immediately.
         if (!(transform.position.x >= -13))
@@ -79,7 +75,7 @@ public class moveDaVinci : UnityEngine.MonoBehaviour
     }
     public virtual void game_over()
     {
-        main_gui.SendMessage(((string )("Game_Over")));
+        main_gui.SendMessage("Game_Over");
     }
     public virtual void Stop()
     {
@@ -115,25 +111,21 @@ public class moveDaVinci : UnityEngine.MonoBehaviour
         {
             if (theDamage < 500)
             {
-                float green = ((float )(0.6f));
                 UnityEngine.Color greenColor = renderer.material.color;
-                greenColor.g = green;
+                greenColor.g = 0.6f;
                 renderer.material.color = greenColor;
-                float blue = ((float )(0.6f));
                 UnityEngine.Color blueColor = renderer.material.color;
-                blueColor.b = blue;
+                blueColor.b = 0.6f;
                 renderer.material.color = blueColor;
             }
         }
         else if (theDamage < 500)
         {
-            float green = ((float )(0.6f));
             UnityEngine.Color greenColor = renderer.material.color;
-            greenColor.g = green;
+            greenColor.g = 0.6f;
             renderer.material.color = greenColor;
-            float blue = ((float )(0.6f));
             UnityEngine.Color blueColor = renderer.material.color;
-            blueColor.b = blue;
+            blueColor.b = 0.6f;
             renderer.material.color = blueColor;
         }
     }
@@ -160,28 +152,28 @@ public class moveDaVinci : UnityEngine.MonoBehaviour
     public virtual void Dead()
     {
         Died = 1;
-        main_gui.SendMessage(((string )("minus_fly")));
+        main_gui.SendMessage("minus_fly");
         object explosion;
         object score;
-        float deadZ = ((float )(gameObject.transform.position.z + 1));
+        float deadZ = gameObject.transform.position.z + 1;
         UnityEngine.Vector3 deadPosition = gameObject.transform.position;
         deadPosition.z = deadZ;
         gameObject.transform.position = deadPosition;
         // The explosion and the score object are both spawned at the origin and then placed on
         // the flyer through UnityScript dynamic property access.
-        explosion = ((object )(UnityEngine.Object.Instantiate(((UnityEngine.GameObject )(Explodiu)), new UnityEngine.Vector3(((float )(0)), ((float )(0)), ((float )(0))), UnityEngine.Quaternion.identity)));
+        explosion = UnityEngine.Object.Instantiate(Explodiu, new UnityEngine.Vector3(0f, 0f, 0f), UnityEngine.Quaternion.identity);
         UnityEngine.Vector3 explosionPosition = transform.position;
-        object explosionMember = ((object )(UnityScript.Lang.UnityRuntimeServices.GetProperty(explosion, "transform")));
+        object explosionMember = UnityScript.Lang.UnityRuntimeServices.GetProperty(explosion, "transform");
         Boo.Lang.Runtime.RuntimeServices.SetProperty(explosionMember, "position", explosionPosition);
         UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(explosion, "transform", explosionMember) });
-        score = ((object )(UnityEngine.Object.Instantiate(((UnityEngine.GameObject )(MakeScore)), new UnityEngine.Vector3(((float )(0)), ((float )(0)), ((float )(0))), UnityEngine.Quaternion.identity)));
+        score = UnityEngine.Object.Instantiate(MakeScore, new UnityEngine.Vector3(0f, 0f, 0f), UnityEngine.Quaternion.identity);
         UnityEngine.Vector3 scorePosition = transform.position;
-        object scoreMember = ((object )(UnityScript.Lang.UnityRuntimeServices.GetProperty(score, "transform")));
+        object scoreMember = UnityScript.Lang.UnityRuntimeServices.GetProperty(score, "transform");
         Boo.Lang.Runtime.RuntimeServices.SetProperty(scoreMember, "position", scorePosition);
         UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(score, "transform", scoreMember) });
         // The kill is paid before destroy, while main_gui is still referenced; minus_fly went out
         // at the top.
-        main_gui.SendMessage(((string )("Add_Score")));
+        main_gui.SendMessage("Add_Score");
         UnityEngine.Object.Destroy(gameObject);
     }
 }

@@ -44,19 +44,16 @@ public class orc_arqueiro_shot : UnityEngine.MonoBehaviour
 		UnityEngine.GameObject[] targets = UnityEngine.GameObject.FindGameObjectsWithTag(c.cu(-1007310552));
 		for (int i = 0; i < targets.Length; i++)
 		{
-			UnityEngine.Vector3 targetDepth = targets[i].transform.position;
 			// Exact float compare: only targets whose z is exactly the shot's z plus 1 can be hit.
-			if (!(targetDepth.z == transform.position.z + 1))
+			if (!(targets[i].transform.position.z == transform.position.z + 1))
 			{
 				continue;
 			}
-			UnityEngine.Vector3 targetLeft = targets[i].transform.position;
 			// The hit window is target x strictly greater than shot x and strictly less than shot
 			// x + 1.
-			if (!(targetLeft.x <= transform.position.x))
+			if (!(targets[i].transform.position.x <= transform.position.x))
 			{
-				UnityEngine.Vector3 targetRight = targets[i].transform.position;
-				if (!(targetRight.x >= transform.position.x + 1))
+				if (!(targets[i].transform.position.x >= transform.position.x + 1))
 				{
 					object spawned = UnityEngine.Object.Instantiate(impact, new UnityEngine.Vector3(0f, 0f, 0f), UnityEngine.Quaternion.identity);
 					UnityEngine.Vector3 shotPosition = transform.position;

@@ -36,7 +36,7 @@ public class orc_move_minigame : UnityEngine.MonoBehaviour
 	public virtual IEnumerator Dead()
 	{
 		Died = 1;
-		UnityEngine.Object.Destroy((UnityEngine.Object)RuntimeServices.Coerce(gameObject.collider, typeof(UnityEngine.Object)));
+		UnityEngine.Object.Destroy(gameObject.collider);
 		yield return new WaitForSeconds(2f);
 		UnityEngine.Object.Destroy(gameObject);
 	}

@@ -27,8 +27,7 @@ public class orcs_move_minigame3 : UnityEngine.MonoBehaviour
 	{
 		UnityEngine.Vector3 position = transform.position;
 		// Every marcher is forced onto depth 8, wherever it was placed.
-		float depth = 8f;
-		position.z = depth;
+		position.z = 8f;
 		transform.position = position;
 		UnityEngine.GameObject scene = UnityEngine.GameObject.FindWithTag(c.cu(-1007329810));
 		// Throws if no object carries this tag.
@@ -83,18 +82,17 @@ public class orcs_move_minigame3 : UnityEngine.MonoBehaviour
 		}
 		else
 		{
-			UnityEngine.Vector3 currentPosition2 = transform.position;
-			float rightX = currentPosition2.x + speed * UnityEngine.Time.deltaTime;
+			UnityEngine.Vector3 currentPosition = transform.position;
+			float rightX = currentPosition.x + speed * UnityEngine.Time.deltaTime;
 			UnityEngine.Vector3 rightPosition = transform.position;
 			rightPosition.x = rightX;
 			transform.position = rightPosition;
 		}
 		if (Direction == 0)
 		{
-			UnityEngine.Vector3 checkPosition = transform.position;
 			// Removed at x <= -16 going left or x > 13 going right; at the default 0.5 a full 13
 			// to -16 crossing takes 58 s.
-			if (!(checkPosition.x > -16))
+			if (!(transform.position.x > -16))
 			{
 				UnityEngine.Object.Destroy(gameObject);
 			}

@@ -14,22 +14,22 @@ public class cameraaspectratio_901 : MonoBehaviour {
 
 		// This is the height the screen would need at the target ratio. For example, 1920 wide at
 		// 16:9 gives 1080.
-		float targetaspectratio = screenWidth * ( targetAspectHeight / targetAspectWidth );
+		float targetHeight = screenWidth * ( targetAspectHeight / targetAspectWidth );
 		
 		// for the scaling of the rect
-		float inset_w = (float) 1;
-		float inset_h = (float) 1;
+		float inset_w = 1;
+		float inset_h = 1;
 		
 		float inset_x = 0;
 		float inset_y = 0;
 		
-		inset_h = targetaspectratio / screenHeight;
+		inset_h = targetHeight / screenHeight;
 		
 		// If the screen is at least that tall, bars go top and bottom. For example, 1920x1200
 		// gives a height of 0.9 and a y of 0.05. Otherwise bars go left and right.
 		if (inset_h > 1 == false)
 		{
-			inset_y = ((float) 1 - inset_h) / 2;
+			inset_y = (1 - inset_h) / 2;
 		}
 		else
 		{
@@ -38,7 +38,7 @@ public class cameraaspectratio_901 : MonoBehaviour {
 			
 			inset_y = 0;
 			inset_h = 1;
-			inset_x = ((float) 1 - inset_w) / 2;
+			inset_x = (1 - inset_w) / 2;
 		}
 
 		// set the camera rect to create "bars"

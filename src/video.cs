@@ -20,10 +20,9 @@ public class video : MonoBehaviour
 
 	public void OnGUI()
 	{
-		bool playing = true;
 		if (!pass_it)
 		{
-			if (Intro_movie.isPlaying == playing)
+			if (Intro_movie.isPlaying)
 			{
 				GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), Intro_movie);
 			}

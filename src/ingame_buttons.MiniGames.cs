@@ -16,41 +16,41 @@ public partial class ingame_buttons : MonoBehaviour {
         // minigame_started is not reset here, so a second call runs the whole cleanup again.
         if (minigame_started == 1) {
             yield return new WaitForSeconds(2);
-            GameObject[] OrcsS = default(GameObject[]);
+            GameObject[] taggedObjs = default(GameObject[]);
             // FindGameObjectsWithTag returns only active objects, so inactive tagged objects
             // survive the sweep. An empty result skips the loop.
-            OrcsS = GameObject.FindGameObjectsWithTag("orc_monster");
-            int orc = 0;
-            GameObject[] tmp_array = OrcsS;
+            taggedObjs = GameObject.FindGameObjectsWithTag("orc_monster");
+            int orcIndex = 0;
+            GameObject[] tmp_array = taggedObjs;
             int tmp_size = tmp_array.Length;
-            while (orc < tmp_size) {
-                UnityEngine.Object.Destroy(tmp_array[orc]);
-                orc = (orc + 1);
+            while (orcIndex < tmp_size) {
+                UnityEngine.Object.Destroy(tmp_array[orcIndex]);
+                orcIndex = (orcIndex + 1);
             }
-            GameObject[] OrcsS3 = default(GameObject[]);
-            OrcsS3 = GameObject.FindGameObjectsWithTag("Shield");
-            int shield1 = 0;
-            GameObject[] tmp_array3 = OrcsS3;
+            GameObject[] shieldObjs = default(GameObject[]);
+            shieldObjs = GameObject.FindGameObjectsWithTag("Shield");
+            int shieldIndex = 0;
+            GameObject[] tmp_array3 = shieldObjs;
             int tmp_size3 = tmp_array3.Length;
-            while (shield1 < tmp_size3) {
-                UnityEngine.Object.Destroy(tmp_array3[shield1]);
-                shield1 = (shield1 + 1);
+            while (shieldIndex < tmp_size3) {
+                UnityEngine.Object.Destroy(tmp_array3[shieldIndex]);
+                shieldIndex = (shieldIndex + 1);
             }
-            OrcsS = GameObject.FindGameObjectsWithTag("toadie");
-            int toadie = 0;
-            GameObject[] tmp_array4 = OrcsS;
+            taggedObjs = GameObject.FindGameObjectsWithTag("toadie");
+            int toadieIndex = 0;
+            GameObject[] tmp_array4 = taggedObjs;
             int tmp_size4 = tmp_array4.Length;
-            while (toadie < tmp_size4) {
-                UnityEngine.Object.Destroy(tmp_array4[toadie]);
-                toadie = (toadie + 1);
+            while (toadieIndex < tmp_size4) {
+                UnityEngine.Object.Destroy(tmp_array4[toadieIndex]);
+                toadieIndex = (toadieIndex + 1);
             }
-            OrcsS = GameObject.FindGameObjectsWithTag("barrel");
-            int barrels = 0;
-            GameObject[] tmp_array5 = OrcsS;
+            taggedObjs = GameObject.FindGameObjectsWithTag("barrel");
+            int barrelIndex = 0;
+            GameObject[] tmp_array5 = taggedObjs;
             int tmp_size5 = tmp_array5.Length;
-            while (barrels < tmp_size5) {
-                UnityEngine.Object.Destroy(tmp_array5[barrels]);
-                barrels = (barrels + 1);
+            while (barrelIndex < tmp_size5) {
+                UnityEngine.Object.Destroy(tmp_array5[barrelIndex]);
+                barrelIndex = (barrelIndex + 1);
             }
             miniGame_really_over = 1;
             info_minigame_done_pg = 1;

@@ -21,35 +21,27 @@ public partial class ingame_buttons : MonoBehaviour {
             // survive the sweep. An empty result skips the loop.
             taggedObjs = GameObject.FindGameObjectsWithTag("orc_monster");
             int orcIndex = 0;
-            GameObject[] tmp_array = taggedObjs;
-            int tmp_size = tmp_array.Length;
-            while (orcIndex < tmp_size) {
-                UnityEngine.Object.Destroy(tmp_array[orcIndex]);
+            while (orcIndex < taggedObjs.Length) {
+                UnityEngine.Object.Destroy(taggedObjs[orcIndex]);
                 orcIndex = (orcIndex + 1);
             }
             GameObject[] shieldObjs = default(GameObject[]);
             shieldObjs = GameObject.FindGameObjectsWithTag("Shield");
             int shieldIndex = 0;
-            GameObject[] tmp_array3 = shieldObjs;
-            int tmp_size3 = tmp_array3.Length;
-            while (shieldIndex < tmp_size3) {
-                UnityEngine.Object.Destroy(tmp_array3[shieldIndex]);
+            while (shieldIndex < shieldObjs.Length) {
+                UnityEngine.Object.Destroy(shieldObjs[shieldIndex]);
                 shieldIndex = (shieldIndex + 1);
             }
             taggedObjs = GameObject.FindGameObjectsWithTag("toadie");
             int toadieIndex = 0;
-            GameObject[] tmp_array4 = taggedObjs;
-            int tmp_size4 = tmp_array4.Length;
-            while (toadieIndex < tmp_size4) {
-                UnityEngine.Object.Destroy(tmp_array4[toadieIndex]);
+            while (toadieIndex < taggedObjs.Length) {
+                UnityEngine.Object.Destroy(taggedObjs[toadieIndex]);
                 toadieIndex = (toadieIndex + 1);
             }
             taggedObjs = GameObject.FindGameObjectsWithTag("barrel");
             int barrelIndex = 0;
-            GameObject[] tmp_array5 = taggedObjs;
-            int tmp_size5 = tmp_array5.Length;
-            while (barrelIndex < tmp_size5) {
-                UnityEngine.Object.Destroy(tmp_array5[barrelIndex]);
+            while (barrelIndex < taggedObjs.Length) {
+                UnityEngine.Object.Destroy(taggedObjs[barrelIndex]);
                 barrelIndex = (barrelIndex + 1);
             }
             miniGame_really_over = 1;

@@ -92,32 +92,26 @@ public partial class ingame_buttons : MonoBehaviour {
         // Only z changes, and x and y keep their current values.
         if (mini_Game_Type == 1) {
             minigameTime = 21f;
-            int farAway = 1000;
             // Vector3 is a struct, so transform.position hands back a copy. The copy is edited and
             // written back because assigning transform.position.z directly does not compile. Every
             // tmpVec block below follows this pattern.
             Vector3 tmpVec = minigame1.transform.position;
-            tmpVec.z = (farAway);
+            tmpVec.z = 1000;
             minigame1.transform.position = (tmpVec);
-            float farAway2 = 23.954f;
             Vector3 tmpVec2 = anvil1.transform.position;
-            tmpVec2.z = (farAway2);
+            tmpVec2.z = 23.954f;
             anvil1.transform.position = (tmpVec2);
-            float farAway3 = 23.954f;
             Vector3 tmpVec3 = anvil2.transform.position;
-            tmpVec3.z = (farAway3);
+            tmpVec3.z = 23.954f;
             anvil2.transform.position = (tmpVec3);
-            float farAway4 = 23.954f;
             Vector3 tmpVec4 = anvil3.transform.position;
-            tmpVec4.z = (farAway4);
+            tmpVec4.z = 23.954f;
             anvil3.transform.position = (tmpVec4);
-            float farAway5 = 23.954f;
             Vector3 tmpVec5 = anvil4.transform.position;
-            tmpVec5.z = (farAway5);
+            tmpVec5.z = 23.954f;
             anvil4.transform.position = (tmpVec5);
-            float farAway6 = 23.954f;
             Vector3 tmpVec6 = anvil5.transform.position;
-            tmpVec6.z = (farAway6);
+            tmpVec6.z = 23.954f;
             anvil5.transform.position = (tmpVec6);
             // Turning off the renderer stops drawing only, and the objects, colliders and scripts
             // stay in place. All three branches hide the same shields, holders, dragons and score
@@ -151,29 +145,23 @@ public partial class ingame_buttons : MonoBehaviour {
             ScoreTable.GetComponent<Renderer>().enabled = false;
         } else if (mini_Game_Type == 0) {
             minigameTime = 21f;
-            int farAway7 = 110;
             Vector3 tmpVec7 = minigame1.transform.position;
-            tmpVec7.z = (farAway7);
+            tmpVec7.z = 110;
             minigame1.transform.position = (tmpVec7);
-            int farAway8 = 1000;
             Vector3 tmpVec8 = anvil1.transform.position;
-            tmpVec8.z = (farAway8);
+            tmpVec8.z = 1000;
             anvil1.transform.position = (tmpVec8);
-            int farAway9 = 1000;
             Vector3 tmpVec9 = anvil2.transform.position;
-            tmpVec9.z = (farAway9);
+            tmpVec9.z = 1000;
             anvil2.transform.position = (tmpVec9);
-            int farAway10 = 1000;
             Vector3 tmpVec10 = anvil3.transform.position;
-            tmpVec10.z = (farAway10);
+            tmpVec10.z = 1000;
             anvil3.transform.position = (tmpVec10);
-            int farAway11 = 1000;
             Vector3 tmpVec11 = anvil4.transform.position;
-            tmpVec11.z = (farAway11);
+            tmpVec11.z = 1000;
             anvil4.transform.position = (tmpVec11);
-            int farAway12 = 1000;
             Vector3 tmpVec12 = anvil5.transform.position;
-            tmpVec12.z = (farAway12);
+            tmpVec12.z = 1000;
             anvil5.transform.position = (tmpVec12);
             shield1.GetComponent<Renderer>().enabled = false;
             shield2.GetComponent<Renderer>().enabled = false;
@@ -204,33 +192,26 @@ public partial class ingame_buttons : MonoBehaviour {
             ScoreTable.GetComponent<Renderer>().enabled = false;
         } else if (mini_Game_Type == 2) {
             // minigame1 is written twice, and the final z is 110, the same as type 0.
-            int farAway13 = 1000;
             Vector3 tmpVec13 = minigame1.transform.position;
-            tmpVec13.z = (farAway13);
+            tmpVec13.z = 1000;
             minigame1.transform.position = (tmpVec13);
-            int farAway14 = 110;
             Vector3 tmpVec14 = minigame1.transform.position;
-            tmpVec14.z = (farAway14);
+            tmpVec14.z = 110;
             minigame1.transform.position = (tmpVec14);
-            int farAway15 = 1000;
             Vector3 tmpVec15 = anvil1.transform.position;
-            tmpVec15.z = (farAway15);
+            tmpVec15.z = 1000;
             anvil1.transform.position = (tmpVec15);
-            int farAway16 = 1000;
             Vector3 tmpVec16 = anvil2.transform.position;
-            tmpVec16.z = (farAway16);
+            tmpVec16.z = 1000;
             anvil2.transform.position = (tmpVec16);
-            int farAway17 = 1000;
             Vector3 tmpVec17 = anvil3.transform.position;
-            tmpVec17.z = (farAway17);
+            tmpVec17.z = 1000;
             anvil3.transform.position = (tmpVec17);
-            int farAway18 = 1000;
             Vector3 tmpVec18 = anvil4.transform.position;
-            tmpVec18.z = (farAway18);
+            tmpVec18.z = 1000;
             anvil4.transform.position = (tmpVec18);
-            int farAway19 = 1000;
             Vector3 tmpVec19 = anvil5.transform.position;
-            tmpVec19.z = (farAway19);
+            tmpVec19.z = 1000;
             anvil5.transform.position = (tmpVec19);
             shield1.GetComponent<Renderer>().enabled = false;
             shield2.GetComponent<Renderer>().enabled = false;
@@ -276,17 +257,14 @@ public partial class ingame_buttons : MonoBehaviour {
             ourBarrelGuy.SendMessage("turn_off_defence");
             // The barrel guy is placed one axis at a time and ends at (-5.77388, -8.56348, 8).
             // Each step rereads the position, so the three steps can be reordered.
-            int even_closer = 8;
             Vector3 tmpVec20 = ourBarrelGuy.transform.position;
-            tmpVec20.z = (even_closer);
+            tmpVec20.z = 8;
             ourBarrelGuy.transform.position = (tmpVec20);
-            float closer = -8.56348f;
             Vector3 tmpVec21 = ourBarrelGuy.transform.position;
-            tmpVec21.y = (closer);
+            tmpVec21.y = -8.56348f;
             ourBarrelGuy.transform.position = (tmpVec21);
-            float center = -5.77388f;
             Vector3 tmpVec22 = ourBarrelGuy.transform.position;
-            tmpVec22.x = (center);
+            tmpVec22.x = -5.77388f;
             ourBarrelGuy.transform.position = (tmpVec22);
             info_minigame_done_pg = 1;
             minigame_started = 1;

@@ -546,68 +546,50 @@ public partial class ingame_buttons : MonoBehaviour{
 		// Every tagged object left in the scene, whether mill, human, crate or tower, is destroyed
 		// so none of it carries into the next scene or the minigame.
 		millObjs = GameObject.FindGameObjectsWithTag("Mill");
-		 GameObject[] millArray;
 		int i = 0;
-		millArray = millObjs;
-		while (i < millArray.Length) {
-			 GameObject millObj = millArray[i];
-			Destroy(millObj);
+		while (i < millObjs.Length) {
+			Destroy(millObjs[i]);
 			i = i + 1;
 		}
 		
 		 GameObject[] humansObjs;
 		humansObjs = GameObject.FindGameObjectsWithTag("Human");
-		 GameObject[] humanArray;
 		int j = 0;
-		humanArray = humansObjs;
-		while (j < humanArray.Length) {
-			 GameObject humanObj = humanArray[j];
-			Destroy(humanObj);
+		while (j < humansObjs.Length) {
+			Destroy(humansObjs[j]);
 			j = j + 1;
 		}
 		
 		 GameObject[] humansObjs2;
 		humansObjs2 = GameObject.FindGameObjectsWithTag("Moinhos");
-		 GameObject[] moinhoArray;
 		int i2 = 0;
-		moinhoArray = humansObjs2;
-		while (i2 < moinhoArray.Length) {
-			 GameObject humanObj2 = moinhoArray[i2];
-			Destroy(humanObj2);
+		while (i2 < humansObjs2.Length) {
+			Destroy(humansObjs2[i2]);
 			i2 = i2 + 1;
 		}
 		
 		
 		GameObject[] tileObjs2;
 		tileObjs2 = GameObject.FindGameObjectsWithTag("ForegroundCrates");
-		GameObject[] crateArray;
 		int i3 = 0;
-		crateArray = tileObjs2;
-		while (i3 < crateArray.Length) {
-			 GameObject tileObj2 = crateArray[i3];
-			Destroy(tileObj2);
+		while (i3 < tileObjs2.Length) {
+			Destroy(tileObjs2[i3]);
 			i3 = i3 + 1;
 		}
 		
 		GameObject[] tileObjs3;
 		tileObjs3 = GameObject.FindGameObjectsWithTag("GinasIguarias");
-		 GameObject[] iguariaArray;
 		int i4 = 0;
-		iguariaArray = tileObjs3;
-		while (i4 < iguariaArray.Length) {
-			 GameObject tileObj3 = iguariaArray[i4];
-			Destroy(tileObj3);
+		while (i4 < tileObjs3.Length) {
+			Destroy(tileObjs3[i4]);
 			i4 = i4 + 1;
 		}
 		
 		GameObject[] tileObjs4;
 		tileObjs4 = GameObject.FindGameObjectsWithTag("GinasTorre");
-		 GameObject[] torreArray;
 		int i5 = 0;
-		torreArray = tileObjs4;
-		while (i5 < torreArray.Length) {
-			 GameObject tileObj4 = torreArray[i5];
-			Destroy(tileObj4);
+		while (i5 < tileObjs4.Length) {
+			Destroy(tileObjs4[i5]);
 			i5 = i5 + 1;
 		}
 		
@@ -796,23 +778,17 @@ public partial class ingame_buttons : MonoBehaviour{
 					 // returning to the level.
 					 GameObject[] millObjs;
 					millObjs = GameObject.FindGameObjectsWithTag("Mill");
-					 GameObject[] millArray;
 					int i6 = 0;
-					millArray = millObjs;
-					while (i6 < millArray.Length) {
-						 GameObject millObj = millArray[i6];
-						Destroy(millObj);
+					while (i6 < millObjs.Length) {
+						Destroy(millObjs[i6]);
 						i6 = i6 + 1;
 					}
 				
 					 GameObject[] humansObjs;
 					humansObjs = GameObject.FindGameObjectsWithTag("Human");
-					 GameObject[] humanArray;
 					int i7 = 0;
-					humanArray = humansObjs;
-					while (i7 < humanArray.Length) {
-						 GameObject humanObj = humanArray[i7];
-						Destroy(humanObj);
+					while (i7 < humansObjs.Length) {
+						Destroy(humansObjs[i7]);
 						i7 = i7 + 1;
 					}
 					

@@ -353,15 +353,15 @@ public partial class ingame_buttons : MonoBehaviour{
 			// drops any overshoot.
 			if(alphaTime >=  0.1f)  {
 				alphaTime = 0;
-				int a  = 0;
-				float b  = 0;
+				int percent  = 0;
+				float alpha  = 0;
 				
-				a = UnityEngine.Random.Range(0,100);
+				percent = UnityEngine.Random.Range(0,100);
 				
-				b = a;
-				b /= 100;
+				alpha = percent;
+				alpha /= 100;
 				Color fireColor = fire_opacity_variante.renderer.material.color;
-				fireColor.a = (b);
+				fireColor.a = (alpha);
 				fire_opacity_variante.renderer.material.color = fireColor;
 			}
 			 
@@ -560,36 +560,36 @@ public partial class ingame_buttons : MonoBehaviour{
 			j = j + 1;
 		}
 		
-		 GameObject[] humansObjs2;
-		humansObjs2 = GameObject.FindGameObjectsWithTag("Moinhos");
+		 GameObject[] moinhoObjs;
+		moinhoObjs = GameObject.FindGameObjectsWithTag("Moinhos");
 		int i2 = 0;
-		while (i2 < humansObjs2.Length) {
-			Destroy(humansObjs2[i2]);
+		while (i2 < moinhoObjs.Length) {
+			Destroy(moinhoObjs[i2]);
 			i2 = i2 + 1;
 		}
 		
 		
-		GameObject[] tileObjs2;
-		tileObjs2 = GameObject.FindGameObjectsWithTag("ForegroundCrates");
+		GameObject[] crateObjs;
+		crateObjs = GameObject.FindGameObjectsWithTag("ForegroundCrates");
 		int i3 = 0;
-		while (i3 < tileObjs2.Length) {
-			Destroy(tileObjs2[i3]);
+		while (i3 < crateObjs.Length) {
+			Destroy(crateObjs[i3]);
 			i3 = i3 + 1;
 		}
 		
-		GameObject[] tileObjs3;
-		tileObjs3 = GameObject.FindGameObjectsWithTag("GinasIguarias");
+		GameObject[] iguariaObjs;
+		iguariaObjs = GameObject.FindGameObjectsWithTag("GinasIguarias");
 		int i4 = 0;
-		while (i4 < tileObjs3.Length) {
-			Destroy(tileObjs3[i4]);
+		while (i4 < iguariaObjs.Length) {
+			Destroy(iguariaObjs[i4]);
 			i4 = i4 + 1;
 		}
 		
-		GameObject[] tileObjs4;
-		tileObjs4 = GameObject.FindGameObjectsWithTag("GinasTorre");
+		GameObject[] torreObjs;
+		torreObjs = GameObject.FindGameObjectsWithTag("GinasTorre");
 		int i5 = 0;
-		while (i5 < tileObjs4.Length) {
-			Destroy(tileObjs4[i5]);
+		while (i5 < torreObjs.Length) {
+			Destroy(torreObjs[i5]);
 			i5 = i5 + 1;
 		}
 		
@@ -778,18 +778,18 @@ public partial class ingame_buttons : MonoBehaviour{
 					 // returning to the level.
 					 GameObject[] millObjs;
 					millObjs = GameObject.FindGameObjectsWithTag("Mill");
-					int i6 = 0;
-					while (i6 < millObjs.Length) {
-						Destroy(millObjs[i6]);
-						i6 = i6 + 1;
+					int i = 0;
+					while (i < millObjs.Length) {
+						Destroy(millObjs[i]);
+						i = i + 1;
 					}
 				
 					 GameObject[] humansObjs;
 					humansObjs = GameObject.FindGameObjectsWithTag("Human");
-					int i7 = 0;
-					while (i7 < humansObjs.Length) {
-						Destroy(humansObjs[i7]);
-						i7 = i7 + 1;
+					int j = 0;
+					while (j < humansObjs.Length) {
+						Destroy(humansObjs[j]);
+						j = j + 1;
 					}
 					
 					minigame_fundo31.active = false;

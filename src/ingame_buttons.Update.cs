@@ -10,8 +10,6 @@ public partial class ingame_buttons : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        // bow_visible is never changed, so the archer check compares the renderer flag with true.
-        bool bow_visible = true;
         // START is ignored until more than 1 s has built up in buttons_active. This method never
         // clears it, so after that first second every press counts.
         buttons_active += 1 * Time.deltaTime;
@@ -120,9 +118,9 @@ public partial class ingame_buttons : MonoBehaviour
             {
                 if (mini_Game_Type == 0)
                 {
-                    // bow_visible is always true, so this only tests that soldier_bow's renderer
-                    // is enabled. Spawning also stops once minigameTime is 0 or below.
-                    if (!(minigameTime <= 0) && soldier_bow.renderer.enabled == bow_visible)
+                    // This tests that soldier_bow's renderer is enabled. Spawning also stops once
+                    // minigameTime is 0 or below.
+                    if (!(minigameTime <= 0) && soldier_bow.renderer.enabled)
                     {
                         minigame_new_orc += Time.deltaTime;
                         // Resetting to 0 rather than subtracting 1 drops the leftover fraction, so

@@ -330,8 +330,7 @@ public partial class ingame_buttons : MonoBehaviour
                                     // The copy is changed and assigned back.
                                     var anvil_pos = anvil1.transform.position;
                                     anvil_pos.y = new_y;
-                                    var moved_pos = anvil_pos;
-                                    anvil1.transform.position = moved_pos;
+                                    anvil1.transform.position = anvil_pos;
 
                                 }
                                 else
@@ -378,8 +377,7 @@ public partial class ingame_buttons : MonoBehaviour
                                             float new_y = anvil1.transform.position.y + Time.deltaTime * 5;
                                             var anvil_pos = anvil1.transform.position;
                                             anvil_pos.y = new_y;
-                                            var moved_pos = anvil_pos;
-                                            anvil1.transform.position = moved_pos;
+                                            anvil1.transform.position = anvil_pos;
 
                                         }
                                         else
@@ -403,8 +401,7 @@ public partial class ingame_buttons : MonoBehaviour
                                     float new_y = anvil2.transform.position.y - Time.deltaTime * 9;
                                     var anvil_pos = anvil2.transform.position;
                                     anvil_pos.y = new_y;
-                                    var moved_pos = anvil_pos;
-                                    anvil2.transform.position = moved_pos;
+                                    anvil2.transform.position = anvil_pos;
 
                                 }
                                 else
@@ -437,8 +434,7 @@ public partial class ingame_buttons : MonoBehaviour
                                             float new_y = anvil2.transform.position.y + Time.deltaTime * 5;
                                             var anvil_pos = anvil2.transform.position;
                                             anvil_pos.y = new_y;
-                                            var moved_pos = anvil_pos;
-                                            anvil2.transform.position = moved_pos;
+                                            anvil2.transform.position = anvil_pos;
 
                                         }
                                         else
@@ -460,8 +456,7 @@ public partial class ingame_buttons : MonoBehaviour
                                     float new_y = anvil3.transform.position.y - Time.deltaTime * 9;
                                     var anvil_pos = anvil3.transform.position;
                                     anvil_pos.y = new_y;
-                                    var moved_pos = anvil_pos;
-                                    anvil3.transform.position = moved_pos;
+                                    anvil3.transform.position = anvil_pos;
 
                                 }
                                 else
@@ -494,8 +489,7 @@ public partial class ingame_buttons : MonoBehaviour
                                             float new_y = anvil3.transform.position.y + Time.deltaTime * 5;
                                             var anvil_pos = anvil3.transform.position;
                                             anvil_pos.y = new_y;
-                                            var moved_pos = anvil_pos;
-                                            anvil3.transform.position = moved_pos;
+                                            anvil3.transform.position = anvil_pos;
 
                                         }
                                         else
@@ -517,8 +511,7 @@ public partial class ingame_buttons : MonoBehaviour
                                     float new_y = anvil4.transform.position.y - Time.deltaTime * 9;
                                     var anvil_pos = anvil4.transform.position;
                                     anvil_pos.y = new_y;
-                                    var moved_pos = anvil_pos;
-                                    anvil4.transform.position = moved_pos;
+                                    anvil4.transform.position = anvil_pos;
 
                                 }
                                 else
@@ -551,8 +544,7 @@ public partial class ingame_buttons : MonoBehaviour
                                             float new_y = anvil4.transform.position.y + Time.deltaTime * 5;
                                             var anvil_pos = anvil4.transform.position;
                                             anvil_pos.y = new_y;
-                                            var moved_pos = anvil_pos;
-                                            anvil4.transform.position = moved_pos;
+                                            anvil4.transform.position = anvil_pos;
 
                                         }
                                         else
@@ -574,8 +566,7 @@ public partial class ingame_buttons : MonoBehaviour
                                     float new_y = anvil5.transform.position.y - Time.deltaTime * 9;
                                     var anvil_pos = anvil5.transform.position;
                                     anvil_pos.y = new_y;
-                                    var moved_pos = anvil_pos;
-                                    anvil5.transform.position = moved_pos;
+                                    anvil5.transform.position = anvil_pos;
 
                                 }
                                 else
@@ -608,8 +599,7 @@ public partial class ingame_buttons : MonoBehaviour
                                             float new_y = anvil5.transform.position.y + Time.deltaTime * 5;
                                             var anvil_pos = anvil5.transform.position;
                                             anvil_pos.y = new_y;
-                                            var moved_pos = anvil_pos;
-                                            anvil5.transform.position = moved_pos;
+                                            anvil5.transform.position = anvil_pos;
                                         }
                                         else
                                         {
@@ -643,8 +633,7 @@ public partial class ingame_buttons : MonoBehaviour
                                             float new_y = orcM[0].transform.position.y + Time.deltaTime * 3;
                                             var mole_pos = orcM[0].transform.position;
                                             mole_pos.y = new_y;
-                                            var moved_pos = mole_pos;
-                                            orcM[0].transform.position = moved_pos;
+                                            orcM[0].transform.position = mole_pos;
 
                                         }
                                         else
@@ -695,8 +684,7 @@ public partial class ingame_buttons : MonoBehaviour
                                                     float new_y = orcM[0].transform.position.y - Time.deltaTime * 3;
                                                     var mole_pos = orcM[0].transform.position;
                                                     mole_pos.y = new_y;
-                                                    var moved_pos = mole_pos;
-                                                    orcM[0].transform.position = moved_pos;
+                                                    orcM[0].transform.position = mole_pos;
                                                 }
                                                 else
                                                 {
@@ -740,8 +728,7 @@ public partial class ingame_buttons : MonoBehaviour
                                             float new_y = orcM[1].transform.position.y + Time.deltaTime * 3;
                                             var mole_pos = orcM[1].transform.position;
                                             mole_pos.y = new_y;
-                                            var moved_pos = mole_pos;
-                                            orcM[1].transform.position = moved_pos;
+                                            orcM[1].transform.position = mole_pos;
 
                                         }
                                         else
@@ -779,8 +766,7 @@ public partial class ingame_buttons : MonoBehaviour
                                                     float new_y = orcM[1].transform.position.y - Time.deltaTime * 3;
                                                     var mole_pos = orcM[1].transform.position;
                                                     mole_pos.y = new_y;
-                                                    var moved_pos = mole_pos;
-                                                    orcM[1].transform.position = moved_pos;
+                                                    orcM[1].transform.position = mole_pos;
 
                                                 }
                                                 else
@@ -817,8 +803,7 @@ public partial class ingame_buttons : MonoBehaviour
                                             float new_y = orcM[2].transform.position.y + Time.deltaTime * 3;
                                             var mole_pos = orcM[2].transform.position;
                                             mole_pos.y = new_y;
-                                            var moved_pos = mole_pos;
-                                            orcM[2].transform.position = moved_pos;
+                                            orcM[2].transform.position = mole_pos;
 
                                         }
                                         else
@@ -856,8 +841,7 @@ public partial class ingame_buttons : MonoBehaviour
                                                     float new_y = orcM[2].transform.position.y - Time.deltaTime * 3;
                                                     var mole_pos = orcM[2].transform.position;
                                                     mole_pos.y = new_y;
-                                                    var moved_pos = mole_pos;
-                                                    orcM[2].transform.position = moved_pos;
+                                                    orcM[2].transform.position = mole_pos;
 
                                                 }
                                                 else
@@ -894,8 +878,7 @@ public partial class ingame_buttons : MonoBehaviour
                                             float new_y = orcM[3].transform.position.y + Time.deltaTime * 3;
                                             var mole_pos = orcM[3].transform.position;
                                             mole_pos.y = new_y;
-                                            var moved_pos = mole_pos;
-                                            orcM[3].transform.position = moved_pos;
+                                            orcM[3].transform.position = mole_pos;
                                         }
                                         else
                                         {
@@ -932,8 +915,7 @@ public partial class ingame_buttons : MonoBehaviour
                                                     float new_y = orcM[3].transform.position.y - Time.deltaTime * 3;
                                                     var mole_pos = orcM[3].transform.position;
                                                     mole_pos.y = new_y;
-                                                    var moved_pos = mole_pos;
-                                                    orcM[3].transform.position = moved_pos;
+                                                    orcM[3].transform.position = mole_pos;
 
                                                 }
                                                 else
@@ -970,8 +952,7 @@ public partial class ingame_buttons : MonoBehaviour
                                             float new_y = orcM[4].transform.position.y + Time.deltaTime * 3;
                                             var mole_pos = orcM[4].transform.position;
                                             mole_pos.y = new_y;
-                                            var moved_pos = mole_pos;
-                                            orcM[4].transform.position = moved_pos;
+                                            orcM[4].transform.position = mole_pos;
 
                                         }
                                         else
@@ -1009,8 +990,7 @@ public partial class ingame_buttons : MonoBehaviour
                                                     float new_y = orcM[4].transform.position.y - Time.deltaTime * 3;
                                                     var mole_pos = orcM[4].transform.position;
                                                     mole_pos.y = new_y;
-                                                    var moved_pos = mole_pos;
-                                                    orcM[4].transform.position = moved_pos;
+                                                    orcM[4].transform.position = mole_pos;
 
                                                 }
                                                 else
@@ -1251,8 +1231,7 @@ public partial class ingame_buttons : MonoBehaviour
                                         // -5.97, 24.46).
                                         var pos_x = orcM[0].transform.position;
                                         pos_x.x = spawn_x;
-                                        var placed_x = pos_x;
-                                        orcM[0].transform.position = placed_x;
+                                        orcM[0].transform.position = pos_x;
 
 
                                         // copy-construct the temporary value before modifying it
@@ -1261,16 +1240,14 @@ public partial class ingame_buttons : MonoBehaviour
                                         // units per second the mole takes about 0.69 s to come up.
                                         var pos_y = orcM[0].transform.position;
                                         pos_y.y = spawn_y;
-                                        var placed_y = pos_y;
-                                        orcM[0].transform.position = placed_y;
+                                        orcM[0].transform.position = pos_y;
 
 
                                         // copy-construct the temporary value before modifying it
                                         float spawn_z = 24.46f;
                                         var pos_z = orcM[0].transform.position;
                                         pos_z.z = spawn_z;
-                                        var placed_z = pos_z;
-                                        orcM[0].transform.position = placed_z;
+                                        orcM[0].transform.position = pos_z;
 
                                         // The spawn code runs after the five hole blocks in this
                                         // call, so a mole placed here first moves on the next
@@ -1305,24 +1282,21 @@ public partial class ingame_buttons : MonoBehaviour
                                             // for holes 0 to 4.
                                             var pos_x = orcM[1].transform.position;
                                             pos_x.x = spawn_x;
-                                            var placed_x = pos_x;
-                                            orcM[1].transform.position = placed_x;
+                                            orcM[1].transform.position = pos_x;
 
 
                                             // copy-construct the temporary value before modifying it
                                             float spawn_y = -5.97f;
                                             var pos_y = orcM[1].transform.position;
                                             pos_y.y = spawn_y;
-                                            var placed_y = pos_y;
-                                            orcM[1].transform.position = placed_y;
+                                            orcM[1].transform.position = pos_y;
 
 
                                             // copy-construct the temporary value before modifying it
                                             float spawn_z = 24.46f;
                                             var pos_z = orcM[1].transform.position;
                                             pos_z.z = spawn_z;
-                                            var placed_z = pos_z;
-                                            orcM[1].transform.position = placed_z;
+                                            orcM[1].transform.position = pos_z;
 
                                             wackMole[1] = 1;
                                             wackDir[1] = 1;
@@ -1349,24 +1323,21 @@ public partial class ingame_buttons : MonoBehaviour
                                                 // matches hole 0.
                                                 var pos_x = orcM[2].transform.position;
                                                 pos_x.x = spawn_x;
-                                                var placed_x = pos_x;
-                                                orcM[2].transform.position = placed_x;
+                                                orcM[2].transform.position = pos_x;
 
 
                                                 // copy-construct the temporary value before modifying it
                                                 float spawn_y = -5.97f;
                                                 var pos_y = orcM[2].transform.position;
                                                 pos_y.y = spawn_y;
-                                                var placed_y = pos_y;
-                                                orcM[2].transform.position = placed_y;
+                                                orcM[2].transform.position = pos_y;
 
 
                                                 // copy-construct the temporary value before modifying it
                                                 float spawn_z = 24.46f;
                                                 var pos_z = orcM[2].transform.position;
                                                 pos_z.z = spawn_z;
-                                                var placed_z = pos_z;
-                                                orcM[2].transform.position = placed_z;
+                                                orcM[2].transform.position = pos_z;
 
                                                 wackMole[2] = 1;
                                                 wackDir[2] = 1;
@@ -1393,24 +1364,21 @@ public partial class ingame_buttons : MonoBehaviour
                                                     // matches hole 0.
                                                     var pos_x = orcM[3].transform.position;
                                                     pos_x.x = spawn_x;
-                                                    var placed_x = pos_x;
-                                                    orcM[3].transform.position = placed_x;
+                                                    orcM[3].transform.position = pos_x;
 
 
                                                     // copy-construct the temporary value before modifying it
                                                     float spawn_y = -5.97f;
                                                     var pos_y = orcM[3].transform.position;
                                                     pos_y.y = spawn_y;
-                                                    var placed_y = pos_y;
-                                                    orcM[3].transform.position = placed_y;
+                                                    orcM[3].transform.position = pos_y;
 
 
                                                     // copy-construct the temporary value before modifying it
                                                     float spawn_z = 24.46f;
                                                     var pos_z = orcM[3].transform.position;
                                                     pos_z.z = spawn_z;
-                                                    var placed_z = pos_z;
-                                                    orcM[3].transform.position = placed_z;
+                                                    orcM[3].transform.position = pos_z;
 
                                                     wackMole[3] = 1;
                                                     wackDir[3] = 1;
@@ -1437,24 +1405,21 @@ public partial class ingame_buttons : MonoBehaviour
                                                         // matches hole 0.
                                                         var pos_x = orcM[4].transform.position;
                                                         pos_x.x = spawn_x;
-                                                        var placed_x = pos_x;
-                                                        orcM[4].transform.position = placed_x;
+                                                        orcM[4].transform.position = pos_x;
 
 
                                                         // copy-construct the temporary value before modifying it
                                                         float spawn_y = -5.97f;
                                                         var pos_y = orcM[4].transform.position;
                                                         pos_y.y = spawn_y;
-                                                        var placed_y = pos_y;
-                                                        orcM[4].transform.position = placed_y;
+                                                        orcM[4].transform.position = pos_y;
 
 
                                                         // copy-construct the temporary value before modifying it
                                                         float spawn_z = 24.46f;
                                                         var pos_z = orcM[4].transform.position;
                                                         pos_z.z = spawn_z;
-                                                        var placed_z = pos_z;
-                                                        orcM[4].transform.position = placed_z;
+                                                        orcM[4].transform.position = pos_z;
 
                                                         wackMole[4] = 1;
                                                         wackDir[4] = 1;

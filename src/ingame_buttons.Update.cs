@@ -324,12 +324,11 @@ public partial class ingame_buttons : MonoBehaviour
                                 if (!(anvil1.transform.position.y <= 2.89f))
                                 {
                                     // copy-construct the temporary value before modifying it
-                                    float new_y = anvil1.transform.position.y - Time.deltaTime * 9;
                                     // position is a property returning a Vector3 copy, so
                                     // assigning .y on anvil1.transform.position does not compile.
                                     // The copy is changed and assigned back.
                                     var anvil_pos = anvil1.transform.position;
-                                    anvil_pos.y = new_y;
+                                    anvil_pos.y = anvil1.transform.position.y - Time.deltaTime * 9;
                                     anvil1.transform.position = anvil_pos;
 
                                 }
@@ -374,9 +373,8 @@ public partial class ingame_buttons : MonoBehaviour
                                         if (!(anvil1.transform.position.y >= 10.069f))
                                         {
                                             // copy-construct the temporary value before modifying it
-                                            float new_y = anvil1.transform.position.y + Time.deltaTime * 5;
                                             var anvil_pos = anvil1.transform.position;
-                                            anvil_pos.y = new_y;
+                                            anvil_pos.y = anvil1.transform.position.y + Time.deltaTime * 5;
                                             anvil1.transform.position = anvil_pos;
 
                                         }
@@ -398,9 +396,8 @@ public partial class ingame_buttons : MonoBehaviour
                                 if (!(anvil2.transform.position.y <= 2.89f))
                                 {
                                     // copy-construct the temporary value before modifying it
-                                    float new_y = anvil2.transform.position.y - Time.deltaTime * 9;
                                     var anvil_pos = anvil2.transform.position;
-                                    anvil_pos.y = new_y;
+                                    anvil_pos.y = anvil2.transform.position.y - Time.deltaTime * 9;
                                     anvil2.transform.position = anvil_pos;
 
                                 }
@@ -431,9 +428,8 @@ public partial class ingame_buttons : MonoBehaviour
                                         if (!(anvil2.transform.position.y >= 10.069f))
                                         {
                                             // copy-construct the temporary value before modifying it
-                                            float new_y = anvil2.transform.position.y + Time.deltaTime * 5;
                                             var anvil_pos = anvil2.transform.position;
-                                            anvil_pos.y = new_y;
+                                            anvil_pos.y = anvil2.transform.position.y + Time.deltaTime * 5;
                                             anvil2.transform.position = anvil_pos;
 
                                         }
@@ -453,9 +449,8 @@ public partial class ingame_buttons : MonoBehaviour
                                 if (!(anvil3.transform.position.y <= 2.89f))
                                 {
                                     // copy-construct the temporary value before modifying it
-                                    float new_y = anvil3.transform.position.y - Time.deltaTime * 9;
                                     var anvil_pos = anvil3.transform.position;
-                                    anvil_pos.y = new_y;
+                                    anvil_pos.y = anvil3.transform.position.y - Time.deltaTime * 9;
                                     anvil3.transform.position = anvil_pos;
 
                                 }
@@ -486,9 +481,8 @@ public partial class ingame_buttons : MonoBehaviour
                                         if (!(anvil3.transform.position.y >= 10.069f))
                                         {
                                             // copy-construct the temporary value before modifying it
-                                            float new_y = anvil3.transform.position.y + Time.deltaTime * 5;
                                             var anvil_pos = anvil3.transform.position;
-                                            anvil_pos.y = new_y;
+                                            anvil_pos.y = anvil3.transform.position.y + Time.deltaTime * 5;
                                             anvil3.transform.position = anvil_pos;
 
                                         }
@@ -508,9 +502,8 @@ public partial class ingame_buttons : MonoBehaviour
                                 if (!(anvil4.transform.position.y <= 2.89f))
                                 {
                                     // copy-construct the temporary value before modifying it
-                                    float new_y = anvil4.transform.position.y - Time.deltaTime * 9;
                                     var anvil_pos = anvil4.transform.position;
-                                    anvil_pos.y = new_y;
+                                    anvil_pos.y = anvil4.transform.position.y - Time.deltaTime * 9;
                                     anvil4.transform.position = anvil_pos;
 
                                 }
@@ -541,9 +534,8 @@ public partial class ingame_buttons : MonoBehaviour
                                         if (!(anvil4.transform.position.y >= 10.069f))
                                         {
                                             // copy-construct the temporary value before modifying it
-                                            float new_y = anvil4.transform.position.y + Time.deltaTime * 5;
                                             var anvil_pos = anvil4.transform.position;
-                                            anvil_pos.y = new_y;
+                                            anvil_pos.y = anvil4.transform.position.y + Time.deltaTime * 5;
                                             anvil4.transform.position = anvil_pos;
 
                                         }
@@ -563,9 +555,8 @@ public partial class ingame_buttons : MonoBehaviour
                                 if (!(anvil5.transform.position.y <= 2.89f))
                                 {
                                     // copy-construct the temporary value before modifying it
-                                    float new_y = anvil5.transform.position.y - Time.deltaTime * 9;
                                     var anvil_pos = anvil5.transform.position;
-                                    anvil_pos.y = new_y;
+                                    anvil_pos.y = anvil5.transform.position.y - Time.deltaTime * 9;
                                     anvil5.transform.position = anvil_pos;
 
                                 }
@@ -596,9 +587,8 @@ public partial class ingame_buttons : MonoBehaviour
                                         if (!(anvil5.transform.position.y >= 10.069f))
                                         {
                                             // copy-construct the temporary value before modifying it
-                                            float new_y = anvil5.transform.position.y + Time.deltaTime * 5;
                                             var anvil_pos = anvil5.transform.position;
-                                            anvil_pos.y = new_y;
+                                            anvil_pos.y = anvil5.transform.position.y + Time.deltaTime * 5;
                                             anvil5.transform.position = anvil_pos;
                                         }
                                         else
@@ -630,9 +620,8 @@ public partial class ingame_buttons : MonoBehaviour
                                         if (!(orcM[0].transform.position.y >= -3.909f))
                                         {
                                             // copy-construct the temporary value before modifying it
-                                            float new_y = orcM[0].transform.position.y + Time.deltaTime * 3;
                                             var mole_pos = orcM[0].transform.position;
-                                            mole_pos.y = new_y;
+                                            mole_pos.y = orcM[0].transform.position.y + Time.deltaTime * 3;
                                             orcM[0].transform.position = mole_pos;
 
                                         }
@@ -681,9 +670,8 @@ public partial class ingame_buttons : MonoBehaviour
                                                 if (!(orcM[0].transform.position.y <= -6.97f))
                                                 {
                                                     // copy-construct the temporary value before modifying it
-                                                    float new_y = orcM[0].transform.position.y - Time.deltaTime * 3;
                                                     var mole_pos = orcM[0].transform.position;
-                                                    mole_pos.y = new_y;
+                                                    mole_pos.y = orcM[0].transform.position.y - Time.deltaTime * 3;
                                                     orcM[0].transform.position = mole_pos;
                                                 }
                                                 else
@@ -725,9 +713,8 @@ public partial class ingame_buttons : MonoBehaviour
                                         if (!(orcM[1].transform.position.y >= -3.909f))
                                         {
                                             // copy-construct the temporary value before modifying it
-                                            float new_y = orcM[1].transform.position.y + Time.deltaTime * 3;
                                             var mole_pos = orcM[1].transform.position;
-                                            mole_pos.y = new_y;
+                                            mole_pos.y = orcM[1].transform.position.y + Time.deltaTime * 3;
                                             orcM[1].transform.position = mole_pos;
 
                                         }
@@ -763,9 +750,8 @@ public partial class ingame_buttons : MonoBehaviour
                                                 if (!(orcM[1].transform.position.y <= -6.97f))
                                                 {
                                                     // copy-construct the temporary value before modifying it
-                                                    float new_y = orcM[1].transform.position.y - Time.deltaTime * 3;
                                                     var mole_pos = orcM[1].transform.position;
-                                                    mole_pos.y = new_y;
+                                                    mole_pos.y = orcM[1].transform.position.y - Time.deltaTime * 3;
                                                     orcM[1].transform.position = mole_pos;
 
                                                 }
@@ -800,9 +786,8 @@ public partial class ingame_buttons : MonoBehaviour
                                         if (!(orcM[2].transform.position.y >= -3.909f))
                                         {
                                             // copy-construct the temporary value before modifying it
-                                            float new_y = orcM[2].transform.position.y + Time.deltaTime * 3;
                                             var mole_pos = orcM[2].transform.position;
-                                            mole_pos.y = new_y;
+                                            mole_pos.y = orcM[2].transform.position.y + Time.deltaTime * 3;
                                             orcM[2].transform.position = mole_pos;
 
                                         }
@@ -838,9 +823,8 @@ public partial class ingame_buttons : MonoBehaviour
                                                 if (!(orcM[2].transform.position.y <= -6.97f))
                                                 {
                                                     // copy-construct the temporary value before modifying it
-                                                    float new_y = orcM[2].transform.position.y - Time.deltaTime * 3;
                                                     var mole_pos = orcM[2].transform.position;
-                                                    mole_pos.y = new_y;
+                                                    mole_pos.y = orcM[2].transform.position.y - Time.deltaTime * 3;
                                                     orcM[2].transform.position = mole_pos;
 
                                                 }
@@ -875,9 +859,8 @@ public partial class ingame_buttons : MonoBehaviour
                                         if (!(orcM[3].transform.position.y >= -3.909f))
                                         {
                                             // copy-construct the temporary value before modifying it
-                                            float new_y = orcM[3].transform.position.y + Time.deltaTime * 3;
                                             var mole_pos = orcM[3].transform.position;
-                                            mole_pos.y = new_y;
+                                            mole_pos.y = orcM[3].transform.position.y + Time.deltaTime * 3;
                                             orcM[3].transform.position = mole_pos;
                                         }
                                         else
@@ -912,9 +895,8 @@ public partial class ingame_buttons : MonoBehaviour
                                                 if (!(orcM[3].transform.position.y <= -6.97f))
                                                 {
                                                     // copy-construct the temporary value before modifying it
-                                                    float new_y = orcM[3].transform.position.y - Time.deltaTime * 3;
                                                     var mole_pos = orcM[3].transform.position;
-                                                    mole_pos.y = new_y;
+                                                    mole_pos.y = orcM[3].transform.position.y - Time.deltaTime * 3;
                                                     orcM[3].transform.position = mole_pos;
 
                                                 }
@@ -949,9 +931,8 @@ public partial class ingame_buttons : MonoBehaviour
                                         if (!(orcM[4].transform.position.y >= -3.909f))
                                         {
                                             // copy-construct the temporary value before modifying it
-                                            float new_y = orcM[4].transform.position.y + Time.deltaTime * 3;
                                             var mole_pos = orcM[4].transform.position;
-                                            mole_pos.y = new_y;
+                                            mole_pos.y = orcM[4].transform.position.y + Time.deltaTime * 3;
                                             orcM[4].transform.position = mole_pos;
 
                                         }
@@ -987,9 +968,8 @@ public partial class ingame_buttons : MonoBehaviour
                                                 if (!(orcM[4].transform.position.y <= -6.97f))
                                                 {
                                                     // copy-construct the temporary value before modifying it
-                                                    float new_y = orcM[4].transform.position.y - Time.deltaTime * 3;
                                                     var mole_pos = orcM[4].transform.position;
-                                                    mole_pos.y = new_y;
+                                                    mole_pos.y = orcM[4].transform.position.y - Time.deltaTime * 3;
                                                     orcM[4].transform.position = mole_pos;
 
                                                 }
@@ -1222,7 +1202,6 @@ public partial class ingame_buttons : MonoBehaviour
                                         }
 
                                         // copy-construct the temporary value before modifying it
-                                        float spawn_x = 7.515f;
                                         // transform.position returns a Vector3 copy, so C# does
                                         // not allow assigning its x in place. The copy is edited
                                         // and written back whole. Each of the three passes changes
@@ -1230,23 +1209,21 @@ public partial class ingame_buttons : MonoBehaviour
                                         // their order does not matter. Hole 0 ends at (7.515,
                                         // -5.97, 24.46).
                                         var pos_x = orcM[0].transform.position;
-                                        pos_x.x = spawn_x;
+                                        pos_x.x = 7.515f;
                                         orcM[0].transform.position = pos_x;
 
 
                                         // copy-construct the temporary value before modifying it
-                                        float spawn_y = -5.97f;
                                         // -5.97 sits 2.061 below the rise stop of -3.909. At 3
                                         // units per second the mole takes about 0.69 s to come up.
                                         var pos_y = orcM[0].transform.position;
-                                        pos_y.y = spawn_y;
+                                        pos_y.y = -5.97f;
                                         orcM[0].transform.position = pos_y;
 
 
                                         // copy-construct the temporary value before modifying it
-                                        float spawn_z = 24.46f;
                                         var pos_z = orcM[0].transform.position;
-                                        pos_z.z = spawn_z;
+                                        pos_z.z = 24.46f;
                                         orcM[0].transform.position = pos_z;
 
                                         // The spawn code runs after the five hole blocks in this
@@ -1275,27 +1252,24 @@ public partial class ingame_buttons : MonoBehaviour
                                             }
 
                                             // copy-construct the temporary value before modifying it
-                                            float spawn_x = 2.672f;
                                             // This is the same placement as hole 0, only at x
                                             // 2.672. All five holes share y -5.97 and z 24.46 and
                                             // differ in x: 7.515, 2.672, -1.55, -6.13 and -10.1
                                             // for holes 0 to 4.
                                             var pos_x = orcM[1].transform.position;
-                                            pos_x.x = spawn_x;
+                                            pos_x.x = 2.672f;
                                             orcM[1].transform.position = pos_x;
 
 
                                             // copy-construct the temporary value before modifying it
-                                            float spawn_y = -5.97f;
                                             var pos_y = orcM[1].transform.position;
-                                            pos_y.y = spawn_y;
+                                            pos_y.y = -5.97f;
                                             orcM[1].transform.position = pos_y;
 
 
                                             // copy-construct the temporary value before modifying it
-                                            float spawn_z = 24.46f;
                                             var pos_z = orcM[1].transform.position;
-                                            pos_z.z = spawn_z;
+                                            pos_z.z = 24.46f;
                                             orcM[1].transform.position = pos_z;
 
                                             wackMole[1] = 1;
@@ -1318,25 +1292,22 @@ public partial class ingame_buttons : MonoBehaviour
                                                 }
 
                                                 // copy-construct the temporary value before modifying it
-                                                float spawn_x = -1.55f;
                                                 // Hole 2 sits at x -1.55; the rest of the setup
                                                 // matches hole 0.
                                                 var pos_x = orcM[2].transform.position;
-                                                pos_x.x = spawn_x;
+                                                pos_x.x = -1.55f;
                                                 orcM[2].transform.position = pos_x;
 
 
                                                 // copy-construct the temporary value before modifying it
-                                                float spawn_y = -5.97f;
                                                 var pos_y = orcM[2].transform.position;
-                                                pos_y.y = spawn_y;
+                                                pos_y.y = -5.97f;
                                                 orcM[2].transform.position = pos_y;
 
 
                                                 // copy-construct the temporary value before modifying it
-                                                float spawn_z = 24.46f;
                                                 var pos_z = orcM[2].transform.position;
-                                                pos_z.z = spawn_z;
+                                                pos_z.z = 24.46f;
                                                 orcM[2].transform.position = pos_z;
 
                                                 wackMole[2] = 1;
@@ -1359,25 +1330,22 @@ public partial class ingame_buttons : MonoBehaviour
                                                     }
 
                                                     // copy-construct the temporary value before modifying it
-                                                    float spawn_x = -6.13f;
                                                     // Hole 3 sits at x -6.13; the rest of the setup
                                                     // matches hole 0.
                                                     var pos_x = orcM[3].transform.position;
-                                                    pos_x.x = spawn_x;
+                                                    pos_x.x = -6.13f;
                                                     orcM[3].transform.position = pos_x;
 
 
                                                     // copy-construct the temporary value before modifying it
-                                                    float spawn_y = -5.97f;
                                                     var pos_y = orcM[3].transform.position;
-                                                    pos_y.y = spawn_y;
+                                                    pos_y.y = -5.97f;
                                                     orcM[3].transform.position = pos_y;
 
 
                                                     // copy-construct the temporary value before modifying it
-                                                    float spawn_z = 24.46f;
                                                     var pos_z = orcM[3].transform.position;
-                                                    pos_z.z = spawn_z;
+                                                    pos_z.z = 24.46f;
                                                     orcM[3].transform.position = pos_z;
 
                                                     wackMole[3] = 1;
@@ -1400,25 +1368,22 @@ public partial class ingame_buttons : MonoBehaviour
                                                         }
 
                                                         // copy-construct the temporary value before modifying it
-                                                        float spawn_x = -10.1f;
                                                         // Hole 4 sits at x -10.1; the rest of the setup
                                                         // matches hole 0.
                                                         var pos_x = orcM[4].transform.position;
-                                                        pos_x.x = spawn_x;
+                                                        pos_x.x = -10.1f;
                                                         orcM[4].transform.position = pos_x;
 
 
                                                         // copy-construct the temporary value before modifying it
-                                                        float spawn_y = -5.97f;
                                                         var pos_y = orcM[4].transform.position;
-                                                        pos_y.y = spawn_y;
+                                                        pos_y.y = -5.97f;
                                                         orcM[4].transform.position = pos_y;
 
 
                                                         // copy-construct the temporary value before modifying it
-                                                        float spawn_z = 24.46f;
                                                         var pos_z = orcM[4].transform.position;
-                                                        pos_z.z = spawn_z;
+                                                        pos_z.z = 24.46f;
                                                         orcM[4].transform.position = pos_z;
 
                                                         wackMole[4] = 1;

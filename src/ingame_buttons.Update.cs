@@ -140,19 +140,17 @@ public partial class ingame_buttons : MonoBehaviour
                             var orc_LR_roll = UnityEngine.Random.Range(0, 90);
                             if (orc_LR_roll < 30)
                             {
-                                var line1_1__pos = line1_1.position;
                                 object orc_transform = UnityScript.Lang.UnityRuntimeServices.GetProperty(new_orc, "transform");
-                                Boo.Lang.Runtime.RuntimeServices.SetProperty(orc_transform, "position", line1_1__pos);
+                                Boo.Lang.Runtime.RuntimeServices.SetProperty(orc_transform, "position", line1_1.position);
                                 UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", orc_transform) });
 
                                 // copy-construct the temporary value before modifying it
-                                float depth = 20.16f;
                                 // Row 1 keeps the lane object's x and y but replaces z with 20.16,
                                 // so the z of line1_1 has no effect on where the orc spawns. Rows
                                 // 2 and 3 use 26.3 and 34.
                                 object depth_transform = UnityScript.Lang.UnityRuntimeServices.GetProperty(new_orc, "transform");
                                 object depth_position = UnityScript.Lang.UnityRuntimeServices.GetProperty(depth_transform, "position");
-                                Boo.Lang.Runtime.RuntimeServices.SetProperty(depth_position, "z", depth);
+                                Boo.Lang.Runtime.RuntimeServices.SetProperty(depth_position, "z", 20.16f);
                                 // depth_position is a boxed copy of the Vector3 position, so
                                 // setting its z alone moves nothing. This call writes the copy
                                 // back through transform onto the clone.
@@ -167,9 +165,8 @@ public partial class ingame_buttons : MonoBehaviour
 
                                 if (arrow_XYZ <= 10)
                                 {
-                                    var line2_1__pos = line2_1.position;
                                     object orc_transform = UnityScript.Lang.UnityRuntimeServices.GetProperty(new_orc, "transform");
-                                    Boo.Lang.Runtime.RuntimeServices.SetProperty(orc_transform, "position", line2_1__pos);
+                                    Boo.Lang.Runtime.RuntimeServices.SetProperty(orc_transform, "position", line2_1.position);
                                     UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", orc_transform) });
 
                                 }
@@ -177,51 +174,45 @@ public partial class ingame_buttons : MonoBehaviour
                                 {
                                     if (arrow_XYZ > 10 && arrow_XYZ <= 20)
                                     {
-                                        var line2_2__pos = line2_2.position;
                                         object orc_transform = UnityScript.Lang.UnityRuntimeServices.GetProperty(new_orc, "transform");
-                                        Boo.Lang.Runtime.RuntimeServices.SetProperty(orc_transform, "position", line2_2__pos);
+                                        Boo.Lang.Runtime.RuntimeServices.SetProperty(orc_transform, "position", line2_2.position);
                                         UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", orc_transform) });
 
                                     }
                                     else
                                     {
-                                        var line2_3__pos = line2_3.position;
                                         object orc_transform = UnityScript.Lang.UnityRuntimeServices.GetProperty(new_orc, "transform");
-                                        Boo.Lang.Runtime.RuntimeServices.SetProperty(orc_transform, "position", line2_3__pos);
+                                        Boo.Lang.Runtime.RuntimeServices.SetProperty(orc_transform, "position", line2_3.position);
                                         UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", orc_transform) });
 
                                     }
                                 }
                                 // copy-construct the temporary value before modifying it
-                                float depth = 26.3f;
                                 // Row 2's depth of 26.3 is applied after whichever lane position
                                 // was copied above, so all three lanes share it.
                                 object depth_transform = UnityScript.Lang.UnityRuntimeServices.GetProperty(new_orc, "transform");
                                 object depth_position = UnityScript.Lang.UnityRuntimeServices.GetProperty(depth_transform, "position");
-                                Boo.Lang.Runtime.RuntimeServices.SetProperty(depth_position, "z", depth);
+                                Boo.Lang.Runtime.RuntimeServices.SetProperty(depth_position, "z", 26.3f);
                                 UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(depth_transform, "position", depth_position), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", depth_transform) });
 
                                 // copy-construct the temporary value before modifying it
-                                float rotation_x = 0.4192201f;
                                 object rotation_x_transform = UnityScript.Lang.UnityRuntimeServices.GetProperty(new_orc, "transform");
                                 object rotation_x_target = UnityScript.Lang.UnityRuntimeServices.GetProperty(rotation_x_transform, "eulerAngles");
-                                Boo.Lang.Runtime.RuntimeServices.SetProperty(rotation_x_target, "x", rotation_x);
+                                Boo.Lang.Runtime.RuntimeServices.SetProperty(rotation_x_target, "x", 0.4192201f);
                                 UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(rotation_x_transform, "eulerAngles", rotation_x_target), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", rotation_x_transform) });
 
 
                                 // copy-construct the temporary value before modifying it
-                                float rotation_y = 0.4361953f;
                                 object rotation_y_transform = UnityScript.Lang.UnityRuntimeServices.GetProperty(new_orc, "transform");
                                 object rotation_y_target = UnityScript.Lang.UnityRuntimeServices.GetProperty(rotation_y_transform, "eulerAngles");
-                                Boo.Lang.Runtime.RuntimeServices.SetProperty(rotation_y_target, "y", rotation_y);
+                                Boo.Lang.Runtime.RuntimeServices.SetProperty(rotation_y_target, "y", 0.4361953f);
                                 UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(rotation_y_transform, "eulerAngles", rotation_y_target), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", rotation_y_transform) });
 
 
                                 // copy-construct the temporary value before modifying it
-                                float rotation_z = 0.3965412f;
                                 object rotation_z_transform = UnityScript.Lang.UnityRuntimeServices.GetProperty(new_orc, "transform");
                                 object rotation_z_target = UnityScript.Lang.UnityRuntimeServices.GetProperty(rotation_z_transform, "eulerAngles");
-                                Boo.Lang.Runtime.RuntimeServices.SetProperty(rotation_z_target, "z", rotation_z);
+                                Boo.Lang.Runtime.RuntimeServices.SetProperty(rotation_z_target, "z", 0.3965412f);
                                 UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(rotation_z_transform, "eulerAngles", rotation_z_target), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", rotation_z_transform) });
                             }
                             else
@@ -233,51 +224,45 @@ public partial class ingame_buttons : MonoBehaviour
 
                                 if (arrow_XZ <= 10)
                                 {
-                                    var line3_1__pos = line3_1.position;
                                     object orc_transform = UnityScript.Lang.UnityRuntimeServices.GetProperty(new_orc, "transform");
-                                    Boo.Lang.Runtime.RuntimeServices.SetProperty(orc_transform, "position", line3_1__pos);
+                                    Boo.Lang.Runtime.RuntimeServices.SetProperty(orc_transform, "position", line3_1.position);
                                     UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", orc_transform) });
 
                                 }
                                 else
                                 {
-                                    var line3_2__pos = line3_2.position;
                                     object orc_transform = UnityScript.Lang.UnityRuntimeServices.GetProperty(new_orc, "transform");
-                                    Boo.Lang.Runtime.RuntimeServices.SetProperty(orc_transform, "position", line3_2__pos);
+                                    Boo.Lang.Runtime.RuntimeServices.SetProperty(orc_transform, "position", line3_2.position);
                                     UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", orc_transform) });
 
                                 }
                                 // copy-construct the temporary value before modifying it
-                                float depth = 34f;
                                 // Row 3's depth of 34 is applied after either lane position, so
                                 // both lanes share it.
                                 object depth_transform = UnityScript.Lang.UnityRuntimeServices.GetProperty(new_orc, "transform");
                                 object depth_position = UnityScript.Lang.UnityRuntimeServices.GetProperty(depth_transform, "position");
-                                Boo.Lang.Runtime.RuntimeServices.SetProperty(depth_position, "z", depth);
+                                Boo.Lang.Runtime.RuntimeServices.SetProperty(depth_position, "z", 34f);
                                 UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(depth_transform, "position", depth_position), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", depth_transform) });
 
 
                                 // copy-construct the temporary value before modifying it
-                                float rotation_x = 0.2635443f;
                                 object rotation_x_transform = UnityScript.Lang.UnityRuntimeServices.GetProperty(new_orc, "transform");
                                 object rotation_x_target = UnityScript.Lang.UnityRuntimeServices.GetProperty(rotation_x_transform, "eulerAngles");
-                                Boo.Lang.Runtime.RuntimeServices.SetProperty(rotation_x_target, "x", rotation_x);
+                                Boo.Lang.Runtime.RuntimeServices.SetProperty(rotation_x_target, "x", 0.2635443f);
                                 UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(rotation_x_transform, "eulerAngles", rotation_x_target), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", rotation_x_transform) });
 
 
                                 // copy-construct the temporary value before modifying it
-                                float rotation_y = 0.2742157f;
                                 object rotation_y_transform = UnityScript.Lang.UnityRuntimeServices.GetProperty(new_orc, "transform");
                                 object rotation_y_target = UnityScript.Lang.UnityRuntimeServices.GetProperty(rotation_y_transform, "eulerAngles");
-                                Boo.Lang.Runtime.RuntimeServices.SetProperty(rotation_y_target, "y", rotation_y);
+                                Boo.Lang.Runtime.RuntimeServices.SetProperty(rotation_y_target, "y", 0.2742157f);
                                 UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(rotation_y_transform, "eulerAngles", rotation_y_target), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", rotation_y_transform) });
 
 
                                 // copy-construct the temporary value before modifying it
-                                float rotation_z = 0.2492872f;
                                 object rotation_z_transform = UnityScript.Lang.UnityRuntimeServices.GetProperty(new_orc, "transform");
                                 object rotation_z_target = UnityScript.Lang.UnityRuntimeServices.GetProperty(rotation_z_transform, "eulerAngles");
-                                Boo.Lang.Runtime.RuntimeServices.SetProperty(rotation_z_target, "z", rotation_z);
+                                Boo.Lang.Runtime.RuntimeServices.SetProperty(rotation_z_target, "z", 0.2492872f);
                                 UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(rotation_z_transform, "eulerAngles", rotation_z_target), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(new_orc, "transform", rotation_z_transform) });
                             }
                         }

@@ -161,9 +161,9 @@ public partial class ingame_buttons : MonoBehaviour
                             {
                                 // Range(0, 30) gives 0 to 29, so row 2's lanes are uneven: 0 to 10
                                 // is 11 in 30, 11 to 20 is 10 in 30, and 21 to 29 is 9 in 30.
-                                var arrow_XYZ = UnityEngine.Random.Range(0, 30);
+                                var lane_roll = UnityEngine.Random.Range(0, 30);
 
-                                if (arrow_XYZ <= 10)
+                                if (lane_roll <= 10)
                                 {
                                     object orc_transform = UnityScript.Lang.UnityRuntimeServices.GetProperty(new_orc, "transform");
                                     Boo.Lang.Runtime.RuntimeServices.SetProperty(orc_transform, "position", line2_1.position);
@@ -172,7 +172,7 @@ public partial class ingame_buttons : MonoBehaviour
                                 }
                                 else
                                 {
-                                    if (arrow_XYZ > 10 && arrow_XYZ <= 20)
+                                    if (lane_roll > 10 && lane_roll <= 20)
                                     {
                                         object orc_transform = UnityScript.Lang.UnityRuntimeServices.GetProperty(new_orc, "transform");
                                         Boo.Lang.Runtime.RuntimeServices.SetProperty(orc_transform, "position", line2_2.position);
@@ -220,9 +220,9 @@ public partial class ingame_buttons : MonoBehaviour
 
                                 // Range(0, 20) gives 0 to 19, so line3_1 takes 0 to 10 (11 in 20)
                                 // and line3_2 takes 11 to 19 (9 in 20).
-                                var arrow_XZ = UnityEngine.Random.Range(0, 20);
+                                var lane_roll = UnityEngine.Random.Range(0, 20);
 
-                                if (arrow_XZ <= 10)
+                                if (lane_roll <= 10)
                                 {
                                     object orc_transform = UnityScript.Lang.UnityRuntimeServices.GetProperty(new_orc, "transform");
                                     Boo.Lang.Runtime.RuntimeServices.SetProperty(orc_transform, "position", line3_1.position);

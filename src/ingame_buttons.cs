@@ -237,13 +237,12 @@ public partial class ingame_buttons : MonoBehaviour
 			}
 		}
 		int closeKills = PlayerPrefs.GetInt("KillCLOSE");
-		int unlockedClose;
 		// Strictly greater: 101 close kills is the first count that passes, while the catapult and
 		// honeypot checks pass at exactly 50 and 100.
 		if (closeKills > 100)
 		{
-			unlockedClose = PlayerPrefs.GetInt("CLOSE_100");
-			if (unlockedClose == 0)
+			unlocked = PlayerPrefs.GetInt("CLOSE_100");
+			if (unlocked == 0)
 			{
 				PlayerPrefs.SetInt("CLOSE_100", 1);
 				unlock_message = 1;
@@ -281,11 +280,10 @@ public partial class ingame_buttons : MonoBehaviour
 			}
 		}
 		int multipleCatapultKills = PlayerPrefs.GetInt("killMULTIPLECats");
-		int unlockedMultiple;
 		if (multipleCatapultKills >= 150)
 		{
-			unlockedMultiple = PlayerPrefs.GetInt("multiple_KillCatapults");
-			if (unlockedMultiple == 0)
+			unlocked = PlayerPrefs.GetInt("multiple_KillCatapults");
+			if (unlocked == 0)
 			{
 				PlayerPrefs.SetInt("multiple_KillCatapults", 1);
 				unlock_message = 1;
@@ -296,16 +294,16 @@ public partial class ingame_buttons : MonoBehaviour
 		int skyKills = PlayerPrefs.GetInt("KillSKY");
 		if (skyKills > 50)
 		{
-			unlockedClose = PlayerPrefs.GetInt("SKY_Kills_50");
-			if (unlockedClose == 0)
+			unlocked = PlayerPrefs.GetInt("SKY_Kills_50");
+			if (unlocked == 0)
 			{
 				PlayerPrefs.SetInt("SKY_Kills_50", 1);
 				unlock_message = 1;
 				achievment_type = 8;
 				audio2.SendMessage("PlayOne", achiev_sound);
 			}
-			unlockedMultiple = PlayerPrefs.GetInt("SKY_Kills_300");
-			if (unlockedMultiple == 0 && skyKills > 300)
+			unlocked = PlayerPrefs.GetInt("SKY_Kills_300");
+			if (unlocked == 0 && skyKills > 300)
 			{
 				PlayerPrefs.SetInt("SKY_Kills_300", 1);
 				unlock_message = 1;

@@ -573,10 +573,8 @@ public partial class ingame_buttons : MonoBehaviour
 			{
 				// transform.position returns a copy, so x is changed on a local Vector3 and
 				// written back.
-				Vector3 current = TalkingKnight.transform.position;
-				float newX = current.x + 8f * Time.deltaTime;
 				Vector3 position = TalkingKnight.transform.position;
-				position.x = newX;
+				position.x = TalkingKnight.transform.position.x + 8f * Time.deltaTime;
 				TalkingKnight.transform.position = position;
 			}
 			else
@@ -601,11 +599,9 @@ public partial class ingame_buttons : MonoBehaviour
 		}
 		else if (Knight_FSM == 2)
 		{
-			Vector3 current2 = TalkingKnight.transform.position;
-			float newX2 = current2.x - 8f * Time.deltaTime;
-			Vector3 position2 = TalkingKnight.transform.position;
-			position2.x = newX2;
-			TalkingKnight.transform.position = position2;
+			Vector3 position = TalkingKnight.transform.position;
+			position.x = TalkingKnight.transform.position.x - 8f * Time.deltaTime;
+			TalkingKnight.transform.position = position;
 			if (!(TalkingKnight.transform.position.x > -16f))
 			{
 				// Resetting to state 0 lets the next show start with the knight sliding back in

@@ -32,7 +32,7 @@ public partial class ingame_buttons : MonoBehaviour
 
         var cur2 = 25;
         // The start x is 25 in every lane and variant, while z and y vary by lane.
-        SetCoinsStat(newOrc, "x",
+        SetPositionAxis(newOrc, "x",
             cur2);
         // The lane z falls by 10 per lane, from 50 in lane 1 to 10 in lane 5 (as in
         // Add_ArmoredOrc). The height y falls from 3.94 to -7.2, each plus that lane's own offset
@@ -41,37 +41,37 @@ public partial class ingame_buttons : MonoBehaviour
         if (orcY == 1)
         {
             var cur5 = 50;
-            SetCoinsStat(newOrc, "z", cur5);
+            SetPositionAxis(newOrc, "z", cur5);
             var cur6 = 3.94f + offsetY;
-            SetCoinsStat(newOrc, "y", cur6);
+            SetPositionAxis(newOrc, "y", cur6);
         }
         else if (orcY == 2)
         {
             var cur9 = 40;
-            SetCoinsStat(newOrc, "z", cur9);
+            SetPositionAxis(newOrc, "z", cur9);
             var cur10 = 1.17f + offsetY2;
-            SetCoinsStat(newOrc, "y", cur10);
+            SetPositionAxis(newOrc, "y", cur10);
         }
         else if (orcY == 3)
         {
             var cur11 = 30;
-            SetCoinsStat(newOrc, "z", cur11);
+            SetPositionAxis(newOrc, "z", cur11);
             var cur12 = -1.6f + offsetY3;
-            SetCoinsStat(newOrc, "y", cur12);
+            SetPositionAxis(newOrc, "y", cur12);
         }
         else if (orcY == 4)
         {
             var cur13 = 20;
-            SetCoinsStat(newOrc, "z", cur13);
+            SetPositionAxis(newOrc, "z", cur13);
             var cur14 = -4.41f + offsetY4;
-            SetCoinsStat(newOrc, "y", cur14);
+            SetPositionAxis(newOrc, "y", cur14);
         }
         else if (orcY == 5)
         {
             var cur15 = 10;
-            SetCoinsStat(newOrc, "z", cur15);
+            SetPositionAxis(newOrc, "z", cur15);
             var cur16 = -7.2f + offsetY5;
-            SetCoinsStat(newOrc, "y", cur16);
+            SetPositionAxis(newOrc, "y", cur16);
         }
 
         // cur1 keeps its default 0 when GAME_LEVEL is 14 or below, so this lift applies only to an
@@ -83,16 +83,16 @@ public partial class ingame_buttons : MonoBehaviour
             // runtime operator rather than plain float arithmetic. For example, lane 1 with
             // offsetY at 0 gives 3.94 - 0.1 = 3.84.
             var cur17 = RuntimeServices.InvokeBinaryOperator("-",
-                GetCoinsStat(newOrc, "y"),
+                GetPositionAxis(newOrc, "y"),
                 0.1f);
-            SetCoinsStat(newOrc, "y", cur17);
+            SetPositionAxis(newOrc, "y", cur17);
         }
 
         // Both messages read the values back after every assignment, so the orc keeps the final
         // height, including any elite lift, and its lane z.
-        UnityRuntimeServices.Invoke(newOrc, "SendMessage", new object[] {"SetY", GetCoinsStat(newOrc, "y")}, typeof(MonoBehaviour));
+        UnityRuntimeServices.Invoke(newOrc, "SendMessage", new object[] {"SetY", GetPositionAxis(newOrc, "y")}, typeof(MonoBehaviour));
         UnityRuntimeServices.Invoke(newOrc, "SendMessage", new object[]
-            {"SetZ", GetCoinsStat(newOrc, "z")}, typeof(MonoBehaviour));
+            {"SetZ", GetPositionAxis(newOrc, "z")}, typeof(MonoBehaviour));
     }
 
     /// <summary>
@@ -122,48 +122,48 @@ public partial class ingame_buttons : MonoBehaviour
         }
 
         var cur2 = 25;
-        SetCoinsStat(newOgre, "x",
+        SetPositionAxis(newOgre, "x",
             cur2);
         if (orcY == 1)
         {
             var cur5 = 50;
-            SetCoinsStat(newOgre, "z", cur5);
+            SetPositionAxis(newOgre, "z", cur5);
             // Lanes use the same z steps as the heavy orc, but the ogre's heights differ, from
             // 4.65 in lane 1 down to -6.51 in lane 5, plus the lane offset.
             var cur6 = 4.65f + offsetY;
-            SetCoinsStat(newOgre, "y", cur6);
+            SetPositionAxis(newOgre, "y", cur6);
         }
         else if (orcY == 2)
         {
             var cur9 = 40;
-            SetCoinsStat(newOgre, "z", cur9);
+            SetPositionAxis(newOgre, "z", cur9);
             var cur10 = 1.84f + offsetY2;
-            SetCoinsStat(newOgre, "y", cur10);
+            SetPositionAxis(newOgre, "y", cur10);
         }
         else if (orcY == 3)
         {
             var cur11 = 30;
-            SetCoinsStat(newOgre, "z", cur11);
+            SetPositionAxis(newOgre, "z", cur11);
             var cur12 = -0.92f + offsetY3;
-            SetCoinsStat(newOgre, "y", cur12);
+            SetPositionAxis(newOgre, "y", cur12);
         }
         else if (orcY == 4)
         {
             var cur13 = 20;
-            SetCoinsStat(newOgre, "z", cur13);
+            SetPositionAxis(newOgre, "z", cur13);
             var cur14 = -3.71f + offsetY4;
-            SetCoinsStat(newOgre, "y", cur14);
+            SetPositionAxis(newOgre, "y", cur14);
         }
         else if (orcY == 5)
         {
             var cur15 = 10;
-            SetCoinsStat(newOgre, "z", cur15);
+            SetPositionAxis(newOgre, "z", cur15);
             var cur16 = -6.51f + offsetY5;
-            SetCoinsStat(newOgre, "y", cur16);
+            SetPositionAxis(newOgre, "y", cur16);
         }
 
-        UnityRuntimeServices.Invoke(newOgre, "SendMessage", new object[] {"SetY", GetCoinsStat(newOgre, "y")}, typeof(MonoBehaviour));
+        UnityRuntimeServices.Invoke(newOgre, "SendMessage", new object[] {"SetY", GetPositionAxis(newOgre, "y")}, typeof(MonoBehaviour));
         UnityRuntimeServices.Invoke(newOgre, "SendMessage", new object[]
-            {"SetZ", GetCoinsStat(newOgre, "z")}, typeof(MonoBehaviour));
+            {"SetZ", GetPositionAxis(newOgre, "z")}, typeof(MonoBehaviour));
     }
 }

@@ -31,35 +31,35 @@ public partial class ingame_buttons : MonoBehaviour
 			roll = UnityEngine.Random.Range(0, 100);
 			orc = ((roll >= 50) ? UnityEngine.Object.Instantiate(OrcDaVinciElite, new Vector3(0f, 0f, 0f), Quaternion.identity) : UnityEngine.Object.Instantiate(OrcDaVinci, new Vector3(0f, 0f, 0f), Quaternion.identity));
 		}
-		SetCoinsStat(orc, "x", 25);
+		SetPositionAxis(orc, "x", 25);
 		// x is the start, z the lane (50 down to 10, as in Add_ArmoredOrc) and y the lane's height.
 		// An orcY outside 1 to 5 leaves z and y at the spawn's 0, yet they are still sent below.
 		if (orcY == 1)
 		{
-			SetCoinsStat(orc, "z", 50);
-			SetCoinsStat(orc, "y", 6.07f + offsetY);
+			SetPositionAxis(orc, "z", 50);
+			SetPositionAxis(orc, "y", 6.07f + offsetY);
 		}
 		else if (orcY == 2)
 		{
-			SetCoinsStat(orc, "z", 40);
-			SetCoinsStat(orc, "y", 3.097f + offsetY2);
+			SetPositionAxis(orc, "z", 40);
+			SetPositionAxis(orc, "y", 3.097f + offsetY2);
 		}
 		else if (orcY == 3)
 		{
-			SetCoinsStat(orc, "z", 30);
-			SetCoinsStat(orc, "y", 0.54f + offsetY3);
+			SetPositionAxis(orc, "z", 30);
+			SetPositionAxis(orc, "y", 0.54f + offsetY3);
 		}
 		else if (orcY == 4)
 		{
-			SetCoinsStat(orc, "z", 20);
-			SetCoinsStat(orc, "y", -2.43f + offsetY4);
+			SetPositionAxis(orc, "z", 20);
+			SetPositionAxis(orc, "y", -2.43f + offsetY4);
 		}
 		else if (orcY == 5)
 		{
-			SetCoinsStat(orc, "z", 10);
-			SetCoinsStat(orc, "y", -5.2f + offsetY5);
+			SetPositionAxis(orc, "z", 10);
+			SetPositionAxis(orc, "y", -5.2f + offsetY5);
 		}
-		SendCoinsMessages(orc);
+		SendHeightAndLane(orc);
 	}
 
 	public virtual void Add_OrcSoldier(int orcY)
@@ -85,33 +85,33 @@ public partial class ingame_buttons : MonoBehaviour
 		{
 			orc = UnityEngine.Object.Instantiate(orcSoldierElite, new Vector3(0f, 0f, 0f), Quaternion.identity);
 		}
-		SetCoinsStat(orc, "x", 15);
+		SetPositionAxis(orc, "x", 15);
 		if (orcY == 1)
 		{
-			SetCoinsStat(orc, "z", 50);
-			SetCoinsStat(orc, "y", 4.38f + offsetY);
+			SetPositionAxis(orc, "z", 50);
+			SetPositionAxis(orc, "y", 4.38f + offsetY);
 		}
 		else if (orcY == 2)
 		{
-			SetCoinsStat(orc, "z", 40);
-			SetCoinsStat(orc, "y", 1.61f + offsetY2);
+			SetPositionAxis(orc, "z", 40);
+			SetPositionAxis(orc, "y", 1.61f + offsetY2);
 		}
 		else if (orcY == 3)
 		{
-			SetCoinsStat(orc, "z", 30);
-			SetCoinsStat(orc, "y", -1.19f + offsetY3);
+			SetPositionAxis(orc, "z", 30);
+			SetPositionAxis(orc, "y", -1.19f + offsetY3);
 		}
 		else if (orcY == 4)
 		{
-			SetCoinsStat(orc, "z", 20);
-			SetCoinsStat(orc, "y", -4f + offsetY4);
+			SetPositionAxis(orc, "z", 20);
+			SetPositionAxis(orc, "y", -4f + offsetY4);
 		}
 		else if (orcY == 5)
 		{
-			SetCoinsStat(orc, "z", 10);
-			SetCoinsStat(orc, "y", -6.8f + offsetY5);
+			SetPositionAxis(orc, "z", 10);
+			SetPositionAxis(orc, "y", -6.8f + offsetY5);
 		}
-		SendCoinsMessages(orc);
+		SendHeightAndLane(orc);
 	}
 
 	public virtual void Add_Dragon(int orcY)
@@ -139,71 +139,71 @@ public partial class ingame_buttons : MonoBehaviour
 				dragon = UnityEngine.Object.Instantiate(DragonElite2, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			}
 		}
-		SetCoinsStat(dragon, "x", 25);
+		SetPositionAxis(dragon, "x", 25);
 		if (orcY == 1)
 		{
-			SetCoinsStat(dragon, "z", 50);
-			SetCoinsStat(dragon, "y", 5.49f + offsetY);
+			SetPositionAxis(dragon, "z", 50);
+			SetPositionAxis(dragon, "y", 5.49f + offsetY);
 		}
 		else if (orcY == 2)
 		{
-			SetCoinsStat(dragon, "z", 40);
-			SetCoinsStat(dragon, "y", 2.81f + offsetY2);
+			SetPositionAxis(dragon, "z", 40);
+			SetPositionAxis(dragon, "y", 2.81f + offsetY2);
 		}
 		else if (orcY == 3)
 		{
-			SetCoinsStat(dragon, "z", 30);
-			SetCoinsStat(dragon, "y", 0.012f + offsetY3);
+			SetPositionAxis(dragon, "z", 30);
+			SetPositionAxis(dragon, "y", 0.012f + offsetY3);
 		}
 		else if (orcY == 4)
 		{
-			SetCoinsStat(dragon, "z", 20);
-			SetCoinsStat(dragon, "y", -2.79f + offsetY4);
+			SetPositionAxis(dragon, "z", 20);
+			SetPositionAxis(dragon, "y", -2.79f + offsetY4);
 		}
 		else if (orcY == 5)
 		{
-			SetCoinsStat(dragon, "z", 10);
-			SetCoinsStat(dragon, "y", -5.64f + offsetY5);
+			SetPositionAxis(dragon, "z", 10);
+			SetPositionAxis(dragon, "y", -5.64f + offsetY5);
 		}
-		SendCoinsMessages(dragon);
+		SendHeightAndLane(dragon);
 	}
 
 	/// <summary>
 	/// Writes one axis of the spawned enemy's transform.position by name: x the start, z the lane
 	/// and y the height. Every spawner but Add_ArmoredOrc places its enemy through here.
 	/// </summary>
-	private static void SetCoinsStat(object unit, string statName, object value)
+	private static void SetPositionAxis(object unit, string axis, object value)
 	{
-		object stats = UnityRuntimeServices.GetProperty(unit, "transform");
-		object coins = UnityRuntimeServices.GetProperty(stats, "position");
-		RuntimeServices.SetProperty(coins, statName, value);
+		object unitTransform = UnityRuntimeServices.GetProperty(unit, "transform");
+		object position = UnityRuntimeServices.GetProperty(unitTransform, "position");
+		RuntimeServices.SetProperty(position, axis, value);
 		// position is a value type, so the changed copy must be written back in this order, inner
 		// to outer, or the change is lost.
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[2]
 		{
-			new UnityRuntimeServices.MemberValueTypeChange(stats, "position", coins),
-			new UnityRuntimeServices.MemberValueTypeChange(unit, "transform", stats)
+			new UnityRuntimeServices.MemberValueTypeChange(unitTransform, "position", position),
+			new UnityRuntimeServices.MemberValueTypeChange(unit, "transform", unitTransform)
 		});
 	}
 
-	private static object GetCoinsStat(object unit, string statName)
+	private static object GetPositionAxis(object unit, string axis)
 	{
-		return UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(unit, "transform"), "position"), statName);
+		return UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(unit, "transform"), "position"), axis);
 	}
 
-	private static void SendCoinsMessages(object unit)
+	private static void SendHeightAndLane(object unit)
 	{
 		// SetY is sent the height and SetZ the lane, so the enemy keeps both; x is set but never
 		// sent here.
 		UnityRuntimeServices.Invoke(unit, "SendMessage", new object[2]
 		{
 			"SetY",
-			GetCoinsStat(unit, "y")
+			GetPositionAxis(unit, "y")
 		}, typeof(MonoBehaviour));
 		UnityRuntimeServices.Invoke(unit, "SendMessage", new object[2]
 		{
 			"SetZ",
-			GetCoinsStat(unit, "z")
+			GetPositionAxis(unit, "z")
 		}, typeof(MonoBehaviour));
 	}
 }

@@ -30,48 +30,36 @@ public partial class ingame_buttons : MonoBehaviour
             }
         }
 
-        var cur2 = 25;
         // The start x is 25 in every lane and variant, while z and y vary by lane.
-        SetPositionAxis(newOrc, "x",
-            cur2);
+        SetPositionAxis(newOrc, "x", 25);
         // The lane z falls by 10 per lane, from 50 in lane 1 to 10 in lane 5 (as in
         // Add_ArmoredOrc). The height y falls from 3.94 to -7.2, each plus that lane's own offset
         // field. If orcY is outside 1 to 5, no branch runs, so z and y stay 0 while the messages
         // are still sent.
         if (orcY == 1)
         {
-            var cur5 = 50;
-            SetPositionAxis(newOrc, "z", cur5);
-            var cur6 = 3.94f + offsetY;
-            SetPositionAxis(newOrc, "y", cur6);
+            SetPositionAxis(newOrc, "z", 50);
+            SetPositionAxis(newOrc, "y", 3.94f + offsetY);
         }
         else if (orcY == 2)
         {
-            var cur9 = 40;
-            SetPositionAxis(newOrc, "z", cur9);
-            var cur10 = 1.17f + offsetY2;
-            SetPositionAxis(newOrc, "y", cur10);
+            SetPositionAxis(newOrc, "z", 40);
+            SetPositionAxis(newOrc, "y", 1.17f + offsetY2);
         }
         else if (orcY == 3)
         {
-            var cur11 = 30;
-            SetPositionAxis(newOrc, "z", cur11);
-            var cur12 = -1.6f + offsetY3;
-            SetPositionAxis(newOrc, "y", cur12);
+            SetPositionAxis(newOrc, "z", 30);
+            SetPositionAxis(newOrc, "y", -1.6f + offsetY3);
         }
         else if (orcY == 4)
         {
-            var cur13 = 20;
-            SetPositionAxis(newOrc, "z", cur13);
-            var cur14 = -4.41f + offsetY4;
-            SetPositionAxis(newOrc, "y", cur14);
+            SetPositionAxis(newOrc, "z", 20);
+            SetPositionAxis(newOrc, "y", -4.41f + offsetY4);
         }
         else if (orcY == 5)
         {
-            var cur15 = 10;
-            SetPositionAxis(newOrc, "z", cur15);
-            var cur16 = -7.2f + offsetY5;
-            SetPositionAxis(newOrc, "y", cur16);
+            SetPositionAxis(newOrc, "z", 10);
+            SetPositionAxis(newOrc, "y", -7.2f + offsetY5);
         }
 
         // cur1 keeps its default 0 when GAME_LEVEL is 14 or below, so this lift applies only to an
@@ -82,10 +70,9 @@ public partial class ingame_buttons : MonoBehaviour
             // y is read back as an untyped object, so the subtraction goes through the
             // runtime operator rather than plain float arithmetic. For example, lane 1 with
             // offsetY at 0 gives 3.94 - 0.1 = 3.84.
-            var cur17 = RuntimeServices.InvokeBinaryOperator("-",
+            SetPositionAxis(newOrc, "y", RuntimeServices.InvokeBinaryOperator("-",
                 GetPositionAxis(newOrc, "y"),
-                0.1f);
-            SetPositionAxis(newOrc, "y", cur17);
+                0.1f));
         }
 
         // Both messages read the values back after every assignment, so the orc keeps the final
@@ -121,45 +108,33 @@ public partial class ingame_buttons : MonoBehaviour
             }
         }
 
-        var cur2 = 25;
-        SetPositionAxis(newOgre, "x",
-            cur2);
+        SetPositionAxis(newOgre, "x", 25);
         if (orcY == 1)
         {
-            var cur5 = 50;
-            SetPositionAxis(newOgre, "z", cur5);
+            SetPositionAxis(newOgre, "z", 50);
             // Lanes use the same z steps as the heavy orc, but the ogre's heights differ, from
             // 4.65 in lane 1 down to -6.51 in lane 5, plus the lane offset.
-            var cur6 = 4.65f + offsetY;
-            SetPositionAxis(newOgre, "y", cur6);
+            SetPositionAxis(newOgre, "y", 4.65f + offsetY);
         }
         else if (orcY == 2)
         {
-            var cur9 = 40;
-            SetPositionAxis(newOgre, "z", cur9);
-            var cur10 = 1.84f + offsetY2;
-            SetPositionAxis(newOgre, "y", cur10);
+            SetPositionAxis(newOgre, "z", 40);
+            SetPositionAxis(newOgre, "y", 1.84f + offsetY2);
         }
         else if (orcY == 3)
         {
-            var cur11 = 30;
-            SetPositionAxis(newOgre, "z", cur11);
-            var cur12 = -0.92f + offsetY3;
-            SetPositionAxis(newOgre, "y", cur12);
+            SetPositionAxis(newOgre, "z", 30);
+            SetPositionAxis(newOgre, "y", -0.92f + offsetY3);
         }
         else if (orcY == 4)
         {
-            var cur13 = 20;
-            SetPositionAxis(newOgre, "z", cur13);
-            var cur14 = -3.71f + offsetY4;
-            SetPositionAxis(newOgre, "y", cur14);
+            SetPositionAxis(newOgre, "z", 20);
+            SetPositionAxis(newOgre, "y", -3.71f + offsetY4);
         }
         else if (orcY == 5)
         {
-            var cur15 = 10;
-            SetPositionAxis(newOgre, "z", cur15);
-            var cur16 = -6.51f + offsetY5;
-            SetPositionAxis(newOgre, "y", cur16);
+            SetPositionAxis(newOgre, "z", 10);
+            SetPositionAxis(newOgre, "y", -6.51f + offsetY5);
         }
 
         UnityRuntimeServices.Invoke(newOgre, "SendMessage", new object[] {"SetY", GetPositionAxis(newOgre, "y")}, typeof(MonoBehaviour));

@@ -7,7 +7,7 @@ public partial class ingame_buttons : MonoBehaviour
     public virtual void Add_HeavyOrc(int orcY)
     {
         object newOrc;
-        var cur1 = default(int);
+        var roll = default(int);
         // Up to level 14 only the plain heavy orc spawns. From level 15 on, Random.Range(0, 100)
         // gives an int from 0 to 99, so values below 50 keep the plain orc and the elite appears
         // with one chance in two.
@@ -19,8 +19,8 @@ public partial class ingame_buttons : MonoBehaviour
         }
         else
         {
-            cur1 = UnityEngine.Random.Range(0, 100);
-            if (cur1 < 50)
+            roll = UnityEngine.Random.Range(0, 100);
+            if (roll < 50)
             {
                 newOrc = Object.Instantiate(HeavyOrc, new Vector3(0f, 0f, 0f), Quaternion.identity);
             }
@@ -62,10 +62,10 @@ public partial class ingame_buttons : MonoBehaviour
             SetPositionAxis(newOrc, "y", -7.2f + offsetY5);
         }
 
-        // cur1 keeps its default 0 when GAME_LEVEL is 14 or below, so this lift applies only to an
+        // roll keeps its default 0 when GAME_LEVEL is 14 or below, so this lift applies only to an
         // elite spawned on a later level. It must run after the lane block, because it adjusts the
         // height y that block just set.
-        if (cur1 >= 50)
+        if (roll >= 50)
         {
             // y is read back as an untyped object, so the subtraction goes through the
             // runtime operator rather than plain float arithmetic. For example, lane 1 with
@@ -83,13 +83,13 @@ public partial class ingame_buttons : MonoBehaviour
     }
 
     /// <summary>
-    /// Unlike Add_HeavyOrc, the roll is made on every call, so cur1 is set even when GAME_LEVEL is
+    /// Unlike Add_HeavyOrc, the roll is made on every call, so roll is set even when GAME_LEVEL is
     /// 16 or below. Nothing after the spawn reads it, so no lift of the height is tied to the black
     /// variant.
     /// </summary>
     public virtual void AddOgre(int orcY)
     {
-        var cur1 = UnityEngine.Random.Range(0, 100);
+        var roll = UnityEngine.Random.Range(0, 100);
         object newOgre;
         // The ogre's mixing starts after level 16, not 14.
         if (GAME_LEVEL <= 16)
@@ -98,7 +98,7 @@ public partial class ingame_buttons : MonoBehaviour
         }
         else
         {
-            if (cur1 < 50)
+            if (roll < 50)
             {
                 newOgre = Object.Instantiate(Ogre, new Vector3(0f, 0f, 0f), Quaternion.identity);
             }

@@ -33,10 +33,9 @@ public partial class ingame_buttons : MonoBehaviour
 		}
 		// The start x is 25 in every lane and for both archer kinds. It is set before the lane
 		// branch, so it applies even when orcY is out of range.
-		int damage = 25;
 		object damageMover = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
 		object damageAI = UnityScript.Lang.UnityRuntimeServices.GetProperty(damageMover, "position");
-		Boo.Lang.Runtime.RuntimeServices.SetProperty(damageAI, "x", damage);
+		Boo.Lang.Runtime.RuntimeServices.SetProperty(damageAI, "x", 25);
 		// PropagateValueTypeChanges writes the modified copies back up the chain, position into
 		// transform and then transform into orc. Without it a value-type member would only change
 		// a local copy and the x would be lost.
@@ -48,10 +47,9 @@ public partial class ingame_buttons : MonoBehaviour
 		{
 			// The lane z falls by 10 per lane, from 50 in lane 1 to 10 in lane 5. Elite and plain
 			// archers get the same values here.
-			int hp = 50;
 			object hpMover = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
 			object hpAI = UnityScript.Lang.UnityRuntimeServices.GetProperty(hpMover, "position");
-			Boo.Lang.Runtime.RuntimeServices.SetProperty(hpAI, "z", hp);
+			Boo.Lang.Runtime.RuntimeServices.SetProperty(hpAI, "z", 50);
 			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(hpMover, "position", hpAI), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", hpMover) });
 			// Lane 1 is the highest lane. Each lane adds its own offset field, so tuning offsetY
 			// moves only this lane. For example, with offsetY at 0.5 the archer sits at 4.78.
@@ -63,10 +61,9 @@ public partial class ingame_buttons : MonoBehaviour
 		}
 		else if (orcY == 2)
 		{
-			int hp = 40;
 			object hpMover = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
 			object hpAI = UnityScript.Lang.UnityRuntimeServices.GetProperty(hpMover, "position");
-			Boo.Lang.Runtime.RuntimeServices.SetProperty(hpAI, "z", hp);
+			Boo.Lang.Runtime.RuntimeServices.SetProperty(hpAI, "z", 40);
 			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(hpMover, "position", hpAI), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", hpMover) });
 			// Lane 2 base is 1.48 and uses offsetY2. The bases step down about 2.8 per lane, 4.28,
 			// 1.48, -1.31, -4.08, -6.88, though not exactly evenly.
@@ -78,10 +75,9 @@ public partial class ingame_buttons : MonoBehaviour
 		}
 		else if (orcY == 3)
 		{
-			int hp = 30;
 			object hpMover = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
 			object hpAI = UnityScript.Lang.UnityRuntimeServices.GetProperty(hpMover, "position");
-			Boo.Lang.Runtime.RuntimeServices.SetProperty(hpAI, "z", hp);
+			Boo.Lang.Runtime.RuntimeServices.SetProperty(hpAI, "z", 30);
 			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(hpMover, "position", hpAI), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", hpMover) });
 			float posY = -1.31f + offsetY3;
 			object posMover = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
@@ -91,10 +87,9 @@ public partial class ingame_buttons : MonoBehaviour
 		}
 		else if (orcY == 4)
 		{
-			int hp = 20;
 			object hpMover = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
 			object hpAI = UnityScript.Lang.UnityRuntimeServices.GetProperty(hpMover, "position");
-			Boo.Lang.Runtime.RuntimeServices.SetProperty(hpAI, "z", hp);
+			Boo.Lang.Runtime.RuntimeServices.SetProperty(hpAI, "z", 20);
 			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(hpMover, "position", hpAI), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", hpMover) });
 			float posY = -4.08f + offsetY4;
 			object posMover = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
@@ -104,10 +99,9 @@ public partial class ingame_buttons : MonoBehaviour
 		}
 		else if (orcY == 5)
 		{
-			int hp = 10;
 			object hpMover = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
 			object hpAI = UnityScript.Lang.UnityRuntimeServices.GetProperty(hpMover, "position");
-			Boo.Lang.Runtime.RuntimeServices.SetProperty(hpAI, "z", hp);
+			Boo.Lang.Runtime.RuntimeServices.SetProperty(hpAI, "z", 10);
 			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(hpMover, "position", hpAI), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", hpMover) });
 			float posY = -6.88f + offsetY5;
 			object posMover = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");

@@ -33,13 +33,13 @@ public partial class ingame_buttons : MonoBehaviour
 		}
 		// The start x is 25 in every lane and for both archer kinds. It is set before the lane
 		// branch, so it applies even when orcY is out of range.
-		object damageMover = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
-		object damageAI = UnityScript.Lang.UnityRuntimeServices.GetProperty(damageMover, "position");
-		Boo.Lang.Runtime.RuntimeServices.SetProperty(damageAI, "x", 25);
+		object startTransform = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
+		object startPosition = UnityScript.Lang.UnityRuntimeServices.GetProperty(startTransform, "position");
+		Boo.Lang.Runtime.RuntimeServices.SetProperty(startPosition, "x", 25);
 		// PropagateValueTypeChanges writes the modified copies back up the chain, position into
 		// transform and then transform into orc. Without it a value-type member would only change
 		// a local copy and the x would be lost.
-		UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(damageMover, "position", damageAI), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", damageMover) });
+		UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(startTransform, "position", startPosition), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", startTransform) });
 		// Each lane sets the lane z first and then the height y. Every write reads transform and
 		// position again and propagates the change before the next write, so no step works on a
 		// stale copy.
@@ -47,67 +47,67 @@ public partial class ingame_buttons : MonoBehaviour
 		{
 			// The lane z falls by 10 per lane, from 50 in lane 1 to 10 in lane 5. Elite and plain
 			// archers get the same values here.
-			object hpMover = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
-			object hpAI = UnityScript.Lang.UnityRuntimeServices.GetProperty(hpMover, "position");
-			Boo.Lang.Runtime.RuntimeServices.SetProperty(hpAI, "z", 50);
-			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(hpMover, "position", hpAI), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", hpMover) });
+			object laneTransform = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
+			object lanePosition = UnityScript.Lang.UnityRuntimeServices.GetProperty(laneTransform, "position");
+			Boo.Lang.Runtime.RuntimeServices.SetProperty(lanePosition, "z", 50);
+			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(laneTransform, "position", lanePosition), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", laneTransform) });
 			// Lane 1 is the highest lane. Each lane adds its own offset field, so tuning offsetY
 			// moves only this lane. For example, with offsetY at 0.5 the archer sits at 4.78.
 			float posY = 4.28f + offsetY;
-			object posMover = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
-			object posAI = UnityScript.Lang.UnityRuntimeServices.GetProperty(posMover, "position");
-			Boo.Lang.Runtime.RuntimeServices.SetProperty(posAI, "y", posY);
-			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(posMover, "position", posAI), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", posMover) });
+			object heightTransform = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
+			object heightPosition = UnityScript.Lang.UnityRuntimeServices.GetProperty(heightTransform, "position");
+			Boo.Lang.Runtime.RuntimeServices.SetProperty(heightPosition, "y", posY);
+			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(heightTransform, "position", heightPosition), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", heightTransform) });
 		}
 		else if (orcY == 2)
 		{
-			object hpMover = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
-			object hpAI = UnityScript.Lang.UnityRuntimeServices.GetProperty(hpMover, "position");
-			Boo.Lang.Runtime.RuntimeServices.SetProperty(hpAI, "z", 40);
-			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(hpMover, "position", hpAI), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", hpMover) });
+			object laneTransform = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
+			object lanePosition = UnityScript.Lang.UnityRuntimeServices.GetProperty(laneTransform, "position");
+			Boo.Lang.Runtime.RuntimeServices.SetProperty(lanePosition, "z", 40);
+			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(laneTransform, "position", lanePosition), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", laneTransform) });
 			// Lane 2 base is 1.48 and uses offsetY2. The bases step down about 2.8 per lane, 4.28,
 			// 1.48, -1.31, -4.08, -6.88, though not exactly evenly.
 			float posY = 1.48f + offsetY2;
-			object posMover = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
-			object posAI = UnityScript.Lang.UnityRuntimeServices.GetProperty(posMover, "position");
-			Boo.Lang.Runtime.RuntimeServices.SetProperty(posAI, "y", posY);
-			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(posMover, "position", posAI), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", posMover) });
+			object heightTransform = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
+			object heightPosition = UnityScript.Lang.UnityRuntimeServices.GetProperty(heightTransform, "position");
+			Boo.Lang.Runtime.RuntimeServices.SetProperty(heightPosition, "y", posY);
+			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(heightTransform, "position", heightPosition), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", heightTransform) });
 		}
 		else if (orcY == 3)
 		{
-			object hpMover = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
-			object hpAI = UnityScript.Lang.UnityRuntimeServices.GetProperty(hpMover, "position");
-			Boo.Lang.Runtime.RuntimeServices.SetProperty(hpAI, "z", 30);
-			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(hpMover, "position", hpAI), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", hpMover) });
+			object laneTransform = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
+			object lanePosition = UnityScript.Lang.UnityRuntimeServices.GetProperty(laneTransform, "position");
+			Boo.Lang.Runtime.RuntimeServices.SetProperty(lanePosition, "z", 30);
+			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(laneTransform, "position", lanePosition), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", laneTransform) });
 			float posY = -1.31f + offsetY3;
-			object posMover = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
-			object posAI = UnityScript.Lang.UnityRuntimeServices.GetProperty(posMover, "position");
-			Boo.Lang.Runtime.RuntimeServices.SetProperty(posAI, "y", posY);
-			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(posMover, "position", posAI), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", posMover) });
+			object heightTransform = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
+			object heightPosition = UnityScript.Lang.UnityRuntimeServices.GetProperty(heightTransform, "position");
+			Boo.Lang.Runtime.RuntimeServices.SetProperty(heightPosition, "y", posY);
+			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(heightTransform, "position", heightPosition), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", heightTransform) });
 		}
 		else if (orcY == 4)
 		{
-			object hpMover = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
-			object hpAI = UnityScript.Lang.UnityRuntimeServices.GetProperty(hpMover, "position");
-			Boo.Lang.Runtime.RuntimeServices.SetProperty(hpAI, "z", 20);
-			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(hpMover, "position", hpAI), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", hpMover) });
+			object laneTransform = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
+			object lanePosition = UnityScript.Lang.UnityRuntimeServices.GetProperty(laneTransform, "position");
+			Boo.Lang.Runtime.RuntimeServices.SetProperty(lanePosition, "z", 20);
+			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(laneTransform, "position", lanePosition), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", laneTransform) });
 			float posY = -4.08f + offsetY4;
-			object posMover = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
-			object posAI = UnityScript.Lang.UnityRuntimeServices.GetProperty(posMover, "position");
-			Boo.Lang.Runtime.RuntimeServices.SetProperty(posAI, "y", posY);
-			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(posMover, "position", posAI), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", posMover) });
+			object heightTransform = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
+			object heightPosition = UnityScript.Lang.UnityRuntimeServices.GetProperty(heightTransform, "position");
+			Boo.Lang.Runtime.RuntimeServices.SetProperty(heightPosition, "y", posY);
+			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(heightTransform, "position", heightPosition), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", heightTransform) });
 		}
 		else if (orcY == 5)
 		{
-			object hpMover = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
-			object hpAI = UnityScript.Lang.UnityRuntimeServices.GetProperty(hpMover, "position");
-			Boo.Lang.Runtime.RuntimeServices.SetProperty(hpAI, "z", 10);
-			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(hpMover, "position", hpAI), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", hpMover) });
+			object laneTransform = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
+			object lanePosition = UnityScript.Lang.UnityRuntimeServices.GetProperty(laneTransform, "position");
+			Boo.Lang.Runtime.RuntimeServices.SetProperty(lanePosition, "z", 10);
+			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(laneTransform, "position", lanePosition), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", laneTransform) });
 			float posY = -6.88f + offsetY5;
-			object posMover = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
-			object posAI = UnityScript.Lang.UnityRuntimeServices.GetProperty(posMover, "position");
-			Boo.Lang.Runtime.RuntimeServices.SetProperty(posAI, "y", posY);
-			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(posMover, "position", posAI), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", posMover) });
+			object heightTransform = UnityScript.Lang.UnityRuntimeServices.GetProperty(orc, "transform");
+			object heightPosition = UnityScript.Lang.UnityRuntimeServices.GetProperty(heightTransform, "position");
+			Boo.Lang.Runtime.RuntimeServices.SetProperty(heightPosition, "y", posY);
+			UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(heightTransform, "position", heightPosition), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(orc, "transform", heightTransform) });
 		}
 		// These reads go back through transform and position after the lane branch, so an
 		// out-of-range lane passes on the spawn's 0. The height is sent before the lane z.

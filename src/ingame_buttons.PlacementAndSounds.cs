@@ -496,50 +496,39 @@ public partial class ingame_buttons : MonoBehaviour
 		// Bomb, the water tiles and the units of that lane have), and sets y from a base plus that
 		// lane's offset. For example, lane 3 with offsetY3 = 0 gives z = 30 and y = -0.96. A lane
 		// outside 1..5 keeps only the x change, so the orc stays at y = 0 and z = 0.
-		float posp = 15;
 		Vector3 orcPos = newOrc.transform.position;
-		orcPos.x = posp;
+		orcPos.x = 15;
 		newOrc.transform.position = orcPos;
 		if(orcY == 1){
-		float poss = 50;
-		orcPos.z = poss;
-		float posf = 4.6f + offsetY;
+		orcPos.z = 50;
 		
-		orcPos.y = posf;
+		orcPos.y = 4.6f + offsetY;
 		newOrc.transform.position = orcPos;
 		} 
 		else if(orcY == 2){
-		float spo = 40;
-		orcPos.z = spo;
-		float spf = 1.8f + offsetY2;
+		orcPos.z = 40;
 		
-		orcPos.y = spf;
+		orcPos.y = 1.8f + offsetY2;
 		newOrc.transform.position = orcPos;
 		}
 		else if(orcY == 3){
-		float teo = 30;
-		orcPos.z = teo;
-		float tef = -0.96f + offsetY3;
+		orcPos.z = 30;
 		
-		orcPos.y = tef;
+		orcPos.y = -0.96f + offsetY3;
 		newOrc.transform.position = orcPos;
 		}
 		
 		else if(orcY == 4){
-		float cef = 20;
-		orcPos.z = cef;
-		float con = -3.79f + offsetY4;
+		orcPos.z = 20;
 		
-		orcPos.y = con;
+		orcPos.y = -3.79f + offsetY4;
 		newOrc.transform.position = orcPos;
 		}
 		
 		else if(orcY == 5){
-		float quin = 10;
-		orcPos.z = quin;
-		float six = -6.56f + offsetY5;
+		orcPos.z = 10;
 		
-		orcPos.y = six;
+		orcPos.y = -6.56f + offsetY5;
 		newOrc.transform.position = orcPos;
 		}
 		

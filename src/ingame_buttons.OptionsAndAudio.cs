@@ -7,7 +7,6 @@ public partial class ingame_buttons : MonoBehaviour
 {
     public virtual void do_Options()
     {
-        bool lv = true;
         alpha_color += 0.5f * Time.deltaTime;
         // The overlay fades in at 0.5 alpha per second and caps at 0.6 after about 1.2 s. Once
         // capped, time is nearly stopped on every frame rather than set to zero.
@@ -18,15 +17,10 @@ public partial class ingame_buttons : MonoBehaviour
         }
         GUI.skin.font = font3;
         Color value = GUI.color;
-        float num = alpha_color;
-        Color value2 = new Color(value.r, value.g, value.b, num);
-        GUI.color = value2;
+        GUI.color = new Color(value.r, value.g, value.b, alpha_color);
         GUI.DrawTexture(new Rect(0f, 0f, 1024f, 768f), myBlack);
-        float num2 = 1f;
         Color value3 = GUI.color;
-        float num3 = num2;
-        Color value4 = new Color(value3.r, value3.g, value3.b, num3);
-        GUI.color = value4;
+        GUI.color = new Color(value3.r, value3.g, value3.b, 1f);
         GUI.DrawTexture(new Rect(154f, 96f, 716f, 556f), options_window);
         int num4 = 0;
         // Hover uses bottom-origin input coordinates. y 24..148 is GUI y 620..744, inside the back
@@ -85,7 +79,7 @@ public partial class ingame_buttons : MonoBehaviour
         GUI.DrawTexture(new Rect(423f, 259f, 291f, 35f), slider);
         GUI.DrawTexture(new Rect(423f, 405f, 291f, 35f), slider);
         GUI.DrawTexture(new Rect(429f, 495f, 80f, 82f), empty_checkbox);
-        if (Screen.fullScreen == lv)
+        if (Screen.fullScreen)
         {
             GUI.DrawTexture(new Rect(421f, 492f, 93f, 78f), dagger_checkbox);
         }
@@ -99,7 +93,7 @@ public partial class ingame_buttons : MonoBehaviour
             // the newly chosen mode.
             Screen.SetResolution(1024, 768, newFullScreen);
             int value5 = 0;
-            if (newFullScreen == lv)
+            if (newFullScreen)
             {
                 value5 = 1;
             }
@@ -121,8 +115,7 @@ public partial class ingame_buttons : MonoBehaviour
             PlayClick();
             // A missing Gore key reads as 0, so the first click turns gore on. Any nonzero value
             // turns it off.
-            int value6 = PlayerPrefs.GetInt("Gore");
-            if (value6 == 0)
+            if (PlayerPrefs.GetInt("Gore") == 0)
             {
                 goreCheck = 1;
             }
@@ -138,22 +131,18 @@ public partial class ingame_buttons : MonoBehaviour
         GUI.DrawTexture(new Rect(num6 + soundX, 370f, 35f, 90f), bar_to_slide);
         if (Input.GetButton("Fire1"))
         {
-            Vector3 mousePosition = Input.mousePosition;
             // A drag is caught within 60 px either side of the knob's current 35 px width, so the
             // hit zone moves with the knob.
-            if (!(mousePosition.x < (num6 + volumeX) - 60f))
+            if (!(Input.mousePosition.x < (num6 + volumeX) - 60f))
             {
-                Vector3 mousePosition2 = Input.mousePosition;
-                if (!(mousePosition2.x > ((478f + volumeX) + 60f)))
+                if (!(Input.mousePosition.x > ((478f + volumeX) + 60f)))
                 {
-                    Vector3 mousePosition3 = Input.mousePosition;
                     // Input y is measured from the bottom. Here 454..544 maps to GUI y 224..314 on
                     // a 768-high screen, which matches the music knob drawn at y 224 with height
                     // 90.
-                    if (!(mousePosition3.y < 454f))
+                    if (!(Input.mousePosition.y < 454f))
                     {
-                        Vector3 mousePosition4 = Input.mousePosition;
-                        if (!(mousePosition4.y > 544f))
+                        if (!(Input.mousePosition.y > 544f))
                         {
                             // Knob offset is the pointer x minus 459, clamped to 0..219, then
                             // divided by 219. For example, x 568.5 gives 109.5, which gives a
@@ -177,19 +166,15 @@ public partial class ingame_buttons : MonoBehaviour
                 }
             }
             {
-                Vector3 mousePosition5 = Input.mousePosition;
-                if (!(mousePosition5.x < (num6 + soundX) - 60f))
+                if (!(Input.mousePosition.x < (num6 + soundX) - 60f))
                 {
-                    Vector3 mousePosition6 = Input.mousePosition;
-                    if (!(mousePosition6.x > ((478f + soundX) + 60f)))
+                    if (!(Input.mousePosition.x > ((478f + soundX) + 60f)))
                     {
-                        Vector3 mousePosition7 = Input.mousePosition;
                         // The band 308..398 from the bottom maps to GUI y 370..460, which matches
                         // the effects knob drawn at y 370.
-                        if (!(mousePosition7.y < 308f))
+                        if (!(Input.mousePosition.y < 308f))
                         {
-                            Vector3 mousePosition8 = Input.mousePosition;
-                            if (!(mousePosition8.y > 398f))
+                            if (!(Input.mousePosition.y > 398f))
                             {
                                 soundX = Input.mousePosition.x - 459f;
                                 if (!(soundX >= 0f))
@@ -234,10 +219,9 @@ public partial class ingame_buttons : MonoBehaviour
         objects = GameObject.FindGameObjectsWithTag("coin");
         Vector3 screenPosition;
         int num = 0;
-        GameObject[] gameObjectArray = objects;
-        for (int i = gameObjectArray.Length; num < i; num = checked(num + 1))
+        for (int i = objects.Length; num < i; num = checked(num + 1))
         {
-            screenPosition = MainCamera.WorldToScreenPoint(gameObjectArray[num].transform.position);
+            screenPosition = MainCamera.WorldToScreenPoint(objects[num].transform.position);
             // Screen points have their y measured from the bottom, so y is flipped against
             // Screen.height. The 50x50 icon is centred on the coin.
             GUI.DrawTexture(new Rect(screenPosition.x - 25f, Screen.height - screenPosition.y - 25f, 50f, 50f), coinTexture);

@@ -16,13 +16,13 @@ public partial class ingame_buttons : MonoBehaviour
             Time.timeScale = 0.001f;
         }
         GUI.skin.font = font3;
-        Color value = GUI.color;
-        GUI.color = new Color(value.r, value.g, value.b, alpha_color);
+        Color overlayColor = GUI.color;
+        GUI.color = new Color(overlayColor.r, overlayColor.g, overlayColor.b, alpha_color);
         GUI.DrawTexture(new Rect(0f, 0f, 1024f, 768f), myBlack);
-        Color value3 = GUI.color;
-        GUI.color = new Color(value3.r, value3.g, value3.b, 1f);
+        Color windowColor = GUI.color;
+        GUI.color = new Color(windowColor.r, windowColor.g, windowColor.b, 1f);
         GUI.DrawTexture(new Rect(154f, 96f, 716f, 556f), options_window);
-        int num4 = 0;
+        int backHover = 0;
         // Hover uses bottom-origin input coordinates. y 24..148 is GUI y 620..744, inside the back
         // button drawn at 638..762.
         if (!(Input.mousePosition.x < 204f))
@@ -33,12 +33,12 @@ public partial class ingame_buttons : MonoBehaviour
                 {
                     if (!(Input.mousePosition.y > 148f))
                     {
-                        num4 = 1;
+                        backHover = 1;
                     }
                 }
             }
         }
-        if (num4 == 0)
+        if (backHover == 0)
         {
             GUI.DrawTexture(new Rect(204f, 638f, 308f, 124f), button_back_normal);
         }
@@ -46,7 +46,7 @@ public partial class ingame_buttons : MonoBehaviour
         {
             GUI.DrawTexture(new Rect(204f, 638f, 308f, 124f), button_back_highlight);
         }
-        int num5 = 0;
+        int mainMenuHover = 0;
         if (!(Input.mousePosition.x < 535f))
         {
             if (!(Input.mousePosition.x > 843f))
@@ -55,12 +55,12 @@ public partial class ingame_buttons : MonoBehaviour
                 {
                     if (!(Input.mousePosition.y > 148f))
                     {
-                        num5 = 1;
+                        mainMenuHover = 1;
                     }
                 }
             }
         }
-        if (num5 == 0)
+        if (mainMenuHover == 0)
         {
             GUI.DrawTexture(new Rect(535f, 638f, 308f, 124f), MainMenu_Normal);
         }
@@ -92,17 +92,17 @@ public partial class ingame_buttons : MonoBehaviour
             // The resolution is always reset to 1024x768, the size the overlay layout assumes, in
             // the newly chosen mode.
             Screen.SetResolution(1024, 768, newFullScreen);
-            int value5 = 0;
+            int fullscreenCheck = 0;
             if (newFullScreen)
             {
-                value5 = 1;
+                fullscreenCheck = 1;
             }
             else
             {
-                value5 = 0;
+                fullscreenCheck = 0;
             }
             // Fullscreen is stored as 1 or 0.
-            PlayerPrefs.SetInt("fullscreen_check", value5);
+            PlayerPrefs.SetInt("fullscreen_check", fullscreenCheck);
         }
         GUI.DrawTexture(new Rect(663f, 495f, 80f, 82f), empty_checkbox);
         int goreCheck = PlayerPrefs.GetInt("Gore");
@@ -126,14 +126,14 @@ public partial class ingame_buttons : MonoBehaviour
             PlayerPrefs.SetInt("Gore", goreCheck);
             Show_Level();
         }
-        float num6 = 443f;
-        GUI.DrawTexture(new Rect(num6 + volumeX, 224f, 35f, 90f), bar_to_slide);
-        GUI.DrawTexture(new Rect(num6 + soundX, 370f, 35f, 90f), bar_to_slide);
+        float knobBaseX = 443f;
+        GUI.DrawTexture(new Rect(knobBaseX + volumeX, 224f, 35f, 90f), bar_to_slide);
+        GUI.DrawTexture(new Rect(knobBaseX + soundX, 370f, 35f, 90f), bar_to_slide);
         if (Input.GetButton("Fire1"))
         {
             // A drag is caught within 60 px either side of the knob's current 35 px width, so the
             // hit zone moves with the knob.
-            if (!(Input.mousePosition.x < (num6 + volumeX) - 60f))
+            if (!(Input.mousePosition.x < (knobBaseX + volumeX) - 60f))
             {
                 if (!(Input.mousePosition.x > ((478f + volumeX) + 60f)))
                 {
@@ -156,17 +156,17 @@ public partial class ingame_buttons : MonoBehaviour
                             {
                                 volumeX = 219f;
                             }
-                            float num8 = 0f;
-                            num8 = volumeX / 219f;
-                            audio2.SendMessage("setVolume", num8);
-                            PlayerPrefs.SetFloat("volume2", num8);
+                            float musicVolume = 0f;
+                            musicVolume = volumeX / 219f;
+                            audio2.SendMessage("setVolume", musicVolume);
+                            PlayerPrefs.SetFloat("volume2", musicVolume);
                             PlayClick();
                         }
                     }
                 }
             }
             {
-                if (!(Input.mousePosition.x < (num6 + soundX) - 60f))
+                if (!(Input.mousePosition.x < (knobBaseX + soundX) - 60f))
                 {
                     if (!(Input.mousePosition.x > ((478f + soundX) + 60f)))
                     {
@@ -185,10 +185,10 @@ public partial class ingame_buttons : MonoBehaviour
                                 {
                                     soundX = 219f;
                                 }
-                                float num9 = 0f;
-                                num9 = soundX / 219f;
-                                audio.volume = num9;
-                                PlayerPrefs.SetFloat("soundVolume2", num9);
+                                float soundVolume = 0f;
+                                soundVolume = soundX / 219f;
+                                audio.volume = soundVolume;
+                                PlayerPrefs.SetFloat("soundVolume2", soundVolume);
                             }
                         }
                     }
@@ -218,10 +218,10 @@ public partial class ingame_buttons : MonoBehaviour
         GameObject[] objects = null;
         objects = GameObject.FindGameObjectsWithTag("coin");
         Vector3 screenPosition;
-        int num = 0;
-        for (int i = objects.Length; num < i; num = checked(num + 1))
+        int index = 0;
+        for (int count = objects.Length; index < count; index = checked(index + 1))
         {
-            screenPosition = MainCamera.WorldToScreenPoint(objects[num].transform.position);
+            screenPosition = MainCamera.WorldToScreenPoint(objects[index].transform.position);
             // Screen points have their y measured from the bottom, so y is flipped against
             // Screen.height. The 50x50 icon is centred on the coin.
             GUI.DrawTexture(new Rect(screenPosition.x - 25f, Screen.height - screenPosition.y - 25f, 50f, 50f), coinTexture);
@@ -245,11 +245,11 @@ public partial class ingame_buttons : MonoBehaviour
 
     public virtual void Kill(GameObject objecto)
     {
-        object obj = objecto.GetComponent(typeof(AudioSource));
-        RuntimeServices.SetProperty(obj, "loop", 0);
-        UnityScript.Lang.UnityRuntimeServices.Invoke(obj, "Play", new object[0], typeof(UnityEngine.MonoBehaviour));
+        object audioSource = objecto.GetComponent(typeof(AudioSource));
+        RuntimeServices.SetProperty(audioSource, "loop", 0);
+        UnityScript.Lang.UnityRuntimeServices.Invoke(audioSource, "Play", new object[0], typeof(UnityEngine.MonoBehaviour));
         // Both the AudioSource component and its GameObject are destroyed.
-        UnityEngine.Object.Destroy(((UnityEngine.Object) (RuntimeServices.Coerce(obj, typeof(UnityEngine.Object)))));
+        UnityEngine.Object.Destroy(((UnityEngine.Object) (RuntimeServices.Coerce(audioSource, typeof(UnityEngine.Object)))));
         UnityEngine.Object.Destroy(objecto);
     }
 

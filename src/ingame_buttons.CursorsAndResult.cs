@@ -5,12 +5,10 @@ public partial class ingame_buttons : MonoBehaviour
 {
     public virtual void render_tower_cursor()
     {
-        bool enabledb = true;
-        
         // The tower cursor shows only during a minigame while the bow is visible; otherwise the
         // plain 41x41 arrow is drawn with its top-left at the pointer.
         if (minigame_started == 1) {
-            if (soldier_bow.renderer.enabled == enabledb) {
+            if (soldier_bow.renderer.enabled) {
                 Screen.showCursor = false;
                 // Centres the 83x83 tower cursor on the pointer (offset 42, about half its size);
                 // GUI y runs top-down, so mouse y is flipped against Screen.height.

@@ -35,7 +35,7 @@ public partial class ingame_buttons : UnityEngine.MonoBehaviour
                 // This spawn still runs on the tick that ended the group, so a group releases
                 // total_orc6Y + 1 riders. Range(3, 6) on ints excludes 6, so groups have 4 to 6
                 // riders.
-                UnityEngine.GameObject orc = (UnityEngine.GameObject) UnityEngine.Object.Instantiate((UnityEngine.Object) orc_left2, new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.identity);
+                UnityEngine.GameObject orc = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(orc_left2, new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.identity);
                 UnityEngine.Vector3 orcPosition = orc.transform.position;
                 // The rider is created at the origin, so y stays 0. z and x are then set to this
                 // lane's start.
@@ -83,7 +83,7 @@ public partial class ingame_buttons : UnityEngine.MonoBehaviour
                 
                 // As in Line6Y, the tick that ends the group still spawns, giving 3 or 4 riders
                 // because Range(2, 4) excludes 4. This lane plays no horse sound.
-                UnityEngine.GameObject orc = (UnityEngine.GameObject) UnityEngine.Object.Instantiate((UnityEngine.Object) orc_left1, new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.identity);
+                UnityEngine.GameObject orc = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(orc_left1, new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.identity);
                 UnityEngine.Vector3 orcPosition = orc.transform.position;
                 orcPosition.z = -15.81f;
                 orc.transform.position = orcPosition;
@@ -129,7 +129,7 @@ public partial class ingame_buttons : UnityEngine.MonoBehaviour
                     minigame3_line8Y = 0;
                 }
                 
-                UnityEngine.GameObject orc = (UnityEngine.GameObject) UnityEngine.Object.Instantiate((UnityEngine.Object) orc_right1, new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.identity);
+                UnityEngine.GameObject orc = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(orc_right1, new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.identity);
                 UnityEngine.Vector3 orcPosition = orc.transform.position;
                 orcPosition.z = 12.72f;
                 orc.transform.position = orcPosition;

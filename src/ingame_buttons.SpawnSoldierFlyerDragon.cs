@@ -170,7 +170,8 @@ public partial class ingame_buttons : MonoBehaviour
 
 	/// <summary>
 	/// Writes one axis of the spawned enemy's transform.position by name: x the start, z the lane
-	/// and y the height. Every spawner but Add_ArmoredOrc places its enemy through here.
+	/// and y the height. Every spawner but Add_ArmoredOrc and Add_OrcArcher places its enemy
+	/// through here.
 	/// </summary>
 	private static void SetPositionAxis(object unit, string axis, object value)
 	{

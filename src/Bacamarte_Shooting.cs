@@ -77,15 +77,15 @@ public class Bacamarte_Shooting : MonoBehaviour {
 						// component also qualify.
 						if (dead == 0)
 						{
-							var GO = GameObject.Instantiate (Shoot,new Vector3(0, 0, 0), Quaternion.identity ) as GameObject;
-							GO.transform.position = transform.position;
-							Vector3 shotPosition = GO.transform.position;
+							var shot = GameObject.Instantiate (Shoot,new Vector3(0, 0, 0), Quaternion.identity ) as GameObject;
+							shot.transform.position = transform.position;
+							Vector3 shotPosition = shot.transform.position;
 							// The shot spawns 1 unit ahead of and 0.3 units above the gunner.
 							shotPosition.x +=1;
-							GO.transform.position = shotPosition;
-							shotPosition = GO.transform.position;
+							shot.transform.position = shotPosition;
+							shotPosition = shot.transform.position;
 							shotPosition.y += 0.3f;
-							GO.transform.position = shotPosition;
+							shot.transform.position = shotPosition;
 							gameObject.SendMessage("useAnime");
 							
 							// Resetting the timer here starts the cooldown, but the loop

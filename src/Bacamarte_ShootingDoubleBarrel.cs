@@ -73,7 +73,7 @@ public class Bacamarte_ShootingDoubleBarrel : MonoBehaviour
 				ents = GameObject.FindGameObjectsWithTag(((string)"Enemy"));
 				foreach (GameObject ent in ents)
 				{
-					object gameObject;
+					object shot;
 					// Exact float match on z, so only enemies in this very lane count.
 					if (!(ent.transform.position.z != transform.position.z))
 					{
@@ -83,59 +83,59 @@ public class Bacamarte_ShootingDoubleBarrel : MonoBehaviour
 							// lane.
 							if (!(ent.transform.position.x > 10.5f))
 							{
-								gameObject = UnityEngine.Object.Instantiate(Shoot, new Vector3(0f, 0f, 0f), Quaternion.identity);
+								shot = UnityEngine.Object.Instantiate(Shoot, new Vector3(0f, 0f, 0f), Quaternion.identity);
 								Vector3 position = transform.position;
-								object o = UnityRuntimeServices.GetProperty(gameObject, "transform");
+								object shotTransform = UnityRuntimeServices.GetProperty(shot, "transform");
 								// Position is a struct, so each edit lands on a copy and is
 								// written back through the transform by PropagateValueTypeChanges.
 								// Without that write-back the move is lost.
-								RuntimeServices.SetProperty(o, "position", position);
-								UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(gameObject, "transform", o) });
-								object o2 = UnityRuntimeServices.GetProperty(gameObject, "transform");
+								RuntimeServices.SetProperty(shotTransform, "position", position);
+								UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(shot, "transform", shotTransform) });
+								object zReadTransform = UnityRuntimeServices.GetProperty(shot, "transform");
 								// First shot keeps the unit's z, 0.5 ahead in x and 0.4 up in y. A
 								// unit at (2, 0, 3) gives (2.5, 0.4, 3).
-								object o3 = RuntimeServices.InvokeBinaryOperator("+", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(o2, "position"), "z"), 0);
-								object o4 = UnityRuntimeServices.GetProperty(gameObject, "transform");
-								object o5 = UnityRuntimeServices.GetProperty(o4, "position");
-								RuntimeServices.SetProperty(o5, "z", o3);
-								UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(o4, "position", o5), new UnityRuntimeServices.MemberValueTypeChange(gameObject, "transform", o4) });
-								object o6 = UnityRuntimeServices.GetProperty(gameObject, "transform");
-								object o7 = RuntimeServices.InvokeBinaryOperator("+", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(o6, "position"), "y"), 0.4f);
-								object o8 = UnityRuntimeServices.GetProperty(gameObject, "transform");
-								object o9 = UnityRuntimeServices.GetProperty(o8, "position");
-								RuntimeServices.SetProperty(o9, "y", o7);
-								UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(o8, "position", o9), new UnityRuntimeServices.MemberValueTypeChange(gameObject, "transform", o8) });
-								object o10 = UnityRuntimeServices.GetProperty(gameObject, "transform");
-								object o11 = RuntimeServices.InvokeBinaryOperator("+", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(o10, "position"), "x"), 0.5f);
-								object o12 = UnityRuntimeServices.GetProperty(gameObject, "transform");
-								object o13 = UnityRuntimeServices.GetProperty(o12, "position");
-								RuntimeServices.SetProperty(o13, "x", o11);
-								UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(o12, "position", o13), new UnityRuntimeServices.MemberValueTypeChange(gameObject, "transform", o12) });
+								object newZ = RuntimeServices.InvokeBinaryOperator("+", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(zReadTransform, "position"), "z"), 0);
+								object zTransform = UnityRuntimeServices.GetProperty(shot, "transform");
+								object zPosition = UnityRuntimeServices.GetProperty(zTransform, "position");
+								RuntimeServices.SetProperty(zPosition, "z", newZ);
+								UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(zTransform, "position", zPosition), new UnityRuntimeServices.MemberValueTypeChange(shot, "transform", zTransform) });
+								object yReadTransform = UnityRuntimeServices.GetProperty(shot, "transform");
+								object newY = RuntimeServices.InvokeBinaryOperator("+", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(yReadTransform, "position"), "y"), 0.4f);
+								object yTransform = UnityRuntimeServices.GetProperty(shot, "transform");
+								object yPosition = UnityRuntimeServices.GetProperty(yTransform, "position");
+								RuntimeServices.SetProperty(yPosition, "y", newY);
+								UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(yTransform, "position", yPosition), new UnityRuntimeServices.MemberValueTypeChange(shot, "transform", yTransform) });
+								object xReadTransform = UnityRuntimeServices.GetProperty(shot, "transform");
+								object newX = RuntimeServices.InvokeBinaryOperator("+", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(xReadTransform, "position"), "x"), 0.5f);
+								object xTransform = UnityRuntimeServices.GetProperty(shot, "transform");
+								object xPosition = UnityRuntimeServices.GetProperty(xTransform, "position");
+								RuntimeServices.SetProperty(xPosition, "x", newX);
+								UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(xTransform, "position", xPosition), new UnityRuntimeServices.MemberValueTypeChange(shot, "transform", xTransform) });
 								// Second shot also keeps the unit's z but sits 1.2 behind and 0.3
 								// down. A unit at (2, 0, 3) gives (0.8, -0.3, 3).
-								gameObject = UnityEngine.Object.Instantiate(Shoot, new Vector3(0f, 0f, 0f), Quaternion.identity);
+								shot = UnityEngine.Object.Instantiate(Shoot, new Vector3(0f, 0f, 0f), Quaternion.identity);
 								Vector3 position2 = transform.position;
-								object o14 = UnityRuntimeServices.GetProperty(gameObject, "transform");
-								RuntimeServices.SetProperty(o14, "position", position2);
-								UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(gameObject, "transform", o14) });
-								object o15 = UnityRuntimeServices.GetProperty(gameObject, "transform");
-								object o16 = RuntimeServices.InvokeBinaryOperator("+", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(o15, "position"), "z"), 0);
-								object o17 = UnityRuntimeServices.GetProperty(gameObject, "transform");
-								object o18 = UnityRuntimeServices.GetProperty(o17, "position");
-								RuntimeServices.SetProperty(o18, "z", o16);
-								UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(o17, "position", o18), new UnityRuntimeServices.MemberValueTypeChange(gameObject, "transform", o17) });
-								object o19 = UnityRuntimeServices.GetProperty(gameObject, "transform");
-								object o20 = RuntimeServices.InvokeBinaryOperator("-", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(o19, "position"), "x"), 1.2f);
-								object o21 = UnityRuntimeServices.GetProperty(gameObject, "transform");
-								object o22 = UnityRuntimeServices.GetProperty(o21, "position");
-								RuntimeServices.SetProperty(o22, "x", o20);
-								UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(o21, "position", o22), new UnityRuntimeServices.MemberValueTypeChange(gameObject, "transform", o21) });
-								object o23 = UnityRuntimeServices.GetProperty(gameObject, "transform");
-								object o24 = RuntimeServices.InvokeBinaryOperator("-", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(o23, "position"), "y"), 0.3f);
-								object o25 = UnityRuntimeServices.GetProperty(gameObject, "transform");
-								object o26 = UnityRuntimeServices.GetProperty(o25, "position");
-								RuntimeServices.SetProperty(o26, "y", o24);
-								UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(o25, "position", o26), new UnityRuntimeServices.MemberValueTypeChange(gameObject, "transform", o25) });
+								object shotTransform2 = UnityRuntimeServices.GetProperty(shot, "transform");
+								RuntimeServices.SetProperty(shotTransform2, "position", position2);
+								UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(shot, "transform", shotTransform2) });
+								object zReadTransform2 = UnityRuntimeServices.GetProperty(shot, "transform");
+								object newZ2 = RuntimeServices.InvokeBinaryOperator("+", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(zReadTransform2, "position"), "z"), 0);
+								object zTransform2 = UnityRuntimeServices.GetProperty(shot, "transform");
+								object zPosition2 = UnityRuntimeServices.GetProperty(zTransform2, "position");
+								RuntimeServices.SetProperty(zPosition2, "z", newZ2);
+								UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(zTransform2, "position", zPosition2), new UnityRuntimeServices.MemberValueTypeChange(shot, "transform", zTransform2) });
+								object xReadTransform2 = UnityRuntimeServices.GetProperty(shot, "transform");
+								object newX2 = RuntimeServices.InvokeBinaryOperator("-", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(xReadTransform2, "position"), "x"), 1.2f);
+								object xTransform2 = UnityRuntimeServices.GetProperty(shot, "transform");
+								object xPosition2 = UnityRuntimeServices.GetProperty(xTransform2, "position");
+								RuntimeServices.SetProperty(xPosition2, "x", newX2);
+								UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(xTransform2, "position", xPosition2), new UnityRuntimeServices.MemberValueTypeChange(shot, "transform", xTransform2) });
+								object yReadTransform2 = UnityRuntimeServices.GetProperty(shot, "transform");
+								object newY2 = RuntimeServices.InvokeBinaryOperator("-", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(yReadTransform2, "position"), "y"), 0.3f);
+								object yTransform2 = UnityRuntimeServices.GetProperty(shot, "transform");
+								object yPosition2 = UnityRuntimeServices.GetProperty(yTransform2, "position");
+								RuntimeServices.SetProperty(yPosition2, "y", newY2);
+								UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(yTransform2, "position", yPosition2), new UnityRuntimeServices.MemberValueTypeChange(shot, "transform", yTransform2) });
 								((Component)this).gameObject.SendMessage("Shooting_On");
 								// The reset does not leave the loop, so every enemy in range this
 								// frame spawns its own pair and sends its own AddAction.

@@ -25,9 +25,9 @@ public class bacamarte_shot : MonoBehaviour
 		ents = GameObject.FindGameObjectsWithTag(((string)"Enemy"));
 		foreach (GameObject ent in ents)
 		{
-			int gamemove;
+			int dead;
 			object component;
-			object gameObject;
+			object hitEffect;
 			// Exact float match: only entities whose z equals the shot's z are
 			// candidates.
 			if (ent.transform.position.z == transform.position.z)
@@ -39,20 +39,20 @@ public class bacamarte_shot : MonoBehaviour
 					if (!(ent.transform.position.x >= transform.position.x + 2))
 					{
 						// Movement scripts are tried in this order, and the first one present
-						// supplies IsDead. An entity with none of them keeps gamemove 0
-						// and is hit like a standing one.
-						gamemove = 0;
+						// supplies IsDead. An entity with none of them keeps dead 0
+						// and is hit like a living one.
+						dead = 0;
 						component = ent.GetComponent(typeof(moveArmorOrc));
 						if (RuntimeServices.ToBool(component))
 						{
-							gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveArmorOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
+							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveArmorOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 						if (!RuntimeServices.ToBool(component))
 						{
 							component = ent.GetComponent(typeof(moveDragon));
 							if (RuntimeServices.ToBool(component))
 							{
-								gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveDragon)), "IsDead", new object[0], typeof(MonoBehaviour)));
+								dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveDragon)), "IsDead", new object[0], typeof(MonoBehaviour)));
 							}
 						}
 						if (!RuntimeServices.ToBool(component))
@@ -60,7 +60,7 @@ public class bacamarte_shot : MonoBehaviour
 							component = ent.GetComponent(typeof(moveShieldOrc));
 							if (RuntimeServices.ToBool(component))
 							{
-								gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveShieldOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
+								dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveShieldOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
 							}
 						}
 						if (!RuntimeServices.ToBool(component))
@@ -68,7 +68,7 @@ public class bacamarte_shot : MonoBehaviour
 							component = ent.GetComponent(typeof(moveOgre));
 							if (RuntimeServices.ToBool(component))
 							{
-								gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveOgre)), "IsDead", new object[0], typeof(MonoBehaviour)));
+								dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveOgre)), "IsDead", new object[0], typeof(MonoBehaviour)));
 							}
 						}
 						if (!RuntimeServices.ToBool(component))
@@ -76,7 +76,7 @@ public class bacamarte_shot : MonoBehaviour
 							component = ent.GetComponent(typeof(moveArcher));
 							if (RuntimeServices.ToBool(component))
 							{
-								gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveArcher)), "IsDead", new object[0], typeof(MonoBehaviour)));
+								dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveArcher)), "IsDead", new object[0], typeof(MonoBehaviour)));
 							}
 						}
 						if (!RuntimeServices.ToBool(component))
@@ -84,31 +84,31 @@ public class bacamarte_shot : MonoBehaviour
 							component = ent.GetComponent(typeof(moveOrcSoldier));
 							if (RuntimeServices.ToBool(component))
 							{
-								gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveOrcSoldier)), "IsDead", new object[0], typeof(MonoBehaviour)));
+								dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveOrcSoldier)), "IsDead", new object[0], typeof(MonoBehaviour)));
 							}
 						}
-						// Only a standing enemy (gamemove 0) is hit; a moving one lets the shot
+						// Only a living enemy (dead 0) is hit; a dead one lets the shot
 						// fly on.
-						if (gamemove == 0)
+						if (dead == 0)
 						{
-							gameObject = UnityEngine.Object.Instantiate(impact, new Vector3(0f, 0f, 0f), Quaternion.identity);
-							Vector3 position2 = transform.position;
-							object o2 = UnityRuntimeServices.GetProperty(gameObject, "transform");
-							RuntimeServices.SetProperty(o2, "position", position2);
-							UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(gameObject, "transform", o2) });
-							object o3 = UnityRuntimeServices.GetProperty(gameObject, "transform");
+							hitEffect = UnityEngine.Object.Instantiate(impact, new Vector3(0f, 0f, 0f), Quaternion.identity);
+							Vector3 impactSpawn = transform.position;
+							object impactTransform = UnityRuntimeServices.GetProperty(hitEffect, "transform");
+							RuntimeServices.SetProperty(impactTransform, "position", impactSpawn);
+							UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(hitEffect, "transform", impactTransform) });
+							object zReadTransform = UnityRuntimeServices.GetProperty(hitEffect, "transform");
 							// The impact is raised one in z from the shot's z, which the lane check
 							// above made equal to the enemy's.
-							object o4 = RuntimeServices.InvokeBinaryOperator("+", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(o3, "position"), "z"), 1);
-							object o5 = UnityRuntimeServices.GetProperty(gameObject, "transform");
-							object o6 = UnityRuntimeServices.GetProperty(o5, "position");
-							RuntimeServices.SetProperty(o6, "z", o4);
-							UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(o5, "position", o6), new UnityRuntimeServices.MemberValueTypeChange(gameObject, "transform", o5) });
-							int num = -90;
-							object o7 = UnityRuntimeServices.GetProperty(gameObject, "transform");
-							object o8 = UnityRuntimeServices.GetProperty(o7, "eulerAngles");
-							RuntimeServices.SetProperty(o8, "x", num);
-							UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(o7, "eulerAngles", o8), new UnityRuntimeServices.MemberValueTypeChange(gameObject, "transform", o7) });
+							object newZ = RuntimeServices.InvokeBinaryOperator("+", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(zReadTransform, "position"), "z"), 1);
+							object zTransform = UnityRuntimeServices.GetProperty(hitEffect, "transform");
+							object zPosition = UnityRuntimeServices.GetProperty(zTransform, "position");
+							RuntimeServices.SetProperty(zPosition, "z", newZ);
+							UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(zTransform, "position", zPosition), new UnityRuntimeServices.MemberValueTypeChange(hitEffect, "transform", zTransform) });
+							int angle = -90;
+							object angleTransform = UnityRuntimeServices.GetProperty(hitEffect, "transform");
+							object impactAngles = UnityRuntimeServices.GetProperty(angleTransform, "eulerAngles");
+							RuntimeServices.SetProperty(impactAngles, "x", angle);
+							UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(angleTransform, "eulerAngles", impactAngles), new UnityRuntimeServices.MemberValueTypeChange(hitEffect, "transform", angleTransform) });
 							// Shooting_Off goes out before ApplyDamage. Each logs an error if the
 							// enemy has no handler for it.
 							ent.SendMessage("Shooting_Off", 1);

@@ -38,7 +38,6 @@ public class Bacamarte_Shooting : MonoBehaviour {
 			{
 
 				GameObject[] Heroi;
-				Heroi = null;
 				Heroi = GameObject.FindGameObjectsWithTag("Enemy");
 
 

@@ -38,7 +38,7 @@ public class Bacamarte_ShootingDoubleBarrel : MonoBehaviour
 	{
 		// Needs an object tagged MainScene. Without one, MainScene stays null and the first
 		// volley throws at the AddAction message.
-		MainScene = GameObject.FindWithTag(((string)"MainScene"));
+		MainScene = GameObject.FindWithTag("MainScene");
 	}
 
 	public virtual void StopShooting()
@@ -69,8 +69,7 @@ public class Bacamarte_ShootingDoubleBarrel : MonoBehaviour
 			conta_time += 5f * Time.deltaTime;
 			if (!(conta_time < time_to_check))
 			{
-				GameObject[] ents = default(GameObject[]);
-				ents = GameObject.FindGameObjectsWithTag(((string)"Enemy"));
+				GameObject[] ents = GameObject.FindGameObjectsWithTag("Enemy");
 				foreach (GameObject ent in ents)
 				{
 					object shot;
@@ -136,7 +135,7 @@ public class Bacamarte_ShootingDoubleBarrel : MonoBehaviour
 								object yPosition2 = UnityRuntimeServices.GetProperty(yTransform2, "position");
 								RuntimeServices.SetProperty(yPosition2, "y", newY2);
 								UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(yTransform2, "position", yPosition2), new UnityRuntimeServices.MemberValueTypeChange(shot, "transform", yTransform2) });
-								((Component)this).gameObject.SendMessage("Shooting_On");
+								gameObject.SendMessage("Shooting_On");
 								// The reset does not leave the loop, so every enemy in range this
 								// frame spawns its own pair and sends its own AddAction.
 								conta_time = 0f;

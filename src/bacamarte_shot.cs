@@ -16,13 +16,11 @@ public class bacamarte_shot : MonoBehaviour
 
 	public virtual void Update()
 	{
-		Vector3 vector = transform.position;
-		float x = vector.x + 15f * Time.deltaTime;
+		float x = transform.position.x + 15f * Time.deltaTime;
 		Vector3 position = transform.position;
 		position.x = x;
 		transform.position = position;
-		GameObject[] ents = default(GameObject[]);
-		ents = GameObject.FindGameObjectsWithTag(((string)"Enemy"));
+		GameObject[] ents = GameObject.FindGameObjectsWithTag("Enemy");
 		foreach (GameObject ent in ents)
 		{
 			int dead;
@@ -115,7 +113,7 @@ public class bacamarte_shot : MonoBehaviour
 							ent.SendMessage("ApplyDamage", HitDamage);
 							// Destroy takes effect after this frame, so the loop stops here and
 							// no other standing enemy in the same window is hit.
-							UnityEngine.Object.Destroy(((Component)this).gameObject);
+							UnityEngine.Object.Destroy(gameObject);
 							break;
 						}
 					}

@@ -65,62 +65,62 @@ public class Bolas_Shooting : MonoBehaviour
 			{
 				foreach (GameObject ent in GameObject.FindGameObjectsWithTag(((string)"Enemy")))
 				{
-					int gamemove;
+					int dead;
 					if (!(ent.transform.position.z != transform.position.z))
 					{
 						if (!(ent.transform.position.x <= transform.position.x))
 						{
 							if (!(ent.transform.position.x > 10.5f))
 							{
-								gamemove = 0;
-								object obj = ent.GetComponent(typeof(moveArmorOrc));
-								if (RuntimeServices.ToBool(obj))
+								dead = 0;
+								object mover = ent.GetComponent(typeof(moveArmorOrc));
+								if (RuntimeServices.ToBool(mover))
 								{
-									gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveArmorOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
+									dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveArmorOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
 								}
-								if (!RuntimeServices.ToBool(obj))
+								if (!RuntimeServices.ToBool(mover))
 								{
-									obj = ent.GetComponent(typeof(moveDragon));
-									if (RuntimeServices.ToBool(obj))
+									mover = ent.GetComponent(typeof(moveDragon));
+									if (RuntimeServices.ToBool(mover))
 									{
-										gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveDragon)), "IsDead", new object[0], typeof(MonoBehaviour)));
+										dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveDragon)), "IsDead", new object[0], typeof(MonoBehaviour)));
 									}
 								}
-								if (!RuntimeServices.ToBool(obj))
+								if (!RuntimeServices.ToBool(mover))
 								{
-									obj = ent.GetComponent(typeof(moveShieldOrc));
-									if (RuntimeServices.ToBool(obj))
+									mover = ent.GetComponent(typeof(moveShieldOrc));
+									if (RuntimeServices.ToBool(mover))
 									{
-										gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveShieldOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
+										dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveShieldOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
 									}
 								}
-								if (!RuntimeServices.ToBool(obj))
+								if (!RuntimeServices.ToBool(mover))
 								{
-									obj = ent.GetComponent(typeof(moveOgre));
-									if (RuntimeServices.ToBool(obj))
+									mover = ent.GetComponent(typeof(moveOgre));
+									if (RuntimeServices.ToBool(mover))
 									{
-										gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveOgre)), "IsDead", new object[0], typeof(MonoBehaviour)));
+										dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveOgre)), "IsDead", new object[0], typeof(MonoBehaviour)));
 									}
 								}
-								if (!RuntimeServices.ToBool(obj))
+								if (!RuntimeServices.ToBool(mover))
 								{
-									obj = ent.GetComponent(typeof(moveArcher));
-									if (RuntimeServices.ToBool(obj))
+									mover = ent.GetComponent(typeof(moveArcher));
+									if (RuntimeServices.ToBool(mover))
 									{
-										gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveArcher)), "IsDead", new object[0], typeof(MonoBehaviour)));
+										dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveArcher)), "IsDead", new object[0], typeof(MonoBehaviour)));
 									}
 								}
-								if (!RuntimeServices.ToBool(obj))
+								if (!RuntimeServices.ToBool(mover))
 								{
-									obj = ent.GetComponent(typeof(moveOrcSoldier));
-									if (RuntimeServices.ToBool(obj))
+									mover = ent.GetComponent(typeof(moveOrcSoldier));
+									if (RuntimeServices.ToBool(mover))
 									{
-										gamemove = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveOrcSoldier)), "IsDead", new object[0], typeof(MonoBehaviour)));
+										dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(ent.GetComponent(typeof(moveOrcSoldier)), "IsDead", new object[0], typeof(MonoBehaviour)));
 									}
 								}
-								// Moving enemies are skipped. An entity with none of the listed
-								// movement scripts counts as standing.
-								if (gamemove == 0)
+								// Dead enemies are skipped. An entity with none of the listed
+								// movement scripts counts as living.
+								if (dead == 0)
 								{
 									((Component)this).gameObject.SendMessage("Shooting_On");
 									triggered = 1;
@@ -138,17 +138,17 @@ public class Bolas_Shooting : MonoBehaviour
 				conta_time = 0f;
 				// The shot starts at this unit's position, in its lane. A unit at (2, 0, 3)
 				// gives (2, 0, 3).
-				object obj2 = UnityEngine.Object.Instantiate(Shoot, new Vector3(0f, 0f, 0f), Quaternion.identity);
+				object shot = UnityEngine.Object.Instantiate(Shoot, new Vector3(0f, 0f, 0f), Quaternion.identity);
 				Vector3 position = transform.position;
-				object o = UnityRuntimeServices.GetProperty(obj2, "transform");
-				RuntimeServices.SetProperty(o, "position", position);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(obj2, "transform", o) });
-				object o2 = UnityRuntimeServices.GetProperty(obj2, "transform");
-				object o3 = RuntimeServices.InvokeBinaryOperator("+", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(o2, "position"), "z"), 0);
-				object o4 = UnityRuntimeServices.GetProperty(obj2, "transform");
-				object o5 = UnityRuntimeServices.GetProperty(o4, "position");
-				RuntimeServices.SetProperty(o5, "z", o3);
-				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(o4, "position", o5), new UnityRuntimeServices.MemberValueTypeChange(obj2, "transform", o4) });
+				object shotTransform = UnityRuntimeServices.GetProperty(shot, "transform");
+				RuntimeServices.SetProperty(shotTransform, "position", position);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(shot, "transform", shotTransform) });
+				object zReadTransform = UnityRuntimeServices.GetProperty(shot, "transform");
+				object newZ = RuntimeServices.InvokeBinaryOperator("+", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(zReadTransform, "position"), "z"), 0);
+				object zTransform = UnityRuntimeServices.GetProperty(shot, "transform");
+				object zPosition = UnityRuntimeServices.GetProperty(zTransform, "position");
+				RuntimeServices.SetProperty(zPosition, "z", newZ);
+				UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(zTransform, "position", zPosition), new UnityRuntimeServices.MemberValueTypeChange(shot, "transform", zTransform) });
 			}
 		}
 	}

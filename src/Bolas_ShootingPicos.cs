@@ -41,49 +41,49 @@ public class Bolas_ShootingPicos : MonoBehaviour {
    // 2.5 seconds of play.
    conta_time= conta_time + 2 * Time.deltaTime; 
    if (conta_time >= time_to_check){ 
-   GameObject[] b; 
-   b=null; 
-   b = GameObject.FindGameObjectsWithTag("Enemy"); 
-   for (int x=0, y = b.Length; x<y; x++){ 
+   GameObject[] enemies; 
+   enemies=null; 
+   enemies = GameObject.FindGameObjectsWithTag("Enemy"); 
+   for (int i=0, count = enemies.Length; i<count; i++){ 
    // The enemy's z must match this defender's z exactly, so only enemies in the same lane count.
-   if(b[x].transform.position.z == transform.position.z){ 
-   if(b[x].transform.position.x > transform.position.x){ 
+   if(enemies[i].transform.position.z == transform.position.z){ 
+   if(enemies[i].transform.position.x > transform.position.x){ 
    // Only enemies ahead of the defender and no further than x 10.5 are considered.
-   if(b[x].transform.position.x <= 10.5f){ 
-   int alive = 0; 
+   if(enemies[i].transform.position.x <= 10.5f){ 
+   int hiddenOrDead = 0; 
    // Each later type check runs only when the previous type is absent. An enemy with none of these
-   // components keeps alive at 0.
-   if(b[x].GetComponent<moveArmorOrc>()){ 
-   alive = b[x].GetComponent<moveArmorOrc>().is_visible(); 
+   // components keeps hiddenOrDead at 0.
+   if(enemies[i].GetComponent<moveArmorOrc>()){ 
+   hiddenOrDead = enemies[i].GetComponent<moveArmorOrc>().is_visible(); 
    } 
-   if(!(b[x].GetComponent<moveArmorOrc>())){ 
-   if(b[x].GetComponent<moveDragon>()){ 
-   alive = b[x].GetComponent<moveDragon>().is_visible(); 
-   } 
-   } 
-   if(!(b[x].GetComponent<moveDragon>())){ 
-   if(b[x].GetComponent<moveShieldOrc>()){ 
-   alive = b[x].GetComponent<moveShieldOrc>().is_visible(); 
+   if(!(enemies[i].GetComponent<moveArmorOrc>())){ 
+   if(enemies[i].GetComponent<moveDragon>()){ 
+   hiddenOrDead = enemies[i].GetComponent<moveDragon>().is_visible(); 
    } 
    } 
-   if(!(b[x].GetComponent<moveShieldOrc>())){ 
-   if(b[x].GetComponent<moveOgre>()){ 
-   alive = b[x].GetComponent<moveOgre>().is_visible(); 
+   if(!(enemies[i].GetComponent<moveDragon>())){ 
+   if(enemies[i].GetComponent<moveShieldOrc>()){ 
+   hiddenOrDead = enemies[i].GetComponent<moveShieldOrc>().is_visible(); 
    } 
    } 
-   if(!(b[x].GetComponent<moveOgre>())){ 
-   if(b[x].GetComponent<moveArcher>()){ 
-   alive = b[x].GetComponent<moveArcher>().is_visible(); 
+   if(!(enemies[i].GetComponent<moveShieldOrc>())){ 
+   if(enemies[i].GetComponent<moveOgre>()){ 
+   hiddenOrDead = enemies[i].GetComponent<moveOgre>().is_visible(); 
    } 
    } 
-   if(!(b[x].GetComponent<moveArcher>())){ 
-   if(b[x].GetComponent<moveOrcSoldier>()){ 
-   alive = b[x].GetComponent<moveOrcSoldier>().is_visible(); 
+   if(!(enemies[i].GetComponent<moveOgre>())){ 
+   if(enemies[i].GetComponent<moveArcher>()){ 
+   hiddenOrDead = enemies[i].GetComponent<moveArcher>().is_visible(); 
+   } 
+   } 
+   if(!(enemies[i].GetComponent<moveArcher>())){ 
+   if(enemies[i].GetComponent<moveOrcSoldier>()){ 
+   hiddenOrDead = enemies[i].GetComponent<moveOrcSoldier>().is_visible(); 
    } 
    } 
    // Any enemy whose is_visible returns 0 triggers firing. Several such enemies in one pass still
    // produce a single volley, but each one sends CountBoard.
-   if(alive == 0){ 
+   if(hiddenOrDead == 0){ 
    gameObject.SendMessage("Dead_noShoot"); 
    shoot = 1; 
    MainScene.SendMessage("Bolas_Shoot");

@@ -25,58 +25,58 @@ is visible. As this, the bullet just starts moving when it's visible. **/
  transform.position = pos;
  } 
  // The hit check runs from the first frame, even while the shot is still hidden.
- GameObject[] b; 
- b=null; 
- b = GameObject.FindGameObjectsWithTag("Enemy"); 
- for (int x=0, y = b.Length; x<y; x++){ 
+ GameObject[] enemies; 
+ enemies=null; 
+ enemies = GameObject.FindGameObjectsWithTag("Enemy"); 
+ for (int i=0, count = enemies.Length; i<count; i++){ 
  // A hit needs the enemy's z to equal the shot's z exactly.
- if(b[x].transform.position.z == transform.position.z){ 
- if(b[x].transform.position.x > transform.position.x){
+ if(enemies[i].transform.position.z == transform.position.z){ 
+ if(enemies[i].transform.position.x > transform.position.x){
  // An enemy counts as reached only when it is less than 2 units ahead of the shot.
- if(b[x].transform.position.x < transform.position.x+2){ 
- int alive = 0; 
- if(b[x].GetComponent<moveArmorOrc>()){ 
- alive = b[x].GetComponent<moveArmorOrc>().is_visible(); 
+ if(enemies[i].transform.position.x < transform.position.x+2){ 
+ int hiddenOrDead = 0; 
+ if(enemies[i].GetComponent<moveArmorOrc>()){ 
+ hiddenOrDead = enemies[i].GetComponent<moveArmorOrc>().is_visible(); 
  } 
- if(!(b[x].GetComponent<moveArmorOrc>())){ 
- if(b[x].GetComponent<moveDragon>()){ 
- alive = b[x].GetComponent<moveDragon>().is_visible(); 
- } 
- } 
- if(!(b[x].GetComponent<moveDragon>())){ 
- if(b[x].GetComponent<moveShieldOrc>()){ 
- alive = b[x].GetComponent<moveShieldOrc>().is_visible(); 
+ if(!(enemies[i].GetComponent<moveArmorOrc>())){ 
+ if(enemies[i].GetComponent<moveDragon>()){ 
+ hiddenOrDead = enemies[i].GetComponent<moveDragon>().is_visible(); 
  } 
  } 
- if(!(b[x].GetComponent<moveShieldOrc>())){ 
- if(b[x].GetComponent<moveOgre>()){ 
- alive = b[x].GetComponent<moveOgre>().is_visible(); 
+ if(!(enemies[i].GetComponent<moveDragon>())){ 
+ if(enemies[i].GetComponent<moveShieldOrc>()){ 
+ hiddenOrDead = enemies[i].GetComponent<moveShieldOrc>().is_visible(); 
  } 
  } 
- if(!(b[x].GetComponent<moveOgre>())){ 
- if(b[x].GetComponent<moveArcher>()){ 
- alive = b[x].GetComponent<moveArcher>().is_visible(); 
+ if(!(enemies[i].GetComponent<moveShieldOrc>())){ 
+ if(enemies[i].GetComponent<moveOgre>()){ 
+ hiddenOrDead = enemies[i].GetComponent<moveOgre>().is_visible(); 
  } 
  } 
- if(!(b[x].GetComponent<moveArcher>())){ 
- if(b[x].GetComponent<moveOrcSoldier>()){ 
- alive = b[x].GetComponent<moveOrcSoldier>().is_visible(); 
+ if(!(enemies[i].GetComponent<moveOgre>())){ 
+ if(enemies[i].GetComponent<moveArcher>()){ 
+ hiddenOrDead = enemies[i].GetComponent<moveArcher>().is_visible(); 
  } 
  } 
- if(alive == 0){ 
- GameObject bullet = Instantiate(impact, new Vector3(0,0,0), Quaternion.identity) as GameObject; 
- bullet.transform.position = transform.position; 
- Vector3 bulletPos = bullet.transform.position;
- bulletPos.y = bulletPos.y + 1; 
- bullet.transform.position = bulletPos;
- Vector3 bulletRot = bullet.transform.eulerAngles;
- bulletRot.y = -90;
- bullet.transform.eulerAngles = bulletRot;
+ if(!(enemies[i].GetComponent<moveArcher>())){ 
+ if(enemies[i].GetComponent<moveOrcSoldier>()){ 
+ hiddenOrDead = enemies[i].GetComponent<moveOrcSoldier>().is_visible(); 
+ } 
+ } 
+ if(hiddenOrDead == 0){ 
+ GameObject hitEffect = Instantiate(impact, new Vector3(0,0,0), Quaternion.identity) as GameObject; 
+ hitEffect.transform.position = transform.position; 
+ Vector3 hitPos = hitEffect.transform.position;
+ hitPos.y = hitPos.y + 1; 
+ hitEffect.transform.position = hitPos;
+ Vector3 hitAngles = hitEffect.transform.eulerAngles;
+ hitAngles.y = -90;
+ hitEffect.transform.eulerAngles = hitAngles;
  // Destroy takes effect at the end of the frame, so the loop stops after it: other enemies in the
  // window are not hit by the same shot.
- b[x].SendMessage("DanoEfetivado", 1);
+ enemies[i].SendMessage("DanoEfetivado", 1);
  MainScene.SendMessage("Bolas_Hitting");
- b[x].SendMessage("ApplyDamage", HitDamage);
+ enemies[i].SendMessage("ApplyDamage", HitDamage);
  Destroy(gameObject); 
  break;
  } 

@@ -34,7 +34,7 @@ public class Bolas_Shooting : MonoBehaviour
 	{
 		// EntityPassou is sent through MainScene, so an object tagged MainScene must exist or the
 		// first trigger throws.
-		MainScene = GameObject.FindWithTag(((string)"MainScene"));
+		MainScene = GameObject.FindWithTag("MainScene");
 	}
 
 	public virtual void StopShooting()
@@ -63,7 +63,7 @@ public class Bolas_Shooting : MonoBehaviour
 			conta_time += 2f * Time.deltaTime;
 			if (!(conta_time < time_to_check))
 			{
-				foreach (GameObject ent in GameObject.FindGameObjectsWithTag(((string)"Enemy")))
+				foreach (GameObject ent in GameObject.FindGameObjectsWithTag("Enemy"))
 				{
 					int dead;
 					if (!(ent.transform.position.z != transform.position.z))
@@ -122,7 +122,7 @@ public class Bolas_Shooting : MonoBehaviour
 								// movement scripts counts as living.
 								if (dead == 0)
 								{
-									((Component)this).gameObject.SendMessage("Shooting_On");
+									gameObject.SendMessage("Shooting_On");
 									triggered = 1;
 									// Sent once per standing enemy, so two in range give two
 									// EntityPassou messages but still a single shot.

@@ -42,7 +42,6 @@ public class Bolas_ShootingPicos : MonoBehaviour {
    conta_time= conta_time + 2 * Time.deltaTime; 
    if (conta_time >= time_to_check){ 
    GameObject[] enemies; 
-   enemies=null; 
    enemies = GameObject.FindGameObjectsWithTag("Enemy"); 
    for (int i=0, count = enemies.Length; i<count; i++){ 
    // The enemy's z must match this defender's z exactly, so only enemies in the same lane count.

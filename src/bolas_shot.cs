@@ -26,7 +26,6 @@ is visible. As this, the bullet just starts moving when it's visible. **/
  } 
  // The hit check runs from the first frame, even while the shot is still hidden.
  GameObject[] enemies; 
- enemies=null; 
  enemies = GameObject.FindGameObjectsWithTag("Enemy"); 
  for (int i=0, count = enemies.Length; i<count; i++){ 
  // A hit needs the enemy's z to equal the shot's z exactly.

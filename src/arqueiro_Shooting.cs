@@ -55,7 +55,7 @@ public class arqueiro_Shooting : MonoBehaviour
 	{
 		GameObject[] enemies;
 		object arrow;
-		int hitResult;
+		int dead;
 		object mover;
 		int index;
 		GameObject[] enemyList;
@@ -93,20 +93,20 @@ public class arqueiro_Shooting : MonoBehaviour
 				// it, and have x no greater than 10.5.
 				if (!(enemyList[index].transform.position.z != ((Component)this).transform.position.z) && !(enemyList[index].transform.position.x <= ((Component)this).transform.position.x) && !(enemyList[index].transform.position.x > 10.5f))
 				{
-					hitResult = 0;
+					dead = 0;
 					mover = enemyList[index].GetComponent(typeof(moveArmorOrc));
 					// Components are tried in a fixed order, and only the first type found takes
 					// damage. Each later check runs only while mover is still null.
 					if (RuntimeServices.ToBool(mover))
 					{
-						hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveArmorOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
+						dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveArmorOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
 					}
 					if (!RuntimeServices.ToBool(mover))
 					{
 						mover = enemyList[index].GetComponent(typeof(moveDragon));
 						if (RuntimeServices.ToBool(mover))
 						{
-							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveDragon)), "IsDead", new object[0], typeof(MonoBehaviour)));
+							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveDragon)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					if (!RuntimeServices.ToBool(mover))
@@ -114,7 +114,7 @@ public class arqueiro_Shooting : MonoBehaviour
 						mover = enemyList[index].GetComponent(typeof(moveShieldOrc));
 						if (RuntimeServices.ToBool(mover))
 						{
-							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveShieldOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
+							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveShieldOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					if (!RuntimeServices.ToBool(mover))
@@ -122,7 +122,7 @@ public class arqueiro_Shooting : MonoBehaviour
 						mover = enemyList[index].GetComponent(typeof(moveOgre));
 						if (RuntimeServices.ToBool(mover))
 						{
-							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveOgre)), "IsDead", new object[0], typeof(MonoBehaviour)));
+							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveOgre)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					if (!RuntimeServices.ToBool(mover))
@@ -130,7 +130,7 @@ public class arqueiro_Shooting : MonoBehaviour
 						mover = enemyList[index].GetComponent(typeof(moveArcher));
 						if (RuntimeServices.ToBool(mover))
 						{
-							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveArcher)), "IsDead", new object[0], typeof(MonoBehaviour)));
+							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveArcher)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					if (!RuntimeServices.ToBool(mover))
@@ -138,13 +138,13 @@ public class arqueiro_Shooting : MonoBehaviour
 						mover = enemyList[index].GetComponent(typeof(moveOrcSoldier));
 						if (RuntimeServices.ToBool(mover))
 						{
-							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveOrcSoldier)), "IsDead", new object[0], typeof(MonoBehaviour)));
+							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveOrcSoldier)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					// fired is set only when IsDead returns 0, or when the enemy has none of
-					// the listed components, because hitResult stays 0 then. Otherwise the timer
+					// the listed components, because dead stays 0 then. Otherwise the timer
 					// is not reset and the check repeats next frame.
-					if (hitResult == 0)
+					if (dead == 0)
 					{
 						((Component)this).gameObject.SendMessage("ResumeShooting");
 						fired = 1;

@@ -54,7 +54,7 @@ public class arqueiro_ShootingHeavy : MonoBehaviour
 	{
 		GameObject[] enemies;
 		object arrow;
-		int hitResult;
+		int dead;
 		object mover;
 		int index;
 		GameObject[] enemyList;
@@ -91,20 +91,20 @@ public class arqueiro_ShootingHeavy : MonoBehaviour
 				// archer, up to x 10.5 inclusive.
 				if (!(enemyList[index].transform.position.z != ((Component)this).transform.position.z) && !(enemyList[index].transform.position.x <= ((Component)this).transform.position.x) && !(enemyList[index].transform.position.x > 10.5f))
 				{
-					hitResult = 0;
+					dead = 0;
 					mover = enemyList[index].GetComponent(typeof(moveArmorOrc));
 					// Only the first enemy component type found in this order is damaged. The
 					// later lookups are skipped once mover is non-null.
 					if (RuntimeServices.ToBool(mover))
 					{
-						hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveArmorOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
+						dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveArmorOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
 					}
 					if (!RuntimeServices.ToBool(mover))
 					{
 						mover = enemyList[index].GetComponent(typeof(moveDragon));
 						if (RuntimeServices.ToBool(mover))
 						{
-							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveDragon)), "IsDead", new object[0], typeof(MonoBehaviour)));
+							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveDragon)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					if (!RuntimeServices.ToBool(mover))
@@ -112,7 +112,7 @@ public class arqueiro_ShootingHeavy : MonoBehaviour
 						mover = enemyList[index].GetComponent(typeof(moveShieldOrc));
 						if (RuntimeServices.ToBool(mover))
 						{
-							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveShieldOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
+							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveShieldOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					if (!RuntimeServices.ToBool(mover))
@@ -120,7 +120,7 @@ public class arqueiro_ShootingHeavy : MonoBehaviour
 						mover = enemyList[index].GetComponent(typeof(moveOgre));
 						if (RuntimeServices.ToBool(mover))
 						{
-							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveOgre)), "IsDead", new object[0], typeof(MonoBehaviour)));
+							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveOgre)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					if (!RuntimeServices.ToBool(mover))
@@ -128,7 +128,7 @@ public class arqueiro_ShootingHeavy : MonoBehaviour
 						mover = enemyList[index].GetComponent(typeof(moveArcher));
 						if (RuntimeServices.ToBool(mover))
 						{
-							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveArcher)), "IsDead", new object[0], typeof(MonoBehaviour)));
+							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveArcher)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					if (!RuntimeServices.ToBool(mover))
@@ -136,12 +136,12 @@ public class arqueiro_ShootingHeavy : MonoBehaviour
 						mover = enemyList[index].GetComponent(typeof(moveOrcSoldier));
 						if (RuntimeServices.ToBool(mover))
 						{
-							hitResult = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveOrcSoldier)), "IsDead", new object[0], typeof(MonoBehaviour)));
+							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveOrcSoldier)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
-					// An enemy that has none of the listed components also leaves hitResult at 0
+					// An enemy that has none of the listed components also leaves dead at 0
 					// and counts as a shot.
-					if (hitResult == 0)
+					if (dead == 0)
 					{
 						((Component)this).gameObject.SendMessage("ResumeShooting");
 						fired = 1;

@@ -69,16 +69,16 @@ public class arqueiro_shot : MonoBehaviour {
 				// components keeps dead at 0 and is hit too.
 				if (dead == 0)
 				{
-					var GO = GameObject.Instantiate (impact,new Vector3(0, 0, 0), Quaternion.identity ) as GameObject;
-					GO.transform.position = transform.position;
-					Vector3 impactPosition = GO.transform.position;
+					var hitEffect = GameObject.Instantiate (impact,new Vector3(0, 0, 0), Quaternion.identity ) as GameObject;
+					hitEffect.transform.position = transform.position;
+					Vector3 impactPosition = hitEffect.transform.position;
 					// The impact effect appears 3 units behind the arrow and is tilted -90 degrees
 					// on x.
 					impactPosition.x -=3;
-					GO.transform.position = impactPosition;
-					Vector3 impactAngles = GO.transform.eulerAngles;
+					hitEffect.transform.position = impactPosition;
+					Vector3 impactAngles = hitEffect.transform.eulerAngles;
 					impactAngles.x = -90;
-					GO.transform.eulerAngles = impactAngles;
+					hitEffect.transform.eulerAngles = impactAngles;
 					MainScene.SendMessage("Arrow_Hitting");
 					Heroi1.SendMessage("getHit", 1 );
 					

@@ -68,16 +68,16 @@ public class arqueiro_shotHeavy : MonoBehaviour {
 				// hits.
 				if (dead == 0)
 				{
-					var GO = GameObject.Instantiate (impact,new Vector3(0, 0, 0), Quaternion.identity ) as GameObject;
-					GO.transform.position = transform.position;
-					Vector3 impactPosition = GO.transform.position;
+					var hitEffect = GameObject.Instantiate (impact,new Vector3(0, 0, 0), Quaternion.identity ) as GameObject;
+					hitEffect.transform.position = transform.position;
+					Vector3 impactPosition = hitEffect.transform.position;
 					// The heavy impact sits only 1 unit behind the arrow, unlike the light arrow's
 					// 3.
 					impactPosition.x -=1;
-					GO.transform.position = impactPosition;
-					Vector3 impactAngles = GO.transform.eulerAngles;
+					hitEffect.transform.position = impactPosition;
+					Vector3 impactAngles = hitEffect.transform.eulerAngles;
 					impactAngles.x = -90;
-					GO.transform.eulerAngles = impactAngles;
+					hitEffect.transform.eulerAngles = impactAngles;
 					MainScene.SendMessage("Arrow_Hitting");
 					Heroi1.SendMessage("getHit", 1 );
 					Heroi1.SendMessage("ApplyDamage", HitDamage );

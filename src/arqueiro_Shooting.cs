@@ -58,7 +58,6 @@ public class arqueiro_Shooting : MonoBehaviour
 		int dead;
 		object mover;
 		int index;
-		GameObject[] enemyList;
 		int count;
 		Vector3 spawn;
 		object arrowTransform;
@@ -81,64 +80,62 @@ public class arqueiro_Shooting : MonoBehaviour
 		conta_time += 2f * Time.deltaTime;
 		// While the timer is below the threshold, fired stays 0 and the method returns before
 		// spawning an arrow.
-		if (!(conta_time < (float)time_to_check))
+		if (!(conta_time < time_to_check))
 		{
-			enemies = null;
 			enemies = GameObject.FindGameObjectsWithTag("Enemy");
 			index = 0;
-			enemyList = enemies;
-			for (count = ((Array)enemyList).Length; index < count; index++)
+			for (count = enemies.Length; index < count; index++)
 			{
 				// Targets must share this archer's z exactly (same lane), lie strictly right of
 				// it, and have x no greater than 10.5.
-				if (!(enemyList[index].transform.position.z != ((Component)this).transform.position.z) && !(enemyList[index].transform.position.x <= ((Component)this).transform.position.x) && !(enemyList[index].transform.position.x > 10.5f))
+				if (!(enemies[index].transform.position.z != transform.position.z) && !(enemies[index].transform.position.x <= transform.position.x) && !(enemies[index].transform.position.x > 10.5f))
 				{
 					dead = 0;
-					mover = enemyList[index].GetComponent(typeof(moveArmorOrc));
+					mover = enemies[index].GetComponent(typeof(moveArmorOrc));
 					// Components are tried in a fixed order, and only the first type found takes
 					// damage. Each later check runs only while mover is still null.
 					if (RuntimeServices.ToBool(mover))
 					{
-						dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveArmorOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
+						dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemies[index].GetComponent(typeof(moveArmorOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
 					}
 					if (!RuntimeServices.ToBool(mover))
 					{
-						mover = enemyList[index].GetComponent(typeof(moveDragon));
+						mover = enemies[index].GetComponent(typeof(moveDragon));
 						if (RuntimeServices.ToBool(mover))
 						{
-							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveDragon)), "IsDead", new object[0], typeof(MonoBehaviour)));
+							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemies[index].GetComponent(typeof(moveDragon)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					if (!RuntimeServices.ToBool(mover))
 					{
-						mover = enemyList[index].GetComponent(typeof(moveShieldOrc));
+						mover = enemies[index].GetComponent(typeof(moveShieldOrc));
 						if (RuntimeServices.ToBool(mover))
 						{
-							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveShieldOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
+							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemies[index].GetComponent(typeof(moveShieldOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					if (!RuntimeServices.ToBool(mover))
 					{
-						mover = enemyList[index].GetComponent(typeof(moveOgre));
+						mover = enemies[index].GetComponent(typeof(moveOgre));
 						if (RuntimeServices.ToBool(mover))
 						{
-							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveOgre)), "IsDead", new object[0], typeof(MonoBehaviour)));
+							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemies[index].GetComponent(typeof(moveOgre)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					if (!RuntimeServices.ToBool(mover))
 					{
-						mover = enemyList[index].GetComponent(typeof(moveArcher));
+						mover = enemies[index].GetComponent(typeof(moveArcher));
 						if (RuntimeServices.ToBool(mover))
 						{
-							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveArcher)), "IsDead", new object[0], typeof(MonoBehaviour)));
+							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemies[index].GetComponent(typeof(moveArcher)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					if (!RuntimeServices.ToBool(mover))
 					{
-						mover = enemyList[index].GetComponent(typeof(moveOrcSoldier));
+						mover = enemies[index].GetComponent(typeof(moveOrcSoldier));
 						if (RuntimeServices.ToBool(mover))
 						{
-							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveOrcSoldier)), "IsDead", new object[0], typeof(MonoBehaviour)));
+							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemies[index].GetComponent(typeof(moveOrcSoldier)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					// fired is set only when IsDead returns 0, or when the enemy has none of
@@ -146,7 +143,7 @@ public class arqueiro_Shooting : MonoBehaviour
 					// is not reset and the check repeats next frame.
 					if (dead == 0)
 					{
-						((Component)this).gameObject.SendMessage("ResumeShooting");
+						gameObject.SendMessage("ResumeShooting");
 						fired = 1;
 						MainScene.SendMessage("Arrow_Shoot");
 					}
@@ -161,7 +158,7 @@ public class arqueiro_Shooting : MonoBehaviour
 		// checking every frame until one appears.
 		conta_time = 0f;
 		arrow = UnityEngine.Object.Instantiate(Shoot, new Vector3(0f, 0f, 0f), Quaternion.identity);
-		spawn = ((Component)this).transform.position;
+		spawn = transform.position;
 		arrowTransform = UnityRuntimeServices.GetProperty(arrow, "transform");
 		RuntimeServices.SetProperty(arrowTransform, "position", spawn);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1] { new UnityRuntimeServices.MemberValueTypeChange(arrow, "transform", arrowTransform) });

@@ -57,7 +57,6 @@ public class arqueiro_ShootingHeavy : MonoBehaviour
 		int dead;
 		object mover;
 		int index;
-		GameObject[] enemyList;
 		int count;
 		Vector3 spawn;
 		object arrowTransform;
@@ -79,71 +78,69 @@ public class arqueiro_ShootingHeavy : MonoBehaviour
 		// its partial progress intact.
 		conta_time += 2f * Time.deltaTime;
 		// While the timer is below the threshold, the method returns before spawning an arrow.
-		if (!(conta_time < (float)time_to_check))
+		if (!(conta_time < time_to_check))
 		{
-			enemies = null;
 			enemies = GameObject.FindGameObjectsWithTag("Enemy");
 			index = 0;
-			enemyList = enemies;
-			for (count = ((Array)enemyList).Length; index < count; index++)
+			for (count = enemies.Length; index < count; index++)
 			{
 				// The lane match uses exact float equality on z. Range is strictly right of the
 				// archer, up to x 10.5 inclusive.
-				if (!(enemyList[index].transform.position.z != ((Component)this).transform.position.z) && !(enemyList[index].transform.position.x <= ((Component)this).transform.position.x) && !(enemyList[index].transform.position.x > 10.5f))
+				if (!(enemies[index].transform.position.z != transform.position.z) && !(enemies[index].transform.position.x <= transform.position.x) && !(enemies[index].transform.position.x > 10.5f))
 				{
 					dead = 0;
-					mover = enemyList[index].GetComponent(typeof(moveArmorOrc));
+					mover = enemies[index].GetComponent(typeof(moveArmorOrc));
 					// Only the first enemy component type found in this order is damaged. The
 					// later lookups are skipped once mover is non-null.
 					if (RuntimeServices.ToBool(mover))
 					{
-						dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveArmorOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
+						dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemies[index].GetComponent(typeof(moveArmorOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
 					}
 					if (!RuntimeServices.ToBool(mover))
 					{
-						mover = enemyList[index].GetComponent(typeof(moveDragon));
+						mover = enemies[index].GetComponent(typeof(moveDragon));
 						if (RuntimeServices.ToBool(mover))
 						{
-							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveDragon)), "IsDead", new object[0], typeof(MonoBehaviour)));
+							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemies[index].GetComponent(typeof(moveDragon)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					if (!RuntimeServices.ToBool(mover))
 					{
-						mover = enemyList[index].GetComponent(typeof(moveShieldOrc));
+						mover = enemies[index].GetComponent(typeof(moveShieldOrc));
 						if (RuntimeServices.ToBool(mover))
 						{
-							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveShieldOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
+							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemies[index].GetComponent(typeof(moveShieldOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					if (!RuntimeServices.ToBool(mover))
 					{
-						mover = enemyList[index].GetComponent(typeof(moveOgre));
+						mover = enemies[index].GetComponent(typeof(moveOgre));
 						if (RuntimeServices.ToBool(mover))
 						{
-							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveOgre)), "IsDead", new object[0], typeof(MonoBehaviour)));
+							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemies[index].GetComponent(typeof(moveOgre)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					if (!RuntimeServices.ToBool(mover))
 					{
-						mover = enemyList[index].GetComponent(typeof(moveArcher));
+						mover = enemies[index].GetComponent(typeof(moveArcher));
 						if (RuntimeServices.ToBool(mover))
 						{
-							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveArcher)), "IsDead", new object[0], typeof(MonoBehaviour)));
+							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemies[index].GetComponent(typeof(moveArcher)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					if (!RuntimeServices.ToBool(mover))
 					{
-						mover = enemyList[index].GetComponent(typeof(moveOrcSoldier));
+						mover = enemies[index].GetComponent(typeof(moveOrcSoldier));
 						if (RuntimeServices.ToBool(mover))
 						{
-							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemyList[index].GetComponent(typeof(moveOrcSoldier)), "IsDead", new object[0], typeof(MonoBehaviour)));
+							dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemies[index].GetComponent(typeof(moveOrcSoldier)), "IsDead", new object[0], typeof(MonoBehaviour)));
 						}
 					}
 					// An enemy that has none of the listed components also leaves dead at 0
 					// and counts as a shot.
 					if (dead == 0)
 					{
-						((Component)this).gameObject.SendMessage("ResumeShooting");
+						gameObject.SendMessage("ResumeShooting");
 						fired = 1;
 						MainScene.SendMessage("Arrow_Shoot");
 					}
@@ -159,7 +156,7 @@ public class arqueiro_ShootingHeavy : MonoBehaviour
 		// qualifies.
 		conta_time = 0f;
 		arrow = UnityEngine.Object.Instantiate(Shoot, new Vector3(0f, 0f, 0f), Quaternion.identity);
-		spawn = ((Component)this).transform.position;
+		spawn = transform.position;
 		arrowTransform = UnityRuntimeServices.GetProperty(arrow, "transform");
 		RuntimeServices.SetProperty(arrowTransform, "position", spawn);
 		UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1] { new UnityRuntimeServices.MemberValueTypeChange(arrow, "transform", arrowTransform) });

@@ -29,7 +29,6 @@ public class arqueiro_shot : MonoBehaviour {
 		}
 
 		GameObject[] Heroi;
-		Heroi = null;
 		Heroi = GameObject.FindGameObjectsWithTag("Enemy");
 		
 		

@@ -28,7 +28,6 @@ public class arqueiro_shotHeavy : MonoBehaviour {
 		}
 		
 		GameObject[] Heroi;
-		Heroi = null;
 		Heroi = GameObject.FindGameObjectsWithTag("Enemy");
 		
 		

@@ -52,7 +52,6 @@ public class longbow_Shooting : MonoBehaviour
             // Does nothing until the check interval has run; if no soldier qualifies, conta_time
             // is not reset, so the scan runs again on every later frame.
             if (conta_time >= time_to_check) {
-                soldiers = null;
                 soldiers = GameObject.FindGameObjectsWithTag("Soldier");
                 
                 for (int i = 0; i < soldiers.Length; i++) {

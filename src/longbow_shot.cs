@@ -71,8 +71,7 @@ public class longbow_shot : MonoBehaviour
             // stops t at 1, so the arc keeps going past the target.
             Arrowcounter += 0.5f * Time.deltaTime;
         }
-        GameObject[] soldiers = null;
-        soldiers = GameObject.FindGameObjectsWithTag("Soldier");
+        GameObject[] soldiers = GameObject.FindGameObjectsWithTag("Soldier");
         
         for (int i = 0; i < soldiers.Length; i++) {
             // Hits only soldiers whose z is exactly the arrow's, within 2 in x and

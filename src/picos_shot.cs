@@ -27,8 +27,7 @@ public class picos_shot : UnityEngine.MonoBehaviour
 		if (!(counter_To_visible <= 0.9f))
 		{
 			gameObject.renderer.enabled = true;
-			UnityEngine.Vector3 currentPosition = transform.position;
-			float newX = currentPosition.x + 15 * UnityEngine.Time.deltaTime;
+			float newX = transform.position.x + 15 * UnityEngine.Time.deltaTime;
 			UnityEngine.Vector3 movedPosition = transform.position;
 			movedPosition.x = newX;
 			transform.position = movedPosition;
@@ -36,18 +35,15 @@ public class picos_shot : UnityEngine.MonoBehaviour
 		UnityEngine.GameObject[] targets = UnityEngine.GameObject.FindGameObjectsWithTag(c.cu(-1007329895));
 		for (int i = 0; i < targets.Length; i++)
 		{
-			UnityEngine.Vector3 targetDepth = targets[i].transform.position;
-			if (!(targetDepth.z == transform.position.z + 1))
+			if (!(targets[i].transform.position.z == transform.position.z + 1))
 			{
 				continue;
 			}
-			UnityEngine.Vector3 targetLeft = targets[i].transform.position;
-			if (!(targetLeft.x <= transform.position.x))
+			if (!(targets[i].transform.position.x <= transform.position.x))
 			{
-				UnityEngine.Vector3 targetRight = targets[i].transform.position;
 				// The hit window is two units wide: target x strictly between shot x and shot x +
 				// 2, at exactly one depth step behind.
-				if (!(targetRight.x >= transform.position.x + 2))
+				if (!(targets[i].transform.position.x >= transform.position.x + 2))
 				{
 					// Enemy scripts are checked in this order, and only the first one found is
 					// asked. A nonzero answer counts as a block. If none is present, hitResult

@@ -57,37 +57,37 @@ public class Bomb : MonoBehaviour {
  
  /** Function to search orcs on the bomb's row closer than 3 units and set them burning. **/
  public void SearchOrcs(){
- int shoot = 0;
- GameObject[] b; 
- b=null; 
- b = GameObject.FindGameObjectsWithTag("Enemy");
- for (int x=0, y = b.Length; x<y; x++){ 
+ int setBombSent = 0;
+ GameObject[] enemies; 
+ enemies=null; 
+ enemies = GameObject.FindGameObjectsWithTag("Enemy");
+ for (int i=0, count = enemies.Length; i<count; i++){ 
  // The enemy's z must equal the mapped row value exactly.
- if(b[x].transform.position.z == Array_Value) {
+ if(enemies[i].transform.position.z == Array_Value) {
  // Enemies on either side within 3 units are set burning. One at exactly the same x falls to the else
  // branch with distance 0 and is also set burning.
- if(b[x].transform.position.x > transform.position.x){
- float dist1 = b[x].transform.position.x - transform.position.x; 
- if(dist1 < 3){ 
- b[x].SendMessage("Burning");
+ if(enemies[i].transform.position.x > transform.position.x){
+ float dist = enemies[i].transform.position.x - transform.position.x; 
+ if(dist < 3){ 
+ enemies[i].SendMessage("Burning");
  // SetBomb is sent once per search, while every burning enemy adds one PontosHelp point.
- if(shoot == 0){
+ if(setBombSent == 0){
  MainScene.SendMessage("SetBomb"); 
  }
- shoot=1;
+ setBombSent=1;
  int points = PlayerPrefs.GetInt("PontosHelp"); 
  PlayerPrefs.SetInt("PontosHelp", points+1);
  } 
  }else{ 
- float dist2 = transform.position.x - b[x].transform.position.x; 
- if(dist2 < 3){ 
- b[x].SendMessage("Burning");
- if(shoot == 0){
+ float dist = transform.position.x - enemies[i].transform.position.x; 
+ if(dist < 3){ 
+ enemies[i].SendMessage("Burning");
+ if(setBombSent == 0){
  MainScene.SendMessage("SetBomb"); 
  }
- shoot=1;
- int points2 = PlayerPrefs.GetInt("PontosHelp"); 
- PlayerPrefs.SetInt("PontosHelp", points2+1);
+ setBombSent=1;
+ int points = PlayerPrefs.GetInt("PontosHelp"); 
+ PlayerPrefs.SetInt("PontosHelp", points+1);
  } 
  } 
  } 

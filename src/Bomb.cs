@@ -59,7 +59,6 @@ public class Bomb : MonoBehaviour {
  public void SearchOrcs(){
  int setBombSent = 0;
  GameObject[] enemies; 
- enemies=null; 
  enemies = GameObject.FindGameObjectsWithTag("Enemy");
  for (int i=0, count = enemies.Length; i<count; i++){ 
  // The enemy's z must equal the mapped row value exactly.

@@ -22,10 +22,10 @@ public class anvil : MonoBehaviour
 
 	public virtual void Start()
 	{
-		GameObject mainCamera = GameObject.FindWithTag("MainScene");
+		GameObject mainScene = GameObject.FindWithTag("MainScene");
 		// Assumes the object tagged MainScene exists and carries ingame_buttons; otherwise
 		// main_gui stays null and the first hit throws.
-		main_gui = (ingame_buttons)mainCamera.GetComponent(typeof(ingame_buttons));
+		main_gui = (ingame_buttons)mainScene.GetComponent(typeof(ingame_buttons));
 	}
 
 	public virtual void OnTriggerEnter(Collider other)

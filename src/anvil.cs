@@ -33,11 +33,11 @@ public class anvil : MonoBehaviour
 		object score;
 		object impact;
 		// The branch depends on this anvil's own tag, not on the tag of the collider it hit.
-		if (((Component)this).gameObject.tag == "OrcEntity")
+		if (gameObject.tag == "OrcEntity")
 		{
-			((Component)main_gui).SendMessage("Add_Score");
+			main_gui.SendMessage("Add_Score");
 			score = UnityEngine.Object.Instantiate(MakeScore, new Vector3(0f, 0f, 0f), Quaternion.identity);
-			Vector3 scoreSpawn = ((Component)this).gameObject.transform.position;
+			Vector3 scoreSpawn = gameObject.transform.position;
 			// The instance is held as object, so each transform change goes through the runtime
 			// helpers and is then propagated back. Without the propagate step, edits to the
 			// value-type position would be lost.
@@ -69,7 +69,7 @@ public class anvil : MonoBehaviour
 				new UnityRuntimeServices.MemberValueTypeChange(score, "transform", scoreRotationTransform)
 			});
 			impact = UnityEngine.Object.Instantiate(Impact, new Vector3(0f, 0f, 0f), Quaternion.identity);
-			Vector3 impactSpawn = ((Component)this).gameObject.transform.position;
+			Vector3 impactSpawn = gameObject.transform.position;
 			object impactTransform = UnityRuntimeServices.GetProperty(impact, "transform");
 			RuntimeServices.SetProperty(impactTransform, "position", impactSpawn);
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1] { new UnityRuntimeServices.MemberValueTypeChange(impact, "transform", impactTransform) });
@@ -94,12 +94,12 @@ public class anvil : MonoBehaviour
 				new UnityRuntimeServices.MemberValueTypeChange(impact, "transform", impactRotationTransform)
 			});
 		}
-		else if (((Component)this).gameObject.tag == "elep")
+		else if (gameObject.tag == "elep")
 		{
 			// The same impact placement as the OrcEntity branch, but it awards no gold and shows
 			// no popup.
 			impact = UnityEngine.Object.Instantiate(Impact, new Vector3(0f, 0f, 0f), Quaternion.identity);
-			Vector3 impactSpawn = ((Component)this).gameObject.transform.position;
+			Vector3 impactSpawn = gameObject.transform.position;
 			object impactTransform = UnityRuntimeServices.GetProperty(impact, "transform");
 			RuntimeServices.SetProperty(impactTransform, "position", impactSpawn);
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1] { new UnityRuntimeServices.MemberValueTypeChange(impact, "transform", impactTransform) });
@@ -121,11 +121,11 @@ public class anvil : MonoBehaviour
 				new UnityRuntimeServices.MemberValueTypeChange(impactRotationTransform, "eulerAngles", impactAngles),
 				new UnityRuntimeServices.MemberValueTypeChange(impact, "transform", impactRotationTransform)
 			});
-			((Component)main_gui).SendMessage("HitLife");
+			main_gui.SendMessage("HitLife");
 		}
 		// Runs for every trigger contact, including contacts that match neither tag, so any touch
 		// removes the anvil.
-		UnityEngine.Object.Destroy(((Component)this).gameObject);
+		UnityEngine.Object.Destroy(gameObject);
 	}
 
 	public virtual void Main()

@@ -91,108 +91,108 @@ public class catapulta : MonoBehaviour {
                     colher_clickada = 0;
                     pedra.GetComponent<Renderer>().enabled = false;
 
-                    Vector3 diff = new Vector3();
-                    diff.x = +15.84918f;
-                    diff.y = transform.position.y;
-                    diff.z = 0;
+                    Vector3 landing = new Vector3();
+                    landing.x = +15.84918f;
+                    landing.y = transform.position.y;
+                    landing.z = 0;
 
-                    float hit = colher.transform.eulerAngles.x;
+                    float tilt = colher.transform.eulerAngles.x;
 
                     // Euler x is reported in the 0..360 range, so a tilt just past zero reads near
                     // 360; folding it back gives the small angle the bands below expect.
-                    if (hit > 300)
-                        hit = 360 - hit;
+                    if (tilt > 300)
+                        tilt = 360 - tilt;
 
                     // Bands map arm tilt to a landing x: a steep arm (58 or more) drops the rock
                     // close, a flat arm (6 or less) throws it farthest. Exactly 54 falls through
                     // every band and keeps the default 15.84918.
-                    if (hit >= 58)
+                    if (tilt >= 58)
                     {
-                        diff.x = 0;
+                        landing.x = 0;
 
 
 
                     }
-                    else if (hit > 54)
+                    else if (tilt > 54)
                     {
-                        diff.x = 1;
+                        landing.x = 1;
 
                     }
-                    else if (hit > 52 && hit < 54)
+                    else if (tilt > 52 && tilt < 54)
                     {
-                        diff.x = 2;
+                        landing.x = 2;
 
                     }
-                    else if (hit > 48 && hit <= 52)
+                    else if (tilt > 48 && tilt <= 52)
                     {
-                        diff.x = 3.5f;
+                        landing.x = 3.5f;
 
 
                     }
-                    else if (hit > 42 && hit <= 48)
+                    else if (tilt > 42 && tilt <= 48)
                     {
 
-                        diff.x = 5;
+                        landing.x = 5;
 
                     }
-                    else if (hit > 39 && hit <= 42)
+                    else if (tilt > 39 && tilt <= 42)
                     {
 
-                        diff.x = 6;
+                        landing.x = 6;
 
                     }
-                    else if (hit > 35 && hit <= 39)
+                    else if (tilt > 35 && tilt <= 39)
                     {
 
-                        diff.x = 7;
+                        landing.x = 7;
 
                     }
-                    else if (hit > 32 && hit <= 35)
+                    else if (tilt > 32 && tilt <= 35)
                     {
 
-                        diff.x = 8;
+                        landing.x = 8;
 
                     }
-                    else if (hit > 28 && hit <= 32)
+                    else if (tilt > 28 && tilt <= 32)
                     {
 
-                        diff.x = 9;
+                        landing.x = 9;
 
                     }
-                    else if (hit > 25 && hit <= 28)
+                    else if (tilt > 25 && tilt <= 28)
                     {
 
-                        diff.x = 10;
+                        landing.x = 10;
 
                     }
-                    else if (hit > 22 && hit <= 25)
+                    else if (tilt > 22 && tilt <= 25)
                     {
 
-                        diff.x = 11;
+                        landing.x = 11;
 
                     }
-                    else if (hit > 18 && hit <= 22)
+                    else if (tilt > 18 && tilt <= 22)
                     {
 
-                        diff.x = 12;
+                        landing.x = 12;
 
                     }
-                    else if (hit > 12 && hit <= 18)
+                    else if (tilt > 12 && tilt <= 18)
                     {
 
-                        diff.x = 13;
+                        landing.x = 13;
 
                     }
-                    else if (hit > 6 && hit <= 12)
+                    else if (tilt > 6 && tilt <= 12)
                     {
 
-                        diff.x = 14.84918f;
+                        landing.x = 14.84918f;
 
                     }
-                    else if (hit <= 6)
+                    else if (tilt <= 6)
                     {
 
-                        diff.x = 15.84918f;
+                        landing.x = 15.84918f;
 
                     }
 
@@ -219,7 +219,7 @@ public class catapulta : MonoBehaviour {
 
                     // GetTarget records the shot's placed position as start_pos, before the shot's
                     // Start runs, and reads it for the arc midpoint.
-                    tiro.SendMessage("GetTarget", diff);
+                    tiro.SendMessage("GetTarget", landing);
 
 
                 }
@@ -281,7 +281,7 @@ public class catapulta : MonoBehaviour {
         if (Dead_meat == 0)
         {
 
-            int SendMessageAction = 0;
+            int swordSoundSent = 0;
             counter_sword = counter_sword + 1 * Time.deltaTime;
 
             GameObject[] MobTarget;
@@ -300,9 +300,9 @@ public class catapulta : MonoBehaviour {
                             {
                                 g_target.SendMessage("Recebedano", gameObject);
 
-                                if (SendMessageAction == 0)
+                                if (swordSoundSent == 0)
                                 {
-                                    SendMessageAction = 1;
+                                    swordSoundSent = 1;
                                     MainScene.SendMessage("Sword_Fight");
                                 }
                             }
@@ -311,7 +311,7 @@ public class catapulta : MonoBehaviour {
                         }
 
             // The round's timer restarts once every touching monster has taken its hit.
-            if (SendMessageAction == 1)
+            if (swordSoundSent == 1)
             {
                 counter_sword = 0;
             }
@@ -426,7 +426,7 @@ public class catapulta : MonoBehaviour {
             if (Shoot == 0)
             {
 
-                Vector2 target = new Vector2();
+                Vector2 screenPoint = new Vector2();
 
                 // A reading above 300 means the arm has tilted past zero, so it is reset to its
                 // rest angle.
@@ -435,12 +435,12 @@ public class catapulta : MonoBehaviour {
                     colher.transform.eulerAngles = new Vector3(65, colher.transform.eulerAngles.y, colher.transform.eulerAngles.z);
                 }
 
-                target = Camera.main.WorldToScreenPoint(transform.position);
+                screenPoint = Camera.main.WorldToScreenPoint(transform.position);
 
-                if (Input.mousePosition.x >= target.x - 70 && Input.mousePosition.x <= target.x + 40)
+                if (Input.mousePosition.x >= screenPoint.x - 70 && Input.mousePosition.x <= screenPoint.x + 40)
                 {
-                    float top_click = Screen.height - target.y - 30;
-                    float bottom_click = Screen.height - target.y + 70;
+                    float top_click = Screen.height - screenPoint.y - 30;
+                    float bottom_click = Screen.height - screenPoint.y + 70;
 
                     if (Screen.height - Input.mousePosition.y >= top_click)
                     {

@@ -419,8 +419,7 @@ public class catapulta : MonoBehaviour {
     /// </summary>
     public virtual void OnGUI()
     {
-        bool active = true;
-        if (pedra_lancada == 0 && clicked_button == active)
+        if (pedra_lancada == 0 && clicked_button)
         {
 
             if (Shoot == 0)

@@ -49,14 +49,14 @@ public class catapulta_rock : MonoBehaviour {
 
         Vector3 bPoint = new Vector3();
 
-        float tt = 1 - t;
+        float oneMinusT = 1 - t;
         float tSquared = t * t;
 
-        startP.x = (tt * tt) * startP.x;
-        startP.y = (tt * tt) * startP.y;
+        startP.x = (oneMinusT * oneMinusT) * startP.x;
+        startP.y = (oneMinusT * oneMinusT) * startP.y;
 
-        MiddleP.x = 2 * t * tt * MiddleP.x;
-        MiddleP.y = 2 * t * tt * MiddleP.y;
+        MiddleP.x = 2 * t * oneMinusT * MiddleP.x;
+        MiddleP.y = 2 * t * oneMinusT * MiddleP.y;
 
         EndP.x = tSquared * EndP.x;
         EndP.y = tSquared * EndP.y;
@@ -104,8 +104,8 @@ public class catapulta_rock : MonoBehaviour {
                             splash.transform.eulerAngles = splashAngles;
                             MainScene.SendMessage("PlayOrcDie");
                             MainScene.SendMessage("Arrow_Hitting");
-                            int getTempKills = PlayerPrefs.GetInt("CatapultKills");
-                            PlayerPrefs.SetInt("CatapultKills", getTempKills + 1);
+                            int catapultKills = PlayerPrefs.GetInt("CatapultKills");
+                            PlayerPrefs.SetInt("CatapultKills", catapultKills + 1);
                             g_target.SendMessage("TakeHealth", 2);
                             g_target.SendMessage("ApplyDamage", 6000);
 
@@ -116,8 +116,8 @@ public class catapulta_rock : MonoBehaviour {
         // A rock that hits is gone at the end of this frame and never lands, so the multiple-kill
         // count grows here, when at least two hits were counted.
 			if(numKills >= 2){
-								int getTempScore = PlayerPrefs.GetInt("killMULTIPLECats");
-								PlayerPrefs.SetInt("killMULTIPLECats", getTempScore + numKills);
+								int multipleKills = PlayerPrefs.GetInt("killMULTIPLECats");
+								PlayerPrefs.SetInt("killMULTIPLECats", multipleKills + numKills);
 								
 						}
 

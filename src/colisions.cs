@@ -72,44 +72,44 @@ public class colisions : MonoBehaviour
 			GameObject[] found = default(GameObject[]);
 			found = GameObject.FindGameObjectsWithTag("Enemy");
 			int index = 0;
-			GameObject[] soldiers = found;
-			for (int count = soldiers.Length; index < count; index = checked(index + 1))
+			GameObject[] enemies = found;
+			for (int count = enemies.Length; index < count; index = checked(index + 1))
 			{
 				// Only enemies in the exact same lane (float-equal z) and strictly ahead, under 4
 				// units in x.
-				if (soldiers[index].transform.position.z == transform.position.z && soldiers[index].transform.position.x > transform.position.x && soldiers[index].transform.position.x < transform.position.x + 4)
+				if (enemies[index].transform.position.z == transform.position.z && enemies[index].transform.position.x > transform.position.x && enemies[index].transform.position.x < transform.position.x + 4)
 				{
 					int deadState = 0;
 					// The first matching component type decides the state; an enemy with none of
 					// them stays 0 and counts as living.
-					if ((bool)soldiers[index].GetComponent(typeof(moveArmorOrc)))
+					if ((bool)enemies[index].GetComponent(typeof(moveArmorOrc)))
 					{
-						deadState = ((moveArmorOrc)soldiers[index].GetComponent(typeof(moveArmorOrc))).IsDead();
+						deadState = ((moveArmorOrc)enemies[index].GetComponent(typeof(moveArmorOrc))).IsDead();
 					}
-					if (!(bool)soldiers[index].GetComponent(typeof(moveArmorOrc)) && (bool)soldiers[index].GetComponent(typeof(moveDragon)))
+					if (!(bool)enemies[index].GetComponent(typeof(moveArmorOrc)) && (bool)enemies[index].GetComponent(typeof(moveDragon)))
 					{
-						deadState = ((moveDragon)soldiers[index].GetComponent(typeof(moveDragon))).IsDead();
+						deadState = ((moveDragon)enemies[index].GetComponent(typeof(moveDragon))).IsDead();
 					}
-					if (!(bool)soldiers[index].GetComponent(typeof(moveArmorOrc)) && !(bool)soldiers[index].GetComponent(typeof(moveDragon)) && (bool)soldiers[index].GetComponent(typeof(moveShieldOrc)))
+					if (!(bool)enemies[index].GetComponent(typeof(moveArmorOrc)) && !(bool)enemies[index].GetComponent(typeof(moveDragon)) && (bool)enemies[index].GetComponent(typeof(moveShieldOrc)))
 					{
-						deadState = ((moveShieldOrc)soldiers[index].GetComponent(typeof(moveShieldOrc))).IsDead();
+						deadState = ((moveShieldOrc)enemies[index].GetComponent(typeof(moveShieldOrc))).IsDead();
 					}
-					if (!(bool)soldiers[index].GetComponent(typeof(moveArmorOrc)) && !(bool)soldiers[index].GetComponent(typeof(moveDragon)) && !(bool)soldiers[index].GetComponent(typeof(moveShieldOrc)) && (bool)soldiers[index].GetComponent(typeof(moveOgre)))
+					if (!(bool)enemies[index].GetComponent(typeof(moveArmorOrc)) && !(bool)enemies[index].GetComponent(typeof(moveDragon)) && !(bool)enemies[index].GetComponent(typeof(moveShieldOrc)) && (bool)enemies[index].GetComponent(typeof(moveOgre)))
 					{
-						deadState = ((moveOgre)soldiers[index].GetComponent(typeof(moveOgre))).IsDead();
+						deadState = ((moveOgre)enemies[index].GetComponent(typeof(moveOgre))).IsDead();
 					}
-					if (!(bool)soldiers[index].GetComponent(typeof(moveArmorOrc)) && !(bool)soldiers[index].GetComponent(typeof(moveDragon)) && !(bool)soldiers[index].GetComponent(typeof(moveShieldOrc)) && !(bool)soldiers[index].GetComponent(typeof(moveOgre)) && (bool)soldiers[index].GetComponent(typeof(moveArcher)))
+					if (!(bool)enemies[index].GetComponent(typeof(moveArmorOrc)) && !(bool)enemies[index].GetComponent(typeof(moveDragon)) && !(bool)enemies[index].GetComponent(typeof(moveShieldOrc)) && !(bool)enemies[index].GetComponent(typeof(moveOgre)) && (bool)enemies[index].GetComponent(typeof(moveArcher)))
 					{
-						deadState = ((moveArcher)soldiers[index].GetComponent(typeof(moveArcher))).IsDead();
+						deadState = ((moveArcher)enemies[index].GetComponent(typeof(moveArcher))).IsDead();
 					}
-					if (!(bool)soldiers[index].GetComponent(typeof(moveArmorOrc)) && !(bool)soldiers[index].GetComponent(typeof(moveDragon)) && !(bool)soldiers[index].GetComponent(typeof(moveShieldOrc)) && !(bool)soldiers[index].GetComponent(typeof(moveOgre)) && !(bool)soldiers[index].GetComponent(typeof(moveArcher)) && (bool)soldiers[index].GetComponent(typeof(moveOrcSoldier)))
+					if (!(bool)enemies[index].GetComponent(typeof(moveArmorOrc)) && !(bool)enemies[index].GetComponent(typeof(moveDragon)) && !(bool)enemies[index].GetComponent(typeof(moveShieldOrc)) && !(bool)enemies[index].GetComponent(typeof(moveOgre)) && !(bool)enemies[index].GetComponent(typeof(moveArcher)) && (bool)enemies[index].GetComponent(typeof(moveOrcSoldier)))
 					{
-						deadState = ((moveOrcSoldier)soldiers[index].GetComponent(typeof(moveOrcSoldier))).IsDead();
+						deadState = ((moveOrcSoldier)enemies[index].GetComponent(typeof(moveOrcSoldier))).IsDead();
 					}
 					if (deadState == 0)
 					{
-						soldiers[index].SendMessage("Stop");
-						soldiers[index].SendMessage("setRed");
+						enemies[index].SendMessage("Stop");
+						enemies[index].SendMessage("setRed");
 						gameObject.SendMessage("setRed");
 						gameObject.SendMessage("StopShooting");
 						inside = 1;
@@ -122,9 +122,9 @@ public class colisions : MonoBehaviour
 							// reset below also blocks the other enemies for this window.
 							if (counter_sword > 0.3f)
 							{
-								soldiers[index].SendMessage("setEnemy", 0);
-								soldiers[index].SendMessage("ApplyDamage", CloseCombat);
-								soldiers[index].SendMessage("changeMyEnemy", gameObject);
+								enemies[index].SendMessage("setEnemy", 0);
+								enemies[index].SendMessage("ApplyDamage", CloseCombat);
+								enemies[index].SendMessage("changeMyEnemy", gameObject);
 								counter_sword = 0f;
 								// conta_som is cleared every frame, so at most one sword sound
 								// plays per frame.

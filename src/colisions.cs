@@ -69,10 +69,8 @@ public class colisions : MonoBehaviour
 			counter_sword += 1 * Time.deltaTime;
 			counter_to_resume_shooting -= 4.9f * Time.deltaTime;
 			inside = 0;
-			GameObject[] found = default(GameObject[]);
-			found = GameObject.FindGameObjectsWithTag("Enemy");
+			GameObject[] enemies = GameObject.FindGameObjectsWithTag("Enemy");
 			int index = 0;
-			GameObject[] enemies = found;
 			for (int count = enemies.Length; index < count; index = checked(index + 1))
 			{
 				// Only enemies in the exact same lane (float-equal z) and strictly ahead, under 4
@@ -189,10 +187,8 @@ public class colisions : MonoBehaviour
 				return;
 			}
 			Give_Instructions = 1;
-			GameObject[] foundAgain = default(GameObject[]);
-			foundAgain = GameObject.FindGameObjectsWithTag("Enemy");
+			GameObject[] targets = GameObject.FindGameObjectsWithTag("Enemy");
 			int targetIndex = 0;
-			GameObject[] targets = foundAgain;
 			for (int targetCount = targets.Length; targetIndex < targetCount; targetIndex = checked(targetIndex + 1))
 			{
 				if (targets[targetIndex].transform.position.z == transform.position.z && targets[targetIndex].transform.position.x > transform.position.x && targets[targetIndex].transform.position.x < transform.position.x + 4)
@@ -207,14 +203,12 @@ public class colisions : MonoBehaviour
 
 	public virtual void setRed()
 	{
-		float green = 0.6f;
 		// Only green and blue drop to 0.6. Red keeps its value, which gives the reddish tint.
 		Color color = renderer.material.color;
-		color.g = green;
+		color.g = 0.6f;
 		renderer.material.color = color;
-		float blue = 0.6f;
 		color = renderer.material.color;
-		color.b = blue;
+		color.b = 0.6f;
 		renderer.material.color = color;
 	}
 

@@ -80,27 +80,27 @@ public class colisions : MonoBehaviour
 					int deadState = 0;
 					// The first matching component type decides the state; an enemy with none of
 					// them stays 0 and counts as living.
-					if ((bool)enemies[index].GetComponent(typeof(moveArmorOrc)))
+					if (enemies[index].GetComponent(typeof(moveArmorOrc)))
 					{
 						deadState = ((moveArmorOrc)enemies[index].GetComponent(typeof(moveArmorOrc))).IsDead();
 					}
-					if (!(bool)enemies[index].GetComponent(typeof(moveArmorOrc)) && (bool)enemies[index].GetComponent(typeof(moveDragon)))
+					if (!enemies[index].GetComponent(typeof(moveArmorOrc)) && enemies[index].GetComponent(typeof(moveDragon)))
 					{
 						deadState = ((moveDragon)enemies[index].GetComponent(typeof(moveDragon))).IsDead();
 					}
-					if (!(bool)enemies[index].GetComponent(typeof(moveArmorOrc)) && !(bool)enemies[index].GetComponent(typeof(moveDragon)) && (bool)enemies[index].GetComponent(typeof(moveShieldOrc)))
+					if (!enemies[index].GetComponent(typeof(moveArmorOrc)) && !enemies[index].GetComponent(typeof(moveDragon)) && enemies[index].GetComponent(typeof(moveShieldOrc)))
 					{
 						deadState = ((moveShieldOrc)enemies[index].GetComponent(typeof(moveShieldOrc))).IsDead();
 					}
-					if (!(bool)enemies[index].GetComponent(typeof(moveArmorOrc)) && !(bool)enemies[index].GetComponent(typeof(moveDragon)) && !(bool)enemies[index].GetComponent(typeof(moveShieldOrc)) && (bool)enemies[index].GetComponent(typeof(moveOgre)))
+					if (!enemies[index].GetComponent(typeof(moveArmorOrc)) && !enemies[index].GetComponent(typeof(moveDragon)) && !enemies[index].GetComponent(typeof(moveShieldOrc)) && enemies[index].GetComponent(typeof(moveOgre)))
 					{
 						deadState = ((moveOgre)enemies[index].GetComponent(typeof(moveOgre))).IsDead();
 					}
-					if (!(bool)enemies[index].GetComponent(typeof(moveArmorOrc)) && !(bool)enemies[index].GetComponent(typeof(moveDragon)) && !(bool)enemies[index].GetComponent(typeof(moveShieldOrc)) && !(bool)enemies[index].GetComponent(typeof(moveOgre)) && (bool)enemies[index].GetComponent(typeof(moveArcher)))
+					if (!enemies[index].GetComponent(typeof(moveArmorOrc)) && !enemies[index].GetComponent(typeof(moveDragon)) && !enemies[index].GetComponent(typeof(moveShieldOrc)) && !enemies[index].GetComponent(typeof(moveOgre)) && enemies[index].GetComponent(typeof(moveArcher)))
 					{
 						deadState = ((moveArcher)enemies[index].GetComponent(typeof(moveArcher))).IsDead();
 					}
-					if (!(bool)enemies[index].GetComponent(typeof(moveArmorOrc)) && !(bool)enemies[index].GetComponent(typeof(moveDragon)) && !(bool)enemies[index].GetComponent(typeof(moveShieldOrc)) && !(bool)enemies[index].GetComponent(typeof(moveOgre)) && !(bool)enemies[index].GetComponent(typeof(moveArcher)) && (bool)enemies[index].GetComponent(typeof(moveOrcSoldier)))
+					if (!enemies[index].GetComponent(typeof(moveArmorOrc)) && !enemies[index].GetComponent(typeof(moveDragon)) && !enemies[index].GetComponent(typeof(moveShieldOrc)) && !enemies[index].GetComponent(typeof(moveOgre)) && !enemies[index].GetComponent(typeof(moveArcher)) && enemies[index].GetComponent(typeof(moveOrcSoldier)))
 					{
 						deadState = ((moveOrcSoldier)enemies[index].GetComponent(typeof(moveOrcSoldier))).IsDead();
 					}

@@ -18,30 +18,30 @@ public class ScaleUp : MonoBehaviour
 
 	public void Update ()
 	{
-		if (((Component)this).gameObject) {
+		if (gameObject) {
 			// Growth stops once x reaches 0.6; y and z are not checked, so they stop whenever x
 			// does. At a 60 fps frame rate each axis grows about 0.0167 per frame, so growing from
 			// 0 to 0.6 takes about 0.6 seconds.
-			if (((Component)this).gameObject.transform.localScale.x < 0.6f) {
-				float newX = ((Component)this).gameObject.transform.localScale.x + 1 * Time.deltaTime;
+			if (gameObject.transform.localScale.x < 0.6f) {
+				float newX = gameObject.transform.localScale.x + 1 * Time.deltaTime;
 				// localScale is a Vector3 value, so each axis is changed on a copy that is then
 				// assigned back. Changing a component through the property directly would not
 				// reach the transform.
-				Vector3 scaleForX = ((Component)this).gameObject.transform.localScale;
+				Vector3 scaleForX = gameObject.transform.localScale;
 				scaleForX.x = newX;
-				((Component)this).gameObject.transform.localScale = scaleForX;
-				float newZ = ((Component)this).gameObject.transform.localScale.z + 1 * Time.deltaTime;
-				Vector3 scaleForZ = ((Component)this).gameObject.transform.localScale;
+				gameObject.transform.localScale = scaleForX;
+				float newZ = gameObject.transform.localScale.z + 1 * Time.deltaTime;
+				Vector3 scaleForZ = gameObject.transform.localScale;
 				scaleForZ.z = newZ;
-				((Component)this).gameObject.transform.localScale = scaleForZ;
-				float newY = ((Component)this).gameObject.transform.localScale.y + 1 * Time.deltaTime;
-				Vector3 scaleForY = ((Component)this).gameObject.transform.localScale;
+				gameObject.transform.localScale = scaleForZ;
+				float newY = gameObject.transform.localScale.y + 1 * Time.deltaTime;
+				Vector3 scaleForY = gameObject.transform.localScale;
 				scaleForY.y = newY;
-				((Component)this).gameObject.transform.localScale = scaleForY;
+				gameObject.transform.localScale = scaleForY;
 			}
 			// Reading renderer.material creates a per-object material instance. Spawning pauses,
 			// and Timing stops advancing, while alpha is below 0.5.
-			if (((Component)this).gameObject.renderer.material.color.a >= 0.5f) {
+			if (gameObject.renderer.material.color.a >= 0.5f) {
 				Timing += 1 * Time.deltaTime;
 				if (Timing > Timing_To_Create) 
 				{
@@ -49,12 +49,12 @@ public class ScaleUp : MonoBehaviour
 					// the threshold is dropped and the spawn rate drifts slightly below one per
 					// 0.4 seconds.
 					Timing = 0;
-					object cloud =Object.Instantiate((Object)this.nuvem, new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
-					Vector3 spawnPosition = ((Component)this).gameObject.transform.position;
+					object cloud =Object.Instantiate(this.nuvem, new Vector3(0f, 0f, 0f), Quaternion.identity);
+					Vector3 spawnPosition = gameObject.transform.position;
 					// These dynamic calls read and write members by name at run time, so a
 					// misspelled or missing member fails only when this line runs.
 					object cloudTransform  = UnityScript.Lang.UnityRuntimeServices.GetProperty(cloud, "transform");
-					Boo.Lang.Runtime.RuntimeServices.SetProperty(cloudTransform, "position", (object) spawnPosition);
+					Boo.Lang.Runtime.RuntimeServices.SetProperty(cloudTransform, "position", spawnPosition);
 					UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[1]
 					{
 						new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(cloud, "transform", cloudTransform)
@@ -64,7 +64,7 @@ public class ScaleUp : MonoBehaviour
 					int angle  = Random.Range(0, 360);
 					object angleTransform = UnityScript.Lang.UnityRuntimeServices.GetProperty(cloud, "transform");
 					object cloudAngles = UnityScript.Lang.UnityRuntimeServices.GetProperty(angleTransform, "eulerAngles");
-					Boo.Lang.Runtime.RuntimeServices.SetProperty(cloudAngles, "z", (object) angle);
+					Boo.Lang.Runtime.RuntimeServices.SetProperty(cloudAngles, "z", angle);
 					// eulerAngles is a copy, so each change is pushed back up the chain of owners
 					// in order, innermost first.
 					UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[2]

@@ -37,7 +37,7 @@ public class Bacamarte_ShootingDoubleBarrel : MonoBehaviour
 	public virtual void Start()
 	{
 		// Needs an object tagged MainScene. Without one, MainScene stays null and the first
-		// volley throws at the AddAction message.
+		// volley throws at the Shotgun message.
 		MainScene = GameObject.FindWithTag("MainScene");
 	}
 
@@ -137,7 +137,7 @@ public class Bacamarte_ShootingDoubleBarrel : MonoBehaviour
 								UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(yTransform2, "position", yPosition2), new UnityRuntimeServices.MemberValueTypeChange(shot, "transform", yTransform2) });
 								gameObject.SendMessage("Shooting_On");
 								// The reset does not leave the loop, so every enemy in range this
-								// frame spawns its own pair and sends its own AddAction.
+								// frame spawns its own pair and sends its own Shotgun.
 								conta_time = 0f;
 								MainScene.SendMessage("Shotgun");
 							}

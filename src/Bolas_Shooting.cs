@@ -32,7 +32,7 @@ public class Bolas_Shooting : MonoBehaviour
 
 	public virtual void Start()
 	{
-		// EntityPassou is sent through MainScene, so an object tagged MainScene must exist or the
+		// Bolas_Shoot is sent through MainScene, so an object tagged MainScene must exist or the
 		// first trigger throws.
 		MainScene = GameObject.FindWithTag("MainScene");
 	}
@@ -125,7 +125,7 @@ public class Bolas_Shooting : MonoBehaviour
 									gameObject.SendMessage("Shooting_On");
 									triggered = 1;
 									// Sent once per standing enemy, so two in range give two
-									// EntityPassou messages but still a single shot.
+									// Bolas_Shoot messages but still a single shot.
 									MainScene.SendMessage("Bolas_Shoot");
 								}
 							}

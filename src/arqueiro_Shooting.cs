@@ -92,8 +92,8 @@ public class arqueiro_Shooting : MonoBehaviour
 				{
 					dead = 0;
 					mover = enemies[index].GetComponent(typeof(moveArmorOrc));
-					// Components are tried in a fixed order, and only the first type found takes
-					// damage. Each later check runs only while mover is still null.
+					// Components are tried in a fixed order, and only the first type found is asked
+					// IsDead. Each later check runs only while mover is still null.
 					if (RuntimeServices.ToBool(mover))
 					{
 						dead = RuntimeServices.UnboxInt32(UnityRuntimeServices.Invoke(enemies[index].GetComponent(typeof(moveArmorOrc)), "IsDead", new object[0], typeof(MonoBehaviour)));

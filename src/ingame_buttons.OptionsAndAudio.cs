@@ -249,7 +249,7 @@ public partial class ingame_buttons : MonoBehaviour
         RuntimeServices.SetProperty(audioSource, "loop", 0);
         UnityScript.Lang.UnityRuntimeServices.Invoke(audioSource, "Play", new object[0], typeof(UnityEngine.MonoBehaviour));
         // Both the AudioSource component and its GameObject are destroyed.
-        UnityEngine.Object.Destroy(((UnityEngine.Object) (RuntimeServices.Coerce(audioSource, typeof(UnityEngine.Object)))));
+        UnityEngine.Object.Destroy((UnityEngine.Object)audioSource);
         UnityEngine.Object.Destroy(objecto);
     }
 
